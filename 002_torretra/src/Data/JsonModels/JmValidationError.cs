@@ -1,0 +1,8 @@
+namespace torretra.Data.JsonModels
+{
+    public class JmValidationError
+    {
+        public string Field;
+        public string Message;
+    }
+}

@@ -1,0 +1,10 @@
+namespace torretra.Framework.Bluetooth
+{
+    public enum BleTransitionType
+    {
+        Scan,
+        Connect,
+        DataTransfer,
+        Disconnect
+    }
+}

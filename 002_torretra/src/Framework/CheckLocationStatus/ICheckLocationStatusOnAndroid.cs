@@ -1,0 +1,7 @@
+namespace torretra.Framework.CheckLocationStatus
+{
+    public interface ICheckLocationStatusOnAndroid
+    {
+        bool IsLocationEnabledOnlyForAndroid();
+    }
+}

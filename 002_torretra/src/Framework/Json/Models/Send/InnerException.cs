@@ -1,0 +1,9 @@
+using System;
+using Newtonsoft.Json;
+
+namespace torretra.Framework.Json.Models.Send
+{
+    public class InnerException : Exception
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace torretra.Framework.Lock
+{
+    public enum LockState
+    {
+        Unknown,
+        Open,
+        Closed,
+        ReadyToLock
+    }
+}

@@ -1,0 +1,9 @@
+namespace torretra.Framework.Lock
+{
+    public enum LockTransitionType
+    {
+        Opening,
+        Closing,
+        FetchingState
+    }
+}

@@ -1,0 +1,9 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace torretra.Framework.Lock.State
+{
+    [SuppressMessage("ReSharper", "UnusedMember.Global")]
+    public class DisconnectedLockState : AbstractLockState
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace torretra.Framework.Lock.State
+{
+    public class TransitionLockState : AbstractLockState
+    {
+        public TransitionLockState(LockTransitionType Type)
+        {
+            this.Type = Type;
+        }
+
+        public LockTransitionType Type { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace torretra.Framework.SQLite
+{
+    public interface ISqLiteFilePath
+    {
+        string GetFilePath(string DbName);
+    }
+}

@@ -1,0 +1,9 @@
+namespace torretra.Lock.IShareIt
+{
+    public interface IEncryptionService
+    {
+        byte[] Encrypt(byte[] Data, byte[] Key);
+
+        byte[] Decrypt(byte[] Data, byte[] Key);
+    }
+}

@@ -1,0 +1,5 @@
+namespace torretra.Lock.State {
+    public class DisconnectedLockState : AbstractLockState {
+        public DisconnectedLockState() { }
+    }
+}

@@ -1,0 +1,3 @@
+namespace torretra.Lock.State {
+    public class ReadyToLockLockState : AbstractLockState { }
+}

@@ -1,0 +1,16 @@
+/*
+ * Subclasses DatePicker but declares only an empty constructor, so every member comes from
+ * DatePicker.
+ */
+using torretra.Enums;
+using Xamarin.Forms;
+
+namespace torretra.Pages.Custom
+{
+    public class TorretraDatePicker : DatePicker
+    {
+        public TorretraDatePicker()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+/*
+ * Subclasses Entry but declares only an empty constructor, so every member comes from Entry.
+ */
+using torretra.Enums;
+using Xamarin.Forms;
+
+namespace torretra.Pages.Custom
+{
+    public class TorretraScannerEntry : Entry
+    {
+        public TorretraScannerEntry()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace torretra.Pages.Rental.CreateRent
+{
+    public enum RentSelectionStep
+    {
+        ChooseDeparture,
+        ChooseArrival,
+        ChooseStartTime,
+        ChooseTariff,
+        ChooseBike,
+        SendRequest
+    }
+}

@@ -1,0 +1,36 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.CommunityToolkit.Behaviors.Internals;
+using Xamarin.Forms;
+// https://github.com/xamarin/Microsoft.Maui/issues/167#issuecomment-593718787
+
+namespace torretra.Presentation.Behaviors
+{
+    public class SetVisualStateBehavior : BaseBehavior<VisualElement>
+    {
+        [SuppressMessage("ReSharper", "MemberCanBePrivate.Global")]
+        public static readonly BindableProperty StateProperty =
+            BindableProperty.Create(nameof(State), typeof(string), typeof(SetVisualStateBehavior), null,
+                BindingMode.OneWay, propertyChanged: StatePropertyChanged);
+
+        public string State
+        {
+            get => (string)GetValue(StateProperty);
+            set => SetValue(StateProperty, value);
+        }
+
+        private static void
+            StatePropertyChanged(BindableObject Bindable, object OldValue, object NewValue)
+        {
+            var View = ((SetVisualStateBehavior)Bindable).View;
+            if (View == null)
+            {
+                return;
+            }
+
+            if (OldValue != NewValue)
+            {
+                VisualStateManager.GoToState(View, (string)NewValue);
+            }
+        }
+    }
+}

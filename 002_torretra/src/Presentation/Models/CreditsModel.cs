@@ -1,0 +1,7 @@
+namespace torretra.Presentation.Models
+{
+    public class CreditsModel
+    {
+        public int Balance { get; set; }
+    }
+}

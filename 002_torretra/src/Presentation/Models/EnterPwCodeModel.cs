@@ -1,0 +1,6 @@
+namespace torretra.Presentation.Models
+{
+    public class EnterPwCodeModel
+    {
+    }
+}

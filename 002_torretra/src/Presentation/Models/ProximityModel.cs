@@ -1,0 +1,7 @@
+namespace torretra.Presentation.Models
+{
+    public class ProximityModel
+    {
+        public bool IsPositionCorrect { get; set; }
+    }
+}

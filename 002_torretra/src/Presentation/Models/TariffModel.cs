@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using torretra.Framework.Json.Models;
+
+namespace torretra.Presentation.Models
+{
+    public class TariffModel
+    {
+        public List<Tariff> AllTariffs { get; set; } = new List<Tariff>();
+    }
+}

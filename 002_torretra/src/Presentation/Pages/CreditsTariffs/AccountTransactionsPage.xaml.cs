@@ -1,0 +1,16 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace torretra.Presentation.Pages.CreditsTariffs
+{
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AccountTransactionsPage : ContentPage
+    {
+        public AccountTransactionsPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms.Xaml;
+
+namespace torretra.Presentation.Pages.Dev
+{
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ImplementLockPage
+    {
+        public ImplementLockPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

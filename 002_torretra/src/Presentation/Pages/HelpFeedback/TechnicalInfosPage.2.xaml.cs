@@ -1,0 +1,15 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms.Xaml;
+
+namespace torretra.Presentation.Pages.HelpFeedback
+{
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class TechnicalInfosPage
+    {
+        public TechnicalInfosPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace torretra.Presentation.Pages.VehicleTab.Templates.SecureHub
+{
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Hub : StackLayout
+    {
+    }
+
+    public class HubTemplate : ControlTemplate
+    {
+        public HubTemplate(Type Type) : base(Type)
+        {
+
+        }
+    }
+}

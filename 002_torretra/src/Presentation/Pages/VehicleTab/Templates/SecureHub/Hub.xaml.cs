@@ -1,0 +1,17 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace torretra.Presentation.Pages.VehicleTab.Templates.SecureHub
+{
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlFilePath("Presentation/Pages/VehicleTab/Templates/SecureHub/Hub.xaml")]
+    public partial class Hub : StackLayout
+    {
+        public Hub()
+        {
+            InitializeComponent();
+        }
+    }
+}

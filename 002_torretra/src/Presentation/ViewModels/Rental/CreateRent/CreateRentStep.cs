@@ -1,0 +1,14 @@
+namespace torretra.Presentation.ViewModels.Rental.CreateRent
+{
+    // Property of CreateRentViewModel
+    public enum CreateRentStep
+    {
+        NotStarted,
+        StartStation,
+        ReturnStation,
+        StartTime,
+        Tariff,
+        VehicleType,
+        Summary
+    }
+}

@@ -1,0 +1,9 @@
+namespace torretra.Presentation.ViewModels
+{
+    public enum ViewModelType
+    {
+        None,
+        Page,
+        Control
+    }
+}

@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace torretra.Presentation.Views
+{
+    public class StartTimeTimePicker : TimePicker
+    {
+        public StartTimeTimePicker()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace torretra.Presentation.Views
+{
+    public class TextEditor : Editor
+    {
+        public TextEditor()
+        {
+        }
+    }
+}

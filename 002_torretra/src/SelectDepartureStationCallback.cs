@@ -1,0 +1,4 @@
+using torretra.Data.JsonModels;
+
+public delegate void SelectDepartureStationCallback(
+    JmDepartureStation JmDepartureStation);

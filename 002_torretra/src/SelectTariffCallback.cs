@@ -1,0 +1,3 @@
+using torretra.Data.JsonModels;
+
+public delegate void SelectTariffCallback(JmTariff JmTariff);

@@ -1,0 +1,12 @@
+namespace torretra.Services.Diagnostics
+{
+    public enum DiagnosticsUserConfirmation
+    {
+        AskNextTime,
+        AllowAlways,
+        DenyAlways,
+
+        Send,
+        DontSend
+    }
+}

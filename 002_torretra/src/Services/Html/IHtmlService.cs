@@ -1,0 +1,7 @@
+namespace torretra.Services.Html
+{
+    public interface IHtmlService
+    {
+        string DefaultHtmlPage(string Content);
+    }
+}

@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+using Xamarin.Essentials;
+
+namespace torretra.Services.Permission
+{
+    public interface ICheckBluetoothPermissionOnIos
+    {
+        Task<PermissionStatus> CheckStatusAsync();
+        Task<PermissionStatus> RequestAsync();
+    }
+}

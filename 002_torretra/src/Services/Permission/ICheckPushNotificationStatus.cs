@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace torretra.Services.Permission
+{
+    public interface ICheckPushNotificationStatus
+    {
+        Task<bool> GetStatusAsync();
+    }
+}

@@ -1,0 +1,11 @@
+namespace torretra.Services.Permission
+{
+    public enum PermissionServiceStatus
+    {
+        Unknown,
+        Denied,
+        Disabled,
+        Granted,
+        Restricted
+    }
+}

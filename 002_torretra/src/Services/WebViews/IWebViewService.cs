@@ -1,0 +1,18 @@
+using torretra.Framework.Json.Models.Receive;
+using torretra.Framework.Providers.Mapper;
+using torretra.Presentation.Models;
+using torretra.Presentation.WebPages;
+
+using Newtonsoft.Json.Linq;
+
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace torretra.Services.WebViews
+{
+    public interface IWebViewService
+    {
+        Task<ServiceResponse<Presentation.Models.WebViewModel>> RequestWebViewContentAsync(Framework.Json.Models.WebViewContentType ContentType);
+        string DefaultHtmlPage(string Content);
+    }
+}

@@ -1,0 +1,7 @@
+namespace torretra.Utility.BaseUrl
+{
+    public interface IBaseUrl
+    {
+        string Get();
+    }
+}

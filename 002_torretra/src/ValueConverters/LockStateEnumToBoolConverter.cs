@@ -1,0 +1,34 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using Xamarin.Forms;
+
+using torretra.Pages.Rental;
+
+
+namespace torretra.ValueConverters
+{
+    public class LockStateEnumToBoolConverter : IValueConverter
+    {
+        
+
+        public object Convert(object Value, Type TargetType, object Parameter, CultureInfo Culture)
+        {
+
+            var SendingState = (MyRent.LockState)Value;
+
+            var StringSeperator = new[] { "," };
+            var ParameterArray = ((string)Parameter).Split(StringSeperator, StringSplitOptions.None);
+
+            var ReturnVal = ParameterArray.Contains(SendingState.ToString());
+
+            return ReturnVal;
+
+        }
+
+        public object ConvertBack(object Value, Type TargetType, object Parameter, CultureInfo Culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Android.App;
+using Android.Content;
+using Android.Locations;
+using torretra.Presentation.ViewModels.HelpFeedback;
+using Xamarin.Forms;
+using Application = Android.App.Application;
+
+namespace torretra.Android.Presentation.ViewModels.HelpFeedback {
+    [BroadcastReceiver(Enabled = true, Exported = false), IntentFilter(new[] {"android.intent.action.PROVIDER_CHANGED"})]
+    public class LocationReceiver : BroadcastReceiver {
+        public OnAndroidProviderChanged OnAndroidProviderChanged;
+
+        public override void OnReceive(Context? Context, Intent? Intent) {
+            bool gpsEnabled;
+            LocationManager? lm = (LocationManager?) Application.Context.GetSystemService(Context.LocationService);
+            if (lm != null && !lm.IsProviderEnabled(LocationManager.GpsProvider)) {
+                gpsEnabled = false;
+            } else {
+                gpsEnabled = true;
+            }
+
+            if (Intent.Action == "android.location.PROVIDERS_CHANGED") {
+                MessagingCenter.Send(new TechnicalInfosMessage(), "UpdateTechnicalInfos", gpsEnabled);
+            }
+        }
+    }
+}

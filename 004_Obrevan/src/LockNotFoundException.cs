@@ -1,0 +1,8 @@
+using System;
+
+namespace Obrevan
+{
+	public class LockNotFoundException : Exception
+	{
+	}
+}

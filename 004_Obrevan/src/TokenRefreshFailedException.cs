@@ -1,0 +1,11 @@
+using System;
+
+namespace Obrevan
+{
+	/// <summary>
+	/// The token could not be refreshed.
+	/// </summary>
+	public class TokenRefreshFailedException : Exception
+	{
+	}
+}
