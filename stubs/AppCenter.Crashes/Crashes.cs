@@ -45,12 +45,11 @@ namespace Microsoft.AppCenter.Crashes
                 return;
             }
 
-            if (ShouldAwaitUserConfirmation?.Invoke() == true)
+            // the callback may already answer through NotifyUserConfirmation
+            _AwaitingUserConfirmation = true;
+            if (ShouldAwaitUserConfirmation?.Invoke() != true && _AwaitingUserConfirmation)
             {
-                _AwaitingUserConfirmation = true;
-            }
-            else
-            {
+                _AwaitingUserConfirmation = false;
                 Send(LastSessionCrashReport);
             }
         }
