@@ -1,0 +1,23 @@
+/*
+ * Stand-in for Xamarin.Forms.Skeleton's {skeleton:DefaultAnimation} markup extension: gives the
+ * skeleton animation of the chosen type, interval and parameter.
+ */
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms.Skeleton.Animations;
+using Xamarin.Forms.Xaml;
+
+namespace Xamarin.Forms.Skeleton
+{
+    [ExcludeFromCodeCoverage]
+    public class DefaultAnimationExtension : IMarkupExtension<BaseAnimation>
+    {
+        public AnimationTypes Source { get; set; }
+        public int Interval { get; set; }
+        public double? Parameter { get; set; }
+
+        public BaseAnimation ProvideValue(IServiceProvider ServiceProvider) => new BaseAnimation(Source, Interval, Parameter);
+
+        object IMarkupExtension.ProvideValue(IServiceProvider ServiceProvider) => ProvideValue(ServiceProvider);
+    }
+}
