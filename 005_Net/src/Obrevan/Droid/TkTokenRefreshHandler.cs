@@ -11,9 +11,9 @@ namespace Obrevan.Droid
 {
     public class TkTokenRefreshHandler : Java.Lang.Object, Com.Obrevan.Mobile.Auth.ITokenRefreshHandler
     {
-        private readonly global::Obrevan.Droid.ITokenRefreshHandler _handler;
+        private readonly global::Obrevan.ITokenRefreshHandler _handler;
 
-        public TkTokenRefreshHandler(global::Obrevan.Droid.ITokenRefreshHandler Handler)
+        public TkTokenRefreshHandler(global::Obrevan.ITokenRefreshHandler Handler)
         {
             _handler = Handler;
         }
@@ -44,7 +44,7 @@ namespace Obrevan.Droid
                         var accessToken = await handler.EndInvoke(Ar);
                         innerPromiseSource.SetResult(accessToken);
                     }
-                    catch (global::Obrevan.Droid.TokenRefreshFailedException)
+                    catch (global::Obrevan.TokenRefreshFailedException)
                     {
                         innerPromiseSource.SetException(
                             new Com.Obrevan.Mobile.Error.TkException("AuthenticationErrorCodes.TokenRefreshFailed"));

@@ -10,8 +10,6 @@ using Net.Selvofen.MC.Rest;
 using Net.Selvofen.MC.Auth;
 using Net.Selvofen.MC.Model.Auth;
 using Net.Selvofen.MC.Ble;
-using Net.Selvofen.MC.Progress;
-using Net.Selvofen.MC.Property;
 using Net.Selvofen.MC.Nfc;
 
 namespace Net.Selvofen.MC.Ble

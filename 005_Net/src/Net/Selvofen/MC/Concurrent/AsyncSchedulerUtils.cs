@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Net.Selvofen.MC.Concurrent {
 	[global::Android.Runtime.Register ("net/selvofen/mc/concurrent/AsyncSchedulerUtils", DoNotGenerateAcw=true)]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Net.Selvofen.MC.Concurrent {
 	[global::Android.Runtime.Register ("net/selvofen/mc/concurrent/AsyncStackUtils", DoNotGenerateAcw=true)]

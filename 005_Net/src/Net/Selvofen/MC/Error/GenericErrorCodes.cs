@@ -7,7 +7,7 @@ namespace Net.Selvofen.MC.Error
 	[global::Android.Runtime.Register ("net/selvofen/mc/error/GenericErrorCodes", DoNotGenerateAcw=true)]
 	public class GenericErrorCodes : global::Java.Lang.Object {
 		[Register (".ctor", "()V", "")]
-		public GenericErrorCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe GenericErrorCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

@@ -7,7 +7,7 @@ namespace Net.Selvofen.MC.Error
 	[global::Android.Runtime.Register ("net/selvofen/mc/error/SyncLockErrorCodes", DoNotGenerateAcw=true)]
 	public class SyncLockErrorCodes : global::Java.Lang.Object {
 		[Register (".ctor", "()V", "")]
-		public SyncLockErrorCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SyncLockErrorCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

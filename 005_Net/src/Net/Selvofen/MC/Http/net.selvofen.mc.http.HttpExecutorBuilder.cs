@@ -62,7 +62,7 @@ namespace Net.Selvofen.MC.Http
 
         // Metadata.xml XPath method reference: path="/api/package[@name='net.selvofen.mc.http']/class[@name='HttpExecutorBuilder']/method[@name='buildHttpRequestExecutor' and count(parameter)=0]"
         [global::Android.Runtime.Register ("buildHttpRequestExecutor", "()Lnet/selvofen/mc/rest/AsyncHttpRequestExecutor;", "GetBuildHttpRequestExecutorHandler")]
-        public virtual global::Net.Selvofen.MC.Rest.IAsyncHttpRequestExecutor BuildHttpRequestExecutor ()
+        public virtual unsafe global::Net.Selvofen.MC.Rest.IAsyncHttpRequestExecutor BuildHttpRequestExecutor ()
         {
             return global::Java.Lang.Object.GetObject<global::Net.Selvofen.MC.Rest.IAsyncHttpRequestExecutor> (_members.InstanceMethods.InvokeVirtualObjectMethod ("buildHttpRequestExecutor.()Lnet/selvofen/mc/rest/AsyncHttpRequestExecutor;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
         }
@@ -85,7 +85,7 @@ namespace Net.Selvofen.MC.Http
 
         // Metadata.xml XPath method reference: path="/api/package[@name='net.selvofen.mc.http']/class[@name='HttpExecutorBuilder']/method[@name='buildWebSocketFactory' and count(parameter)=0]"
         [global::Android.Runtime.Register ("buildWebSocketFactory", "()Lnet/selvofen/mc/relay/WebSocketFactory;", "GetBuildWebSocketFactoryHandler")]
-        public virtual global::Net.Selvofen.MC.Relay.IWebSocketFactory BuildWebSocketFactory ()
+        public virtual unsafe global::Net.Selvofen.MC.Relay.IWebSocketFactory BuildWebSocketFactory ()
         {
             return global::Java.Lang.Object.GetObject<global::Net.Selvofen.MC.Relay.IWebSocketFactory> (_members.InstanceMethods.InvokeVirtualObjectMethod ("buildWebSocketFactory.()Lnet/selvofen/mc/relay/WebSocketFactory;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
         }

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Android.Runtime;
+using Java.Interop;
 
 using System.Collections.Generic;
 using System.Collections;

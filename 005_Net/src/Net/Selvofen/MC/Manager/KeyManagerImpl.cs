@@ -31,7 +31,7 @@ namespace Net.Selvofen.MC.Manager
         /// Reads the observable that the Java object exposes for key updates. Nothing is cached on
         /// the managed side, so each read crosses into Java again.
         /// </summary>
-        public virtual global::Com.Obrevan.Mobile.Utils.IObservable KeyUpdateObservable
+        public virtual unsafe global::Com.Obrevan.Mobile.Utils.IObservable KeyUpdateObservable
         {
             // The second argument is the JNI signature, with no parameters and an Observable
             // result. The third names the connector that Java uses to reach a managed override of

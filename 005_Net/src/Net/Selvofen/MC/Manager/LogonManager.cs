@@ -9,6 +9,7 @@
 using System;
 using System.Text;
 using Android.Runtime;
+using Java.Interop;
 
 using Com.Obrevan.Mobile.Concurrent;
 

@@ -39,7 +39,7 @@ namespace Net.Selvofen.MC.Rest
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public RestErrorCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe RestErrorCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

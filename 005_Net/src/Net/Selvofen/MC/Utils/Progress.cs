@@ -121,7 +121,7 @@ namespace Net.Selvofen.MC.Utils
         }
 
         [Register ("asFunc", "()Lcom/obrevan/mobile/utils/Action1;", "GetAsFuncHandler")]
-        public virtual Com.Obrevan.Mobile.Utils.IAction1? AsFunc()
+        public virtual unsafe Com.Obrevan.Mobile.Utils.IAction1? AsFunc()
         {
             const string __id = "asFunc.()Lcom/obrevan/mobile/utils/Action1;";
 
