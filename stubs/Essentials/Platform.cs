@@ -1,11 +1,15 @@
 // Stand-in for Xamarin.Essentials.Platform and MainThread (package Xamarin.Essentials, its Android build): Init, called on
 // the main thread by MainActivity.OnCreate, records that thread and its SynchronizationContext; work for the main thread
 // runs inline there, is posted to that context from elsewhere, or runs on the thread pool when no context was recorded.
-// Android types are taken as object.
+// AppContext is the app's Android context (Application.Context).
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
 
 namespace Xamarin.Essentials
 {
@@ -15,17 +19,15 @@ namespace Xamarin.Essentials
         internal static Thread MainThread;
         internal static SynchronizationContext MainContext;
 
-        /// <summary>The activity handed to Init (the app's Android context). Typed dynamic, as callers use it as a Context.</summary>
-        public static dynamic AppContext { get; private set; }
+        public static Context AppContext => Application.Context;
 
-        public static void Init(object Activity, object Bundle)
+        public static void Init(Activity Activity, Bundle Bundle)
         {
-            AppContext = Activity;
             MainThread = Thread.CurrentThread;
             MainContext = SynchronizationContext.Current;
         }
 
-        public static void OnRequestPermissionsResult(int RequestCode, string[] Permissions, object GrantResults)
+        public static void OnRequestPermissionsResult(int RequestCode, string[] Permissions, Permission[] GrantResults)
         {
         }
     }

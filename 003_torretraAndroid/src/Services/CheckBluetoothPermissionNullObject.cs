@@ -2,6 +2,8 @@ using torretra.Services.Permission;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(torretra.Android.Services.CheckBluetoothPermissionNullObject))]
+
 namespace torretra.Android.Services
 {
     public class CheckBluetoothPermissionNullObject : Xamarin.Essentials.Permissions.BasePlatformPermission, ICheckBluetoothPermissionOnIos

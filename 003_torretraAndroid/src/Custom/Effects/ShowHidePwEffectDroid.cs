@@ -6,6 +6,9 @@ using Java.Lang;
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("torretra")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(torretra.Android.Custom.Effects.ShowHidePwEffectDroid), "ShowHidePwEffect")]
+
 namespace torretra.Android.Custom.Effects
 {
     public class ShowHidePwEffectDroid : PlatformEffect

@@ -6,6 +6,8 @@ using Android.Bluetooth;
 using torretra.Framework.Beacon;
 using System.Linq;
 
+[assembly: Xamarin.Forms.Dependency(typeof(torretra.Android.Framework.Beacon.BeaconDroid))]
+
 namespace torretra.Android.Framework.Beacon
 {
     public class BeaconDroid : IBeaconService

@@ -7,6 +7,8 @@ using torretra.Framework.Localization;
 using Application = Android.App.Application;
 using Debug = System.Diagnostics.Debug;
 
+[assembly: Dependency(typeof(LocalizeDroid))]
+
 namespace torretra.Android.Framework.Localization {
     public class LocalizeDroid : ILocalize {
         public void SetLocale(CultureInfo CultureInfo) {

@@ -3,6 +3,8 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(torretra.Presentation.Views.StartTimeDatePicker), typeof(torretra.Android.Presentation.Views.StartTimeDatePickerRenderer))]
+
 namespace torretra.Android.Presentation.Views {
     public class StartTimeDatePickerRenderer : DatePickerRenderer {
         private DatePickerDialog? _DatePickerDialog;

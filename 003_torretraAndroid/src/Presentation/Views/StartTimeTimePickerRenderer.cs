@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android;
 using AlertDialog = Android.App.AlertDialog;
 using TimePicker = Xamarin.Forms.TimePicker;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(torretra.Presentation.Views.StartTimeTimePicker), typeof(torretra.Android.Presentation.Views.StartTimeTimePickerRenderer))]
+
 namespace torretra.Android.Presentation.Views {
     public class StartTimeTimePickerRenderer : TimePickerRenderer {
         private TimePickerDialog? _TimePickerDialog;

@@ -5,6 +5,8 @@ using Android.Views.InputMethods;
 using Xamarin.Forms.Platform.Android;
 using EditorRenderer = Xamarin.Forms.Platform.Android.EditorRenderer;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(torretra.Presentation.Views.TextEditor), typeof(torretra.Android.Presentation.Views.TextEditorRenderer))]
+
 namespace torretra.Android.Presentation.Views {
     public class TextEditorRenderer : EditorRenderer {
         public TextEditorRenderer(Context Context) : base(Context) { }

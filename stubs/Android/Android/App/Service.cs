@@ -1,5 +1,6 @@
 /*
- * Stand-in for Android.App.Service of Mono.Android: the base of a bound service.
+ * Stand-in for Android.App.Service of Mono.Android: the base of a bound service, and of a service
+ * that the OS makes itself (with the parameterless constructor) and starts.
  */
 using System;
 using Android.Content;
@@ -11,6 +12,10 @@ namespace Android.App
     [Register("android/app/Service", DoNotGenerateAcw = true)]
     public abstract class Service : Context
     {
+        protected Service()
+        {
+        }
+
         protected Service(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }

@@ -1,6 +1,6 @@
 /*
  * Stand-in for Android.Net.Uri of Mono.Android: an opaque Java object that the lock SDK binding
- * passes on.
+ * passes on, or a parsed address that reads back as its text (an app link's data).
  */
 using System;
 using Android.Runtime;
@@ -12,6 +12,11 @@ namespace Android.Net
     {
         public Uri(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
+        }
+
+        public static Uri Parse(string uriString)
+        {
+            return new Uri(JNIEnv.NewHandle(uriString), JniHandleOwnership.DoNotTransfer);
         }
     }
 }

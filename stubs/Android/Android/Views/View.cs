@@ -1,0 +1,107 @@
+/*
+ * Stand-in for Android.Views.View, ViewGroup, MotionEvent, GravityFlags, IMenu and IMenuItem of
+ * Mono.Android: the native views that renderers and platform effects work on. No screen stands
+ * behind them: they keep what is set (background, padding, gravity, the touch listener).
+ */
+using System;
+using Android.Content.Res;
+using Android.Graphics.Drawables;
+using Java.Lang;
+
+namespace Android.Views
+{
+    public class View : Java.Lang.Object
+    {
+        public View(Content.Context Context)
+        {
+            this.Context = Context;
+        }
+
+        public Content.Context Context { get; }
+
+        public Drawable Background { get; set; }
+
+        public int Left { get; set; }
+
+        public int Right { get; set; }
+
+        public int PaddingLeft { get; private set; }
+
+        public int PaddingTop { get; private set; }
+
+        public int PaddingRight { get; private set; }
+
+        public int PaddingBottom { get; private set; }
+
+        public IOnTouchListener TouchListener { get; private set; }
+
+        public void SetBackgroundColor(Graphics.Color Color)
+        {
+            Background = new ColorDrawable(Color);
+        }
+
+        public void SetPadding(int Left, int Top, int Right, int Bottom)
+        {
+            PaddingLeft = Left;
+            PaddingTop = Top;
+            PaddingRight = Right;
+            PaddingBottom = Bottom;
+        }
+
+        public void SetOnTouchListener(IOnTouchListener Listener)
+        {
+            TouchListener = Listener;
+        }
+
+        public interface IOnTouchListener
+        {
+            bool OnTouch(View V, MotionEvent E);
+        }
+    }
+
+    public class ViewGroup : View
+    {
+        public ViewGroup(Content.Context Context) : base(Context)
+        {
+        }
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1
+    }
+
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        public MotionEventActions Action { get; set; }
+
+        public float RawX { get; set; }
+    }
+
+    [Flags]
+    public enum GravityFlags
+    {
+        Bottom = 0x50
+    }
+
+    public interface IMenu
+    {
+        int Size();
+
+        IMenuItem GetItem(int Index);
+    }
+
+    public interface IMenuItem
+    {
+        bool IsChecked { get; }
+
+        ICharSequence TitleFormatted { get; }
+
+        IMenuItem SetTitle(ICharSequence Title);
+
+        IMenuItem SetIcon(int IconRes);
+
+        IMenuItem SetIconTintList(ColorStateList Tint);
+    }
+}
