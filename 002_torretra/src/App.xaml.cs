@@ -7,8 +7,6 @@
  * which messages the view model of the current page; other app links open login with a domain
  * name.
  */
-using torretra.Constants;
-using torretra.Presentation.Views.LoginSignUp;
 using torretra.Services.Essentials;
 using torretra.Services.Navigation;
 using torretra.Services.Notifications;
@@ -22,8 +20,6 @@ using torretra.Services.HelperService;
 using torretra.Services.Providers;
 using torretra.Services.AppConfig;
 using torretra.Services.AppCenter;
-using torretra.Presentation.Views.HelpFeedback;
-using torretra.Helpers;
 
 namespace torretra
 {

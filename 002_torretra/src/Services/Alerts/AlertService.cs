@@ -34,13 +34,13 @@ namespace torretra.Services.Alerts
 
         public void ShowInfo(InfoMessage InfoMessage)
         {
-            if (_SettingsService.GetAppResourceBool(nameof(SettingsService.ShowInfo)))
-                _SettingsService.SetBoolAppResource(nameof(SettingsService.ShowInfo), false);
+            if (_SettingsService.GetAppResourceBool("ShowInfo"))
+                _SettingsService.SetBoolAppResource("ShowInfo", false);
 
-            _SettingsService.SetInfoTypeAppResource(nameof(SettingsService.InfoType), InfoMessage.Type);
-            _SettingsService.SetStringAppResource(nameof(SettingsService.InfoTitle), InfoMessage.Title);
-            _SettingsService.SetStringAppResource(nameof(SettingsService.InfoMessage), InfoMessage.Message);
-            _SettingsService.SetBoolAppResource(nameof(SettingsService.ShowInfo), true);
+            _SettingsService.SetInfoTypeAppResource("InfoType", InfoMessage.Type);
+            _SettingsService.SetStringAppResource("InfoTitle", InfoMessage.Title);
+            _SettingsService.SetStringAppResource("InfoMessage", InfoMessage.Message);
+            _SettingsService.SetBoolAppResource("ShowInfo", true);
         }
     }
 }

@@ -8,6 +8,7 @@ using torretra.Framework.Json.Models.Send;
 using torretra.Services.Alerts;
 using torretra.Services.AppCenter.Wrapper;
 using torretra.Services.AppConfig;
+using torretra.Services.Diagnostics;
 using torretra.Services.Essentials;
 using torretra.Services.Localization;
 using torretra.Services.Settings;

@@ -11,6 +11,7 @@ namespace torretra.Services.AppConfig
         public string SliderMileageImage { get; set; } = string.Empty;
         public bool ShowDebugInfo { get; set; }
         public string AppSlug { get; set; } = string.Empty;
+        public string ManagerBaseUrl { get; set; } = string.Empty;
         public string HttpClientPinHostname { get; set; } = string.Empty;
         public string HttpClientPinPublicKey { get; set; } = string.Empty;
         public string OnAppLinkRequestUri { get; set; } = string.Empty;

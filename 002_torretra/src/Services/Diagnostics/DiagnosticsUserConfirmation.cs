@@ -7,6 +7,7 @@ namespace torretra.Services.Diagnostics
         DenyAlways,
 
         Send,
-        DontSend
+        DontSend,
+        Undefined
     }
 }

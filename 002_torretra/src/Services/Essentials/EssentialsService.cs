@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;
-using ModernHttpClient;
 using torretra.Services.Localization;
 using torretra.Services.Settings;
 using Xamarin.Essentials;

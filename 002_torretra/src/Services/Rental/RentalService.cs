@@ -125,12 +125,12 @@ namespace torretra.Services.Rental
                     return MakeServiceResponse<VehicleModel>(response);
                 }
 
-                return MakeServiceResponse(response, value: MakeVehicleModel(storedModel.Rent, null));
+                return MakeServiceResponse(response, Model: MakeVehicleModel(storedModel.Rent, null));
             }
 
             SaveRentalInLocalStorage(response.Content);
 
-            return MakeServiceResponse(response, value: MakeVehicleModel(response.Model.Rent, response.Model.Reservations));
+            return MakeServiceResponse(response, Model: MakeVehicleModel(response.Model.Rent, response.Model.Reservations));
         }
 
         public async Task<Tuple<string, string>> UpdateAxaErlLockKeysAsync(Guid RentId)
@@ -168,7 +168,7 @@ namespace torretra.Services.Rental
                 return MakeServiceResponse<FinishRentModel>(new InfoMessage(_LocalizationService.GlobalAttention, _LocalizationService.GlobalGeneralError, InfoType.Danger));
             }
 
-            return MakeServiceResponse(value: MakeFinishRentModel(storedModel.Rent));
+            return MakeServiceResponse(Model: MakeFinishRentModel(storedModel.Rent));
         }
 
         public async Task<ServiceResponse<FinishRentModel>> FinishRentAsync(Guid RentalId)

@@ -11,8 +11,6 @@ using System.Threading.Tasks;
 using torretra.Framework.Http;
 using torretra.Framework.Json.Models;
 using torretra.Presentation.Models;
-using torretra.Services.Extensions;
-using torretra.Services.Http;
 using torretra.Services.Proximity.Type;
 using torretra.Services.Url;
 

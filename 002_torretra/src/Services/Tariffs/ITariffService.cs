@@ -2,7 +2,6 @@ using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 
-using torretra.Framework.Providers.Mapper;
 using torretra.Presentation.Models;
 
 using Newtonsoft.Json.Linq;

@@ -13,8 +13,6 @@ using torretra.Framework.Http;
 using torretra.Framework.Json.Models;
 using torretra.Presentation.Models;
 using torretra.Services.Alerts;
-using torretra.Services.Extensions;
-using torretra.Services.Http;
 using torretra.Services.Localization;
 using torretra.Services.Settings;
 using torretra.Services.Url;

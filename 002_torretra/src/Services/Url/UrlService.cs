@@ -1,8 +1,9 @@
 /*
  * Builds every server address the app calls, as plain strings. PrependTenantUrl joins almost every
  * path onto the tenant base, which is ISettingsService.ProviderUrl plus "/app", so the addresses
- * always follow whichever provider is currently stored. Only the manager lookups use the fixed
- * manager base plus the app slug from IAppConfigService. Optional query values are collected in a
+ * always follow whichever provider is currently stored. Only the manager lookups use the manager
+ * base (the fixed one, unless the build config names another) plus the app slug from
+ * IAppConfigService. Optional query values are collected in a
  * dictionary and joined by BuildParameterString. Route ids are inserted either by string
  * concatenation or by replacing a {RentalId} placeholder.
  */
@@ -10,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using torretra.Framework.Json.Models;
 using torretra.Services.AppConfig;
 using torretra.Services.Proximity;
 using torretra.Services.Proximity.Type;
@@ -116,7 +118,7 @@ namespace torretra.Services.Url
         /// The app slug is appended directly after /providers with no separator added, and the
         /// given parameters become the query string.
         /// </summary>
-        public string ManagerProvidersUrl(Dictionary<string, string> Parameter) => BuildParameterString(URL_MANAGER_API + MANAGER_PROVIDERS + _AppConfigService.AppSlug, Parameter);
+        public string ManagerProvidersUrl(Dictionary<string, string> Parameter) => BuildParameterString(ManagerApiUrl() + MANAGER_PROVIDERS + _AppConfigService.AppSlug, Parameter);
 
         /// <summary>
         /// Each key and value is percent-escaped with Uri.EscapeDataString and followed by &amp;,
@@ -138,7 +140,12 @@ namespace torretra.Services.Url
             return Url;
         }
 
-        public string ManagerAppsUrl() => URL_MANAGER_API + MANAGER_APPS + _AppConfigService.AppSlug;
+        public string ManagerAppsUrl() => ManagerApiUrl() + MANAGER_APPS + _AppConfigService.AppSlug;
+
+        /// <summary>
+        /// The manager base from the build config when it sets one, else the fixed one.
+        /// </summary>
+        string ManagerApiUrl() => string.IsNullOrEmpty(_AppConfigService.ManagerBaseUrl) ? URL_MANAGER_API : _AppConfigService.ManagerBaseUrl;
 
         public string ProviderConfigUrl() => PrependTenantUrl(TENANT);
 
@@ -211,7 +218,7 @@ namespace torretra.Services.Url
             var Buffer = string.Empty;
             if (ProximityType is Gps)
                 Buffer = PrependTenantUrl(PROXIMITY_GPS);
-            if (ProximityType is Beacon)
+            if (ProximityType is Proximity.Type.Beacon)
                 Buffer = PrependTenantUrl(PROXIMITY_I_BEACON);
             if (ProximityType is KontaktIo)
                 Buffer = PrependTenantUrl(PROXIMITY_KONTAKT_IO);

@@ -1,8 +1,6 @@
 using torretra.Framework;
 using torretra.Framework.Json.Models;
-using torretra.Framework.Json.Models.Receive;
 using torretra.Framework.Json.Models.Send;
-using torretra.Framework.Providers.Mapper;
 using torretra.Presentation.Models;
 
 using Newtonsoft.Json.Linq;

@@ -13,7 +13,6 @@ using torretra.Framework.Http;
 using torretra.Framework.Json.Models;
 using torretra.Framework.Json.Models.Send;
 using torretra.Presentation.Models;
-using torretra.Services.Http;
 using torretra.Services.Settings;
 using torretra.Services.Url;
 

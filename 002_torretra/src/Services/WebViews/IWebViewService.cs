@@ -1,7 +1,4 @@
-using torretra.Framework.Json.Models.Receive;
-using torretra.Framework.Providers.Mapper;
 using torretra.Presentation.Models;
-using torretra.Presentation.WebPages;
 
 using Newtonsoft.Json.Linq;
 

@@ -105,7 +105,7 @@ namespace torretra.Framework.Lock.Daltetia
         {
             try
             {
-                CurrentLockState = E == global::Daltetia.LockState.CLOSED ? LockState.Closed : LockState.Open;
+                CurrentLockState = E == global::Daltetia.LockState.Locked ? LockState.Closed : LockState.Open;
                 LockStateChanged?.Invoke(this, new LockStateChangedEventArgs(CurrentLockState));
             }
             catch(Exception e)

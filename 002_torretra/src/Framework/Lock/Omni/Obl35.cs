@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
 using torretra.Framework.Bluetooth;
+using torretra.Framework.Bluetooth.Adapter;
 
 namespace torretra.Framework.Lock.Omni
 {

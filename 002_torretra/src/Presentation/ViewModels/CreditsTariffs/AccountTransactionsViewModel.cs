@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using torretra.Framework.Json.Models;
 using torretra.Presentation.Models;
-using torretra.Resources;
 using torretra.Services.Alerts;
 using torretra.Services.HelperService;
 using torretra.Services.User;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using torretra.Resources;
 using torretra.Services.Alerts;
 using torretra.Services.Essentials;
 using torretra.Services.HelperService;

@@ -1,6 +1,6 @@
-using torretra.Presentation.ViewModels.Base;
 using torretra.Services.Alerts;
 using torretra.Services.AppCenter;
+using torretra.Services.Diagnostics;
 using torretra.Services.HelperService;
 using torretra.Services.Settings;
 using System;

@@ -1,6 +1,5 @@
 using torretra.Framework.Bluetooth;
 using torretra.Framework.Bluetooth.State;
-using torretra.Presentation.ViewModels.Base;
 using torretra.Services.Alerts;
 using torretra.Services.AppConfig;
 using torretra.Services.Essentials;

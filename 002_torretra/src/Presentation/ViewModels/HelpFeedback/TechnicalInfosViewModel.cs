@@ -1,7 +1,5 @@
-using Essential.Interfaces;
 using torretra.Framework.Bluetooth;
 using torretra.Framework.Bluetooth.State;
-using torretra.Presentation.ViewModels.Base;
 using torretra.Services.AppConfig;
 using torretra.Services.Essentials;
 using torretra.Services.HelperService;

@@ -3,7 +3,6 @@
 using System.Windows.Input;
 using Xamarin.CommunityToolkit.ObjectModel;
 
-using torretra.Services.Foundation;
 using torretra.Services.HelperService;
 using torretra.Services.Localization;
 using torretra.Services.Navigation;

@@ -6,7 +6,6 @@ using torretra.Services.HelperService;
 using torretra.Services.Localization;
 using torretra.Services.Navigation;
 using torretra.Services.Rental;
-using torretra.Services.Select.Dialog;
 using torretra.Services.Settings;
 using System;
 using System.Collections;

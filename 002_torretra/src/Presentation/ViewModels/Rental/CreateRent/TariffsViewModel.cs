@@ -13,7 +13,6 @@ using torretra.Presentation.Models;
 using Xamarin.CommunityToolkit.ObjectModel;
 using torretra.Services.Alerts;
 using torretra.Services.HelperService;
-using torretra.Services.Foundation;
 using torretra.Services.Localization;
 using torretra.Services.Navigation;
 using torretra.Services.Settings;

@@ -12,7 +12,6 @@ using torretra.Presentation.Models;
 using Xamarin.CommunityToolkit.ObjectModel;
 using torretra.Services.Alerts;
 using torretra.Services.HelperService;
-using torretra.Services.Foundation;
 using torretra.Services.Navigation;
 using torretra.Services.Settings;
 using torretra.Services.Localization;

@@ -1,8 +1,8 @@
 using System;
 
-namespace torretra.Pages.Custom.CountDownTimer
+namespace torretra.Presentation.Views
 {
-    public interface ICdTimer
+    public interface IFlashTimer
     {
         event EventHandler Elapsed;
 

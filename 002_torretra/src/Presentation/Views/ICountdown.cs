@@ -1,12 +1,13 @@
 using System;
 
-namespace torretra.Pages.Custom.CountDownTimer
+namespace torretra.Presentation.Views
 {
-    public interface ICountDown
+    public interface ICountdown
     {
         void SetTargetTime(DateTime TargetTime);
         void Start();
         void Stop();
+        void FormatOutputToggle();
 
         event EventHandler<CountDownEventArgs> Tick;
     }

@@ -1,0 +1,8 @@
+namespace torretra.Services.Hints
+{
+    public enum HintType
+    {
+        LockNotFound,
+        LockWithoutApp
+    }
+}

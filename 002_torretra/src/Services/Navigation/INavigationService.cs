@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace torretra.Services.Navigation
+{
+    public interface INavigationService
+    {
+        Task GoTo(string Route, bool Animated = false);
+        string GetCurrentPageName();
+        string GetCurrentShellName();
+    }
+}

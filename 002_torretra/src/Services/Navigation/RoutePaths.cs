@@ -1,0 +1,7 @@
+namespace torretra.Services.Navigation
+{
+    public static class RoutePaths
+    {
+        public const string HintPage = "HintPage";
+    }
+}

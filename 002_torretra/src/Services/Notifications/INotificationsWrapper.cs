@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace torretra.Services.Notifications
+{
+    public interface INotificationsWrapper
+    {
+        void Subscribe(List<string> SubscriptionTags, Dictionary<string, string> PnConfig, string Token);
+        string GetToken();
+    }
+}

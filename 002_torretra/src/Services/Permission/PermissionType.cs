@@ -1,0 +1,11 @@
+namespace torretra.Services.Permission
+{
+    public enum PermissionType
+    {
+        LocationWhenInUse,
+        Bluetooth,
+        Camera,
+        Storage,
+        Notifications
+    }
+}

@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+using torretra.Services.Proximity.Type;
+
+namespace torretra.Services.Proximity
+{
+    public interface IGeolocation
+    {
+        Task<GpsLocation> GetLocationAsync();
+    }
+}

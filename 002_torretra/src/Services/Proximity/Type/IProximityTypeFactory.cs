@@ -1,0 +1,8 @@
+
+namespace torretra.Services.Proximity.Type
+{
+    public interface IProximityTypeFactory
+    {
+        IProximityType MakeProximityType(ProximityType ProximityType, string Uuid, string KontaktIo);
+    }
+}
