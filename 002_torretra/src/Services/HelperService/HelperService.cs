@@ -42,7 +42,7 @@ namespace torretra.Services.HelperService
             return DateTimeOffset.Now;
         }
 
-        public async Task WaitFor(int MilliSeconds, CancellationToken CancellationToken = default)
+        public async Task WaitFor(int MilliSeconds = 200, CancellationToken CancellationToken = default)
         {
             await Task.Delay(MilliSeconds, CancellationToken);
         }

@@ -11,7 +11,7 @@ namespace torretra.Services.HelperService
     public interface IHelperService
     {
         DateTimeOffset Now();
-        Task WaitFor(int MilliSeconds, CancellationToken CancellationToken = default);
+        Task WaitFor(int MilliSeconds = 200, CancellationToken CancellationToken = default);
         CancellationTokenSource CreateCancellationTokenSource(int Seconds = 0);
         CancellationToken CreateCancellationToken(int Seconds = 0);
         void SetInnerShellAsMainPage();

@@ -55,7 +55,7 @@ namespace torretra.Presentation.ViewModels.HelpFeedback {
             NavigateToHelpPage = CommandFactory.Create(
                 async () => {
                     IsBusy = true;
-                    await _NavigationService.GoTo($"{nameof(Views.Help.WebViewPage)}?View=Help&Title={_LocalizationService.GlobalHelp}", false);
+                    await _NavigationService.GoTo($"{Shared.Routes.Page.WebViewPage}?View=Help&Title={_LocalizationService.GlobalHelp}", false);
                     await _HelperService.WaitFor();
                     IsBusy = false;
                 },
@@ -65,7 +65,7 @@ namespace torretra.Presentation.ViewModels.HelpFeedback {
             NavigateSettingsTechnicalInfosPage = CommandFactory.Create(
                 async () => {
                     IsBusy = true;
-                    await _NavigationService.GoTo(nameof(Views.Help.TechnicalInfosPage), false);
+                    await _NavigationService.GoTo(Shared.Routes.Page.TechnicalInfosPage, false);
                     await _HelperService.WaitFor();
                     IsBusy = false;
                 },
@@ -75,7 +75,7 @@ namespace torretra.Presentation.ViewModels.HelpFeedback {
             NavigateToCrashReportPage = CommandFactory.Create(
                 async () => {
                     IsBusy = true;
-                    await _NavigationService.GoTo(nameof(Views.Help.CrashReportPage), false);
+                    await _NavigationService.GoTo(Shared.Routes.Page.CrashReportPage, false);
                     await _HelperService.WaitFor();
                     IsBusy = false;
                 },

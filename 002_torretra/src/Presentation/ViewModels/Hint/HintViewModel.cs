@@ -143,7 +143,7 @@ namespace torretra.Presentation.ViewModels.Hint
 
             CloseHintCommand = CommandFactory.Create(async () =>
             {
-                await _NavigationService.GoTo("..", useModalNavigation: false);
+                await _NavigationService.GoTo("..", false);
             }
             );
             OnDisappearingCommand = CommandFactory.Create(() =>

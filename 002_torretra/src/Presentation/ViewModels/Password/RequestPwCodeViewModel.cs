@@ -84,7 +84,7 @@ namespace torretra.Presentation.ViewModels.Password
             {
                 IsBusy = true;
                 
-                await _NavigationService.GoTo($"{nameof(Pages.EnterPwCodePage)}?Email=" + Email);
+                await _NavigationService.GoTo($"{Shared.Routes.Page.EnterPwCodePage}?Email=" + Email);
                 await _HelperService.WaitFor(200);
 
                 IsBusy = false;
@@ -116,7 +116,7 @@ namespace torretra.Presentation.ViewModels.Password
                 return;
             }
 
-            await _NavigationService.GoTo($"{nameof(Pages.EnterPwCodePage)}?Email=" + Email);
+            await _NavigationService.GoTo($"{Shared.Routes.Page.EnterPwCodePage}?Email=" + Email);
         }
 
         #endregion

@@ -341,12 +341,12 @@ namespace torretra.Presentation.ViewModels.Rental
 
         public void ApplyQueryAttributes(IDictionary<string, string> Query)
         {
-            if (!Query.ContainsKey(nameof(Dependency.Constants.Navigation.Query.PullToRefresh)))
+            if (!Query.ContainsKey("PullToRefresh"))
             {
                 return;
             }
 
-            if (bool.Parse(System.Web.HttpUtility.UrlDecode(Query[nameof(Dependency.Constants.Navigation.Query.PullToRefresh)])))
+            if (bool.Parse(System.Web.HttpUtility.UrlDecode(Query["PullToRefresh"])))
             {
                 PullToRefreshCommand.Execute(null);
             }

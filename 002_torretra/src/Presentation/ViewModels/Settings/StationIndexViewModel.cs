@@ -93,7 +93,7 @@ namespace torretra.Presentation.ViewModels.Settings
 
             var station = (Station)CurrentSelection.FirstOrDefault();
 
-            var route = $"{Page.StationDetailPage}?StationId={station?.Id}";
+            var route = $"{Shared.Routes.Page.StationDetailPage}?StationId={station?.Id}";
 
             await _NavigationService.GoTo(route, false);
             await _HelperService.WaitFor(100);

@@ -92,7 +92,7 @@ namespace torretra.Presentation.ViewModels.Settings
 
             VehicleType vehicleType = (VehicleType)CurrentSelection.FirstOrDefault();
 
-            var route = $"{Page.VehicleTypeDetailPage}?VehicleTypeId={vehicleType?.Id}";
+            var route = $"{Shared.Routes.Page.VehicleTypeDetailPage}?VehicleTypeId={vehicleType?.Id}";
 
             await _NavigationService.GoTo(route, false);
             await _HelperService.WaitFor(100);

@@ -5,7 +5,6 @@ using torretra.Presentation.Pages.VehicleTab.Templates;
 using torretra.Presentation.Pages.VehicleTab.Templates.SecureHub;
 using torretra.Presentation.Pages.VehicleTab.Templates.SecureHub.Enum;
 using torretra.Presentation.Views;
-using torretra.Presentation.Views.ModalMenu;
 using torretra.Presentation.Views.ViewModels;
 using torretra.Services;
 using torretra.Services.Alerts;

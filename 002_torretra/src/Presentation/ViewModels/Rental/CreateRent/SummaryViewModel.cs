@@ -233,7 +233,7 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
 							throw new ArgumentOutOfRangeException(nameof(Step), Step, null);
 					}
 				}
-				catch (Exception)
+				catch (System.Exception)
 				{
 					_AlertService.ShowInfo(new InfoMessage(_LocalizationService.GlobalAttention,
 						_LocalizationService.GlobalGeneralError, InfoType.Danger));
