@@ -484,7 +484,7 @@ namespace torretra
 
             #region Obrevan
 
-            Cb.RegisterType<TokenRefreshHandler>().As<ITokenRefreshHandler>();
+            Cb.RegisterType<Services.Obrevan.TokenRefreshHandler>().As<ITokenRefreshHandler>();
 
             #endregion
 
@@ -496,6 +496,9 @@ namespace torretra
 
             if (appConfig == null)
                 throw new Exception("Build failed: JsonConvert.DeserializeObject<AppConfigService>(jsonString) failed.");
+
+            // The phone host and the tests point the manager lookups at a local server this way.
+            appConfig.ManagerBaseUrl = Environment.GetEnvironmentVariable("TORRETRA_MANAGER_BASE_URL") ?? appConfig.ManagerBaseUrl;
 
             var myNuGets = JsonConvert.DeserializeObject<List<MyNuGets>>(GetJsonString(typeof(IMyNuGets),
                 "torretra.Configuration.Content.Nugets.list.json"));
