@@ -1,5 +1,3 @@
-using torretra.Data.Models;
-using torretra.Logic.Managers;
 using Rg.Plugins.Popup.Pages;
 using System;
 using Xamarin.Forms;
