@@ -27,7 +27,7 @@ namespace torretra.Services.Diagnostics
         void CrashesOnSentErrorReport(object Sender, SentErrorReportEventArgs EventArgs) => SentErrorReport?.Invoke(Sender, EventArgs);
         void CrashesOnSendingErrorReport(object Sender, SendingErrorReportEventArgs EventArgs) => SendingErrorReport?.Invoke(Sender, EventArgs);
         void CrashesOnFailedToSendErrorReport(object Sender, FailedToSendErrorReportEventArgs EventArgs) => FailedToSendErrorReport?.Invoke(Sender, EventArgs);
-        public void SetUserId(string UserId) => AppCenter.SetUserId(UserId);
+        public void SetUserId(string UserId) => Microsoft.AppCenter.AppCenter.SetUserId(UserId);
         public async Task<bool> IsEnabledAsync() => await Crashes.IsEnabledAsync();
         public async Task SetEnabledAsync(bool IsEnabled) => await Crashes.SetEnabledAsync(IsEnabled);
         public void ThrowCrashTest()
