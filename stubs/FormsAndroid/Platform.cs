@@ -6,7 +6,7 @@
  *    shows the current item, creating the current content's page when the shell has not made it
  *    yet (Shell makes a ShellContent's page only when a renderer asks for it);
  *  - every element on screen (the main page, of a shell its current item with the pages made in
- *    it, the modal pages, the Overlays such as popups) has IsPlatformEnabled set, so that alerts
+ *    its sections and pushed on them, the modal pages, the Overlays such as popups) has IsPlatformEnabled set, so that alerts
  *    show, and an EffectControlProvider, so that its effects attach (a PlatformEffect gets a
  *    native view as Control); an element that leaves the screen loses both, and its effects detach;
  *  - a CollectionView's items are made from its ItemTemplate (or its selector) with the item as
@@ -112,7 +112,15 @@ namespace Xamarin.Forms.Platform.Android
                 UpdateTabBar(Shell);
                 Show(Shell, Shown, false);
                 if (Shell.CurrentItem != null)
-                    Show(Shell.CurrentItem, Shown, true);
+                {
+                    Show(Shell.CurrentItem, Shown, false);
+                    foreach (var Section in Shell.CurrentItem.Items)
+                    {
+                        foreach (var Page in Section.Items.Select(Item => ((IShellContentController)Item).Page).Where(Page => Page != null))
+                            Show(Page, Shown, true);
+                        Show(Section, Shown, true);
+                    }
+                }
             }
             else if (_root != null)
             {

@@ -7,6 +7,8 @@ using Android.OS;
 using System.Threading.Tasks;
 using Android.Locations;
 
+[assembly: Xamarin.Forms.Dependency(typeof(torretra.Android.Services.Permission.AndroidPermissionService))]
+
 namespace torretra.Android.Services.Permission {
     public class AndroidPermissionService : IPlatformPermissionService {
         public async Task<PermissionStatus> RequestBluetoothPermission() {

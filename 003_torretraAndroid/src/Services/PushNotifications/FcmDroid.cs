@@ -19,6 +19,8 @@ using Application = Xamarin.Forms.Application;
 using Exception = System.Exception;
 using NotificationCompat = AndroidX.Core.App.NotificationCompat;
 
+[assembly: Dependency(typeof(torretra.Android.Services.PushNotifications.FcmDroid))]
+
 namespace torretra.Android.Services.PushNotifications {
     [Service(Exported = false), IntentFilter(new[] {"com.google.firebase.MESSAGING_EVENT"})]
     public class FcmDroid : FirebaseMessagingService, INotificationsPlatform {

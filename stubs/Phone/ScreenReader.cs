@@ -1,0 +1,298 @@
+/*
+ * Part of the phone host: the screen. It reads what the headless Xamarin.Forms platform shows
+ * (Platform.Current: the current page, the tab bar, the top popup; Platform.Dialogs) and writes it
+ * as text, one line per thing a user sees: the page's title, labels, buttons [in brackets], entries
+ * with their placeholder and text, switches, check boxes, radio buttons, pickers, web pages, list
+ * items, the tabs, the open dialog with its buttons and the notifications. Hidden elements are left
+ * out; what a tap reaches is in brackets, a disabled one says so, and a selected list item is
+ * marked "> ".
+ * The touches find their target by the text shown: the exact text first, then text that contains
+ * it. A tap reaches the innermost element that takes it (a button, an element with a tap gesture or
+ * a TouchEffect command, a check box, switch or radio button, a list item that can be selected),
+ * as a finger does; a tab, a dialog's button and a popup's elements are found the same way.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Input;
+using Android.App;
+using Xamarin.CommunityToolkit.Effects;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using XPlatform = Xamarin.Forms.Platform.Android.Platform;
+
+namespace Phone
+{
+    internal static class ScreenReader
+    {
+        /// <summary>One thing on screen: the element, the text it shows and whether a tap reaches something.</summary>
+        sealed class Shown
+        {
+            public Element Element;
+            public string Text;
+            public string Line;
+        }
+
+        #region Screen
+
+        public static string Describe(Activity Foreground, Exception Crash, IReadOnlyList<Notification> Notifications)
+        {
+            var Text = new StringBuilder();
+            var Platform = XPlatform.Current;
+            if (Crash != null)
+                Text.AppendLine("The app has stopped: " + Crash.GetType().Name + ": " + Crash.Message);
+            else if (Foreground == null)
+                Text.AppendLine("(home screen: the app is not running)");
+            else if (Platform?.CurrentPage is Page Page)
+            {
+                Text.AppendLine("== " + Title(Page) + " ==");
+                foreach (var Item in Read(Page))
+                    Text.AppendLine(Item.Line);
+                if (Platform.TabBar is Google.Android.Material.BottomNavigation.BottomNavigationView TabBar)
+                    Text.AppendLine("-- tabs: " + string.Join(" | ", Enumerable.Range(0, TabBar.Menu.Size()).Select(I => TabBar.Menu.GetItem(I))
+                        .Select(Item => Item.IsChecked ? "*" + Item.TitleFormatted + "*" : "[" + Item.TitleFormatted + "]")));
+                if (Platform.Overlays?.Invoke().LastOrDefault() is Page Popup)
+                {
+                    Text.AppendLine("-- popup: " + Title(Popup));
+                    foreach (var Item in Read(Popup))
+                        Text.AppendLine(Item.Line);
+                }
+            }
+            else
+                Text.AppendLine("(" + Foreground.GetType().Name + ": nothing shown yet)");
+
+            if (XPlatform.Dialogs.LastOrDefault() is PlatformDialog Dialog)
+            {
+                Text.AppendLine("-- dialog: " + Dialog.Title);
+                if (!string.IsNullOrEmpty(Dialog.Message))
+                    Text.AppendLine(Dialog.Message);
+                if (Dialog.IsPrompt)
+                    Text.AppendLine("Input \"" + Dialog.Placeholder + "\": " + Dialog.Input);
+                Text.AppendLine(string.Join(" ", Dialog.Buttons.Select(Button => "[" + Button + "]")));
+            }
+            foreach (var Notification in Notifications)
+                Text.AppendLine("-- notification: " + Notification.Extras.GetString(Notification.ExtraTitle) + ": " + Notification.Extras.GetString(Notification.ExtraText));
+            return Text.ToString();
+        }
+
+        static string Title(Page Page) => string.IsNullOrEmpty(Page.Title) ? Page.GetType().Name : Page.Title + " (" + Page.GetType().Name + ")";
+
+        /// <summary>What the page shows, in order, hidden elements left out.</summary>
+        static List<Shown> Read(Element Root)
+        {
+            var Items = new List<Shown>();
+            void Visit(Element Element, bool Selected)
+            {
+                if (Element is VisualElement Visual && !Visual.IsVisible)
+                    return;
+                Selected |= Element.Parent is SelectableItemsView List && List.SelectionMode != SelectionMode.None && Element.BindingContext != null &&
+                    (Equals(List.SelectedItem, Element.BindingContext) || List.SelectedItems?.Contains(Element.BindingContext) == true);
+                var Text = TextOf(Element);
+                if (Text != null)
+                {
+                    var Tappable = Target(Element) != null;
+                    var Line = Element is Entry || Element is Editor ? Text
+                        : Tappable || Element is Button ? "[" + Text + "]" : Text;
+                    if (!IsEnabled(Element))
+                        Line += " (disabled)";
+                    if (Selected)
+                        Line = "> " + Line;
+                    Items.Add(new Shown { Element = Element, Text = Plain(Element, Text), Line = Line });
+                }
+                if (Element is ItemsView ItemsView && ItemsView.EmptyView is string Empty && ItemsView.ItemsSource?.Cast<object>().Any() != true)
+                    Items.Add(new Shown { Element = ItemsView, Text = Empty, Line = Empty });
+                if (Element is RefreshView Refresh && Refresh.IsRefreshing)
+                    Items.Add(new Shown { Element = Refresh, Text = "", Line = "(refreshing)" });
+                if (Element is ActivityIndicator Indicator && Indicator.IsRunning)
+                    Items.Add(new Shown { Element = Indicator, Text = "", Line = "(busy)" });
+                foreach (var Child in ((IElementController)Element).LogicalChildren.ToList())
+                    Visit(Child, Selected);
+            }
+            Visit(Root, false);
+            return Items;
+        }
+
+        /// <summary>The text an element shows itself, or null when it shows none.</summary>
+        static string TextOf(Element Element)
+        {
+            switch (Element)
+            {
+                case Label Label:
+                    var LabelText = Label.FormattedText?.ToString() ?? Label.Text;
+                    return string.IsNullOrWhiteSpace(LabelText) ? null : LabelText.Trim();
+                case Button Button:
+                    return Button.Text ?? "";
+                case ImageButton ImageButton:
+                    return (ImageButton.Source as FileImageSource)?.File ?? "image";
+                case Entry Entry:
+                    return "Entry \"" + Entry.Placeholder + "\": " + (Entry.IsPassword ? new string('*', Entry.Text?.Length ?? 0) : Entry.Text);
+                case Editor Editor:
+                    return "Editor \"" + Editor.Placeholder + "\": " + Editor.Text;
+                case Switch Switch:
+                    return "Switch: " + (Switch.IsToggled ? "on" : "off");
+                case CheckBox CheckBox:
+                    return CheckBox.IsChecked ? "[x]" : "[ ]";
+                case RadioButton Radio:
+                    return (Radio.IsChecked ? "(o) " : "( ) ") + Radio.Content;
+                case DatePicker Date:
+                    return "Date: " + Date.Date.ToString(Date.Format ?? "d");
+                case TimePicker Time:
+                    return "Time: " + DateTime.Today.Add(Time.Time).ToString(Time.Format ?? "t");
+                case Picker Picker:
+                    return "Picker \"" + Picker.Title + "\": " + Picker.SelectedItem;
+                case WebView Web:
+                    return "Web page: " + ((Web.Source as UrlWebViewSource)?.Url ?? (Web.Source as HtmlWebViewSource)?.Html?.Length + " characters of HTML");
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>The text a touch names the element by: the shown text, or of a field its placeholder and text.</summary>
+        static string Plain(Element Element, string Text)
+        {
+            switch (Element)
+            {
+                case RadioButton Radio:
+                    return Radio.Content?.ToString();
+                case Entry Entry:
+                    return Entry.Placeholder;
+                case Editor Editor:
+                    return Editor.Placeholder;
+                default:
+                    return Text;
+            }
+        }
+
+        static bool IsEnabled(Element Element)
+        {
+            for (var Item = Element; Item != null; Item = Item.Parent)
+                if (Item is VisualElement Visual && !Visual.IsEnabled)
+                    return false;
+            return true;
+        }
+
+        #endregion
+
+        #region Touches
+
+        public static void Tap(string Text)
+        {
+            if (XPlatform.Dialogs.LastOrDefault() != null)
+            {
+                Answer(Text);
+                return;
+            }
+            var Platform = XPlatform.Current ?? throw new InvalidOperationException("The app shows nothing.");
+            var Popup = Platform.Overlays?.Invoke().LastOrDefault();
+            if (Popup == null && Platform.TabBar != null)
+            {
+                var Tab = Enumerable.Range(0, Platform.TabBar.Menu.Size()).Select(I => Platform.TabBar.Menu.GetItem(I))
+                    .FirstOrDefault(Item => string.Equals(Item.TitleFormatted?.ToString(), Text, StringComparison.OrdinalIgnoreCase));
+                if (Tab != null)
+                {
+                    Platform.SelectTab(Tab);
+                    return;
+                }
+            }
+            var Shown = Find(Read(Popup ?? Platform.CurrentPage), Text, Item => true);
+            var Target = ScreenReader.Target(Shown.Element) ?? throw new InvalidOperationException("Nothing takes a tap on \"" + Shown.Text + "\".");
+            if (!IsEnabled(Target.Element))
+                throw new InvalidOperationException("\"" + Shown.Text + "\" is disabled.");
+            Target.Tap();
+        }
+
+        public static void Type(string Field, string Text)
+        {
+            if (XPlatform.Dialogs.LastOrDefault() is PlatformDialog Dialog && Dialog.IsPrompt)
+            {
+                Dialog.Input = Text;
+                return;
+            }
+            var Platform = XPlatform.Current ?? throw new InvalidOperationException("The app shows nothing.");
+            var Page = Platform.Overlays?.Invoke().LastOrDefault() ?? Platform.CurrentPage;
+            var Shown = Find(Read(Page), Field, Item => Item.Element is InputView);
+            if (!IsEnabled(Shown.Element))
+                throw new InvalidOperationException("\"" + Field + "\" is disabled.");
+            ((IElementController)Shown.Element).SetValueFromRenderer(Shown.Element is Entry ? Entry.TextProperty : Editor.TextProperty, Text);
+        }
+
+        public static void Refresh()
+        {
+            var Page = XPlatform.Current?.CurrentPage ?? throw new InvalidOperationException("The app shows nothing.");
+            var View = Page.Descendants().OfType<RefreshView>().FirstOrDefault(Refresh => Refresh.IsVisible && IsEnabled(Refresh))
+                ?? throw new InvalidOperationException("Nothing on screen refreshes.");
+            ((IElementController)View).SetValueFromRenderer(RefreshView.IsRefreshingProperty, true);
+        }
+
+        public static void Answer(string Button)
+        {
+            var Dialog = XPlatform.Dialogs.LastOrDefault() ?? throw new InvalidOperationException("No dialog is open.");
+            Dialog.Answer(Dialog.Buttons.FirstOrDefault(Item => string.Equals(Item, Button, StringComparison.OrdinalIgnoreCase))
+                ?? throw new InvalidOperationException("The dialog has no button \"" + Button + "\"."));
+        }
+
+        /// <summary>The shown item with the text (exact first, then containing it) among those the filter takes.</summary>
+        static Shown Find(List<Shown> Items, string Text, Func<Shown, bool> Filter)
+        {
+            var Candidates = Items.Where(Item => Item.Text != null && Filter(Item)).ToList();
+            return Candidates.FirstOrDefault(Item => string.Equals(Item.Text, Text, StringComparison.OrdinalIgnoreCase))
+                ?? Candidates.FirstOrDefault(Item => Item.Text.IndexOf(Text, StringComparison.OrdinalIgnoreCase) >= 0)
+                ?? throw new InvalidOperationException("\"" + Text + "\" is not on screen.");
+        }
+
+        /// <summary>What a tap on the element reaches: the element or its innermost ancestor that takes taps.</summary>
+        static (Element Element, Action Tap)? Target(Element Element)
+        {
+            for (var Item = Element; Item != null && !(Item is Page); Item = Item.Parent)
+            {
+                switch (Item)
+                {
+                    case Button Button:
+                        return (Button, () => Click(Button));
+                    case ImageButton ImageButton:
+                        return (ImageButton, () => Click(ImageButton));
+                    case CheckBox CheckBox:
+                        return (CheckBox, () => ((IElementController)CheckBox).SetValueFromRenderer(CheckBox.IsCheckedProperty, !CheckBox.IsChecked));
+                    case Switch Switch:
+                        return (Switch, () => ((IElementController)Switch).SetValueFromRenderer(Switch.IsToggledProperty, !Switch.IsToggled));
+                    case RadioButton Radio:
+                        return (Radio, () => ((IElementController)Radio).SetValueFromRenderer(RadioButton.IsCheckedProperty, true));
+                }
+                if (Item is Label Label && Label.FormattedText?.Spans.SelectMany(Span => Span.GestureRecognizers).OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer SpanTap)
+                    return (Label, () => SpanTap.SendTapped(Label));
+                if (Item is View View && View.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer Tap)
+                    return (View, () => Tap.SendTapped(View));
+                if (TouchEffect.GetCommand(Item) is ICommand Command)
+                    return (Item, () =>
+                    {
+                        if (Command.CanExecute(null))
+                            Command.Execute(null);
+                    });
+                if (Item.Parent is SelectableItemsView List && List.SelectionMode != SelectionMode.None && Item.BindingContext != null &&
+                    (List.ItemsSource?.Cast<object>().Contains(Item.BindingContext) ?? false))
+                    return (Item, () => Select(List, Item.BindingContext));
+            }
+            return null;
+        }
+
+        static void Click(IButtonController Button)
+        {
+            Button.SendPressed();
+            Button.SendReleased();
+            Button.SendClicked();
+        }
+
+        static void Select(SelectableItemsView List, object Item)
+        {
+            if (List.SelectionMode == SelectionMode.Single)
+                ((IElementController)List).SetValueFromRenderer(SelectableItemsView.SelectedItemProperty, Item);
+            else if (List.SelectedItems.Contains(Item))
+                List.SelectedItems.Remove(Item);
+            else
+                List.SelectedItems.Add(Item);
+        }
+
+        #endregion
+    }
+}
