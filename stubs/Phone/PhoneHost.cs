@@ -6,8 +6,8 @@
  *    stops), a single-task activity that runs already gets the intent through OnNewIntent, and a
  *    finished one is destroyed. Notifications are kept and shown. Firebase is played too: the app's
  *    messaging service (the Service with the MESSAGING_EVENT intent filter) gets a new token at
- *    launch and each push message, off the main thread. Quit pauses, stops and destroys the
- *    activities and ends the main thread. An exception that escapes main-thread work stops the app,
+ *    launch and each push message, off the main thread. Quit closes the popups, pauses, stops and
+ *    destroys the activities and ends the main thread, as the app's process ends. An exception that escapes main-thread work stops the app,
  *    as on a phone (Crash).
  *  - Screen and touches: see ScreenReader, which reads what the headless Xamarin.Forms platform
  *    (Xamarin.Forms.Platform.Android.Platform) shows and finds what a touch reaches.
@@ -116,6 +116,7 @@ namespace Phone
             {
                 RunOnMain(() =>
                 {
+                    _ = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync(false);
                     foreach (var Activity in _activities.ToList())
                         Close(Activity);
                 });
