@@ -1,19 +1,19 @@
-using torretra.Framework.Essential;
-using torretra.Framework.Exceptions;
-using torretra.Framework.Resources;
-using torretra.Framework.Security;
-using torretra.Framework.Services;
-using torretra.Presentation.Models.AppFlow;
 using torretra.Presentation.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Label = Xamarin.Forms.Label;
 
 namespace torretra
 {
     public partial class App : Application
     {
         internal static ControlTemplate ContentTemplate { get; } = new ControlTemplate(LoadContentTemplate);
+
+        private sealed class MainPageTemplateLoader : CallContext
+        {
+            internal object LoadDataTemplate() => LoadContentTemplate();
+        }
 
         static object LoadContentTemplate()
         {

@@ -4,7 +4,7 @@ namespace torretra
 {
     public partial class App : Application
     {
-        private sealed partial class CallContext
+        private partial class CallContext
         {
             internal object[] parentValues;
             internal App root;

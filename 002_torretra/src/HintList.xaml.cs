@@ -2,12 +2,13 @@ using Xamarin.Forms;
 
 using torretra.Framework.Localization;
 using torretra.Presentation.Views;
+using Label = Xamarin.Forms.Label;
 
 namespace torretra
 {
 	public partial class App : global::Xamarin.Forms.Application
 	{
-		private sealed partial class d
+		private sealed partial class HintTemplateLoader : CallContext
 		{
 			internal object LoadDataTemplate()
 			{

@@ -10,19 +10,12 @@ using Xamarin.CommunityToolkit.Converters;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Label = Xamarin.Forms.Label;
 
 namespace torretra.Presentation.Pages
 {
-    [ExcludeFromCodeCoverage]
-    [QueryProperty("DomainNameFromAppLink", "DomainNameFromAppLink")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LoginPage : ContentPage
     {
-        public LoginPage()
-        {
-            InitializeComponent();
-        }
-
         public Input EmailEntry { get; set; }
 
         public InputWithIcon PwEntry { get; set; }

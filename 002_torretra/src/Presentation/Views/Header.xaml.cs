@@ -46,7 +46,7 @@ namespace torretra.Presentation.Views
         {
             try
             {
-                await Shell.Current.GoToAsync("..", false);
+                await Xamarin.Forms.Shell.Current.GoToAsync("..", false);
             }
             catch (System.Exception)
             {

@@ -18,7 +18,7 @@ namespace torretra.Presentation.Views
         {
             try
             {
-                await Shell.Current.GoToAsync(nameof(HelpFeedbackPage), false);
+                await Xamarin.Forms.Shell.Current.GoToAsync(nameof(Pages.HelpFeedback.HelpFeedbackPage), false);
             }
             catch (Exception)
             { }

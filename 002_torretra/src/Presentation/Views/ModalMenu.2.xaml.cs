@@ -1,10 +1,6 @@
 using System;
-using Essential.Localization;
 using FFImageLoading.Forms;
-using torretra.Framework.Extensions;
-using torretra.Framework.Interfaces;
 using torretra.Framework.Localization;
-using torretra.Presentation.Controls;
 using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Enums;
 using Rg.Plugins.Popup.Extensions;
@@ -14,23 +10,28 @@ using Xamarin.Forms.Xaml;
 
 namespace torretra.Presentation.Views
 {
-    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     [XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ModalMenu : PopupPage
     {
+        private ModalMenu Root;
+        private FlexLayout Flex;
+        private Span StartLocationLabel, ReturnLocationLabel, SingleLocationLabel, StartTimeLabel, ReturnTimeLabel;
+        private Xamarin.Forms.Label TariffInfos, BookingNumberLabel;
+        private BigIconWithText RouteDestinationIcon, SecureHubIcon;
+
         private void InitializeComponent()
         {
             Root = this;
 
-            var regularLabel = new Style(typeof(Label));
-            regularLabel.Setters.Add(new Setter { Property = Label.FontSizeProperty, Value = GetResource("Xx-Small") });
+            var regularLabel = new Style(typeof(Xamarin.Forms.Label));
+            regularLabel.Setters.Add(new Setter { Property = Xamarin.Forms.Label.FontSizeProperty, Value = GetResource("Xx-Small") });
             Resources.Add("RegularLabel", regularLabel);
 
-            var iconSmall = new Style(typeof(Label));
-            iconSmall.Setters.Add(new Setter { Property = Label.FontSizeProperty, Value = GetResource("Xx-Small") });
-            iconSmall.Setters.Add(new Setter { Property = Label.FontFamilyProperty, Value = "IconsLight" });
-            iconSmall.Setters.Add(new Setter { Property = Label.HorizontalTextAlignmentProperty, Value = TextAlignment.Center });
-            iconSmall.Setters.Add(new Setter { Property = Label.VerticalTextAlignmentProperty, Value = TextAlignment.Start });
+            var iconSmall = new Style(typeof(Xamarin.Forms.Label));
+            iconSmall.Setters.Add(new Setter { Property = Xamarin.Forms.Label.FontSizeProperty, Value = GetResource("Xx-Small") });
+            iconSmall.Setters.Add(new Setter { Property = Xamarin.Forms.Label.FontFamilyProperty, Value = "IconsLight" });
+            iconSmall.Setters.Add(new Setter { Property = Xamarin.Forms.Label.HorizontalTextAlignmentProperty, Value = TextAlignment.Center });
+            iconSmall.Setters.Add(new Setter { Property = Xamarin.Forms.Label.VerticalTextAlignmentProperty, Value = TextAlignment.Start });
             Resources.Add("IconSmall", iconSmall);
 
             Animation = new MoveAnimation
@@ -48,7 +49,7 @@ namespace torretra.Presentation.Views
             StartTimeLabel = new Span();
             ReturnTimeLabel = new Span();
 
-            var closeLabel = new Label
+            var closeLabel = new Xamarin.Forms.Label
             {
                 Text = (string)GetResource("Times"),
                 Padding = new Thickness(25, 25, 25, 65),
@@ -89,7 +90,7 @@ namespace torretra.Presentation.Views
 
             AddToGrid(detailsGrid, CreateIconLabel("MapPin"), 1, 0);
 
-            var locationLabel = new Label
+            var locationLabel = new Xamarin.Forms.Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 MaxLines = 2,
@@ -105,10 +106,10 @@ namespace torretra.Presentation.Views
             locationText.Spans.Add(new Span { Text = " " });
             locationText.Spans.Add(ReturnLocationLabel);
             locationLabel.FormattedText = locationText;
-            locationLabel.Triggers.Add(CreateEmptyReturnLocationTrigger(typeof(Label), VisualElement.IsVisibleProperty, false));
+            locationLabel.Triggers.Add(CreateEmptyReturnLocationTrigger(typeof(Xamarin.Forms.Label), VisualElement.IsVisibleProperty, false));
             AddToGrid(detailsGrid, locationLabel, 1, 1);
 
-            var singleLocationLabel = new Label
+            var singleLocationLabel = new Xamarin.Forms.Label
             {
                 IsVisible = false,
                 Style = (Style)GetResource("RegularLabel")
@@ -116,12 +117,12 @@ namespace torretra.Presentation.Views
             var singleLocationText = new FormattedString();
             singleLocationText.Spans.Add(SingleLocationLabel);
             singleLocationLabel.FormattedText = singleLocationText;
-            singleLocationLabel.Triggers.Add(CreateEmptyReturnLocationTrigger(typeof(Label), VisualElement.IsVisibleProperty, true));
+            singleLocationLabel.Triggers.Add(CreateEmptyReturnLocationTrigger(typeof(Xamarin.Forms.Label), VisualElement.IsVisibleProperty, true));
             AddToGrid(detailsGrid, singleLocationLabel, 1, 1);
 
             AddToGrid(detailsGrid, CreateIconLabel("Clock"), 2, 0);
 
-            var timeLabel = new Label
+            var timeLabel = new Xamarin.Forms.Label
             {
                 VerticalOptions = LayoutOptions.Center,
                 Style = (Style)GetResource("RegularLabel"),
@@ -140,12 +141,12 @@ namespace torretra.Presentation.Views
 
             AddToGrid(detailsGrid, CreateIconLabel("Coins"), 3, 0);
 
-            TariffInfos = new Label { Style = (Style)GetResource("RegularLabel") };
+            TariffInfos = new Xamarin.Forms.Label { Style = (Style)GetResource("RegularLabel") };
             AddToGrid(detailsGrid, TariffInfos, 3, 1);
 
             AddToGrid(detailsGrid, CreateIconLabel("HashTag"), 4, 0);
 
-            BookingNumberLabel = new Label { Style = (Style)GetResource("RegularLabel") };
+            BookingNumberLabel = new Xamarin.Forms.Label { Style = (Style)GetResource("RegularLabel") };
             AddToGrid(detailsGrid, BookingNumberLabel, 4, 1);
 
             var detailsLayout = new StackLayout
@@ -220,9 +221,9 @@ namespace torretra.Presentation.Views
             grid.Children.Add(view);
         }
 
-        private Label CreateIconLabel(string iconKey)
+        private Xamarin.Forms.Label CreateIconLabel(string iconKey)
         {
-            return new Label
+            return new Xamarin.Forms.Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 Style = (Style)GetResource("IconSmall"),

@@ -9,6 +9,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Skeleton;
 using Xamarin.Forms.Skeleton.Animations;
 using Xamarin.Forms.Xaml;
+using Label = Xamarin.Forms.Label;
 
 namespace torretra.Presentation.Pages.CreditsTariffs {
     public partial class CreditsTariffsPage : ContentPage {

@@ -12,6 +12,7 @@ namespace torretra.Presentation.Pages.Provider
 	    public ProviderCodePage ()
 	    {
             InitializeComponent();
+            ProviderCollection.ItemTemplate = new DataTemplate(new nj { parentValues = new object[] { this } }.LoadDataTemplate);
         }
     }
 }

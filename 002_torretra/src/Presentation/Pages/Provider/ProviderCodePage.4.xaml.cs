@@ -10,7 +10,9 @@ namespace torretra.Presentation.Pages.Provider {
     public partial class ProviderCodePage {
         
         private sealed partial class nj {
-            
+
+            internal object[] parentValues;
+
             internal object LoadDataTemplate() {
                 var root = new StackLayout();
 

@@ -19,7 +19,7 @@ public partial class ReservationsPage : ContentPage
 
     BindableLayout.SetItemTemplate(
       reservationList,
-      new DataTemplate(CreateReservationItem)
+      CreateReservationTemplate()
       );
 
     return reservationList;

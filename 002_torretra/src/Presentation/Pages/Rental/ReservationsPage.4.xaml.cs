@@ -8,15 +8,8 @@ using ViewsLabel = torretra.Presentation.Views.Label;
 
 namespace torretra.Presentation.Pages.Rental;
 
-[ExcludeFromCodeCoverage]
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ReservationsPage : ContentPage
 {
-    private ReservationsPage()
-    {
-        InitializeComponent();
-    }
-
     private DataTemplate CreateReservationTemplate()
     {
         return new DataTemplate(() =>

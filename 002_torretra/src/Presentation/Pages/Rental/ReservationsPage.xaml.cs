@@ -18,6 +18,7 @@ namespace torretra.Presentation.Pages.Rental
 
             var viewModel = (ViewModels.Rental.ReservationsViewModel)BindingContext;
             viewModel.SetExpander(Expander);
+            Expander.Content = CreateReservationList();
         }
 
         private void Grid_OnLayoutChanged(object Sender, EventArgs E)

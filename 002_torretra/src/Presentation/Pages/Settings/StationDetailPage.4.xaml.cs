@@ -1,3 +1,5 @@
+using Xamarin.Forms;
+
 namespace torretra.Presentation.Pages.Settings
 {
     public partial class StationDetailPage : Xamarin.Forms.ContentPage

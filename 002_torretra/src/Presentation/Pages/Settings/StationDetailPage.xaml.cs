@@ -16,6 +16,7 @@ namespace torretra.Presentation.Pages.Settings
     public StationDetailPage()
     {
       InitializeComponent();
+      ReturnStations.HeaderTemplate = new DataTemplate(CreateStationDetailsView);
     }
 
     private async void LifecycleEffect_OnLoaded(object Sender, EventArgs E)

@@ -9,6 +9,8 @@ using Xamarin.CommunityToolkit.Converters;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Label = Xamarin.Forms.Label;
+using ViewState = torretra.Presentation.ViewModels.Rental.DamageReport.ViewState;
 
 namespace torretra.Presentation.Pages.Rental.DamageReport
 {
@@ -22,7 +24,7 @@ namespace torretra.Presentation.Pages.Rental.DamageReport
 				{ "EnumToBoolConverter", new EnumToBoolConverter() }
 			};
 			SetValue(ViewModelLocator.AutoWireViewModelProperty, ViewModelType.Page);
-			Shell.SetPresentationMode(this, PresentationMode.ModalAnimated);
+			Xamarin.Forms.Shell.SetPresentationMode(this, PresentationMode.ModalAnimated);
 			ControlTemplate = (ControlTemplate)StaticResource("MainPageTemplate");
 
 			var appearingBehavior = new EventToCommandBehavior { EventName = "Appearing" };
@@ -65,7 +67,7 @@ namespace torretra.Presentation.Pages.Rental.DamageReport
 				HeightRequest = 78,
 				Margin = new Thickness(0, 0, 0, 10),
 				ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Horizontal),
-				ItemTemplate = new DataTemplate(LoadImageTemplate)
+				ItemTemplate = CreateImageTemplate()
 			};
 			imageCollection.SetDynamicResource(VisualElement.BackgroundColorProperty, "BgApp");
 			imageCollection.SetBinding(VisualElement.IsVisibleProperty, "ShowCollection");

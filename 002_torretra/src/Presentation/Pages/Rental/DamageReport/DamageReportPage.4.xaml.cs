@@ -4,30 +4,13 @@ using FFImageLoading.Svg.Forms;
 using FFImageLoading.Transformations;
 using torretra.Presentation.ViewModels.Rental.DamageReport;
 using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration;
-using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Shapes;
 using Xamarin.Forms.Xaml;
 
 namespace torretra.Presentation.Pages.Rental.DamageReport
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DamageReportPage
     {
-        public DamageReportPage(DamageReportPageViewModel viewModel)
-        {
-            NavigationPage.SetBackButtonTitle(this, RentalRes.RentalCommandBack);
-
-            InitializeComponent();
-
-            On<Android>().SetWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
-
-            BindingContext = viewModel;
-
-            SpinnerImage.LoadingPlaceholder = "spinners.gif";
-            SpinnerImage.Source = "spinners.gif";
-        }
-
         private DataTemplate CreateImageTemplate()
         {
             return new DataTemplate(() =>

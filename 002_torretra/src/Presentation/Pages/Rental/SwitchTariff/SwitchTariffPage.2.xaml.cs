@@ -10,13 +10,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Skeleton;
 using Xamarin.Forms.Skeleton.Animations;
 using Xamarin.Forms.Xaml;
+using Label = Xamarin.Forms.Label;
 
 namespace torretra.Presentation.Pages.Rental.SwitchTariff
 {
-    [ExcludeFromCodeCoverage]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [QueryProperty(nameof(RentalId), nameof(RentalId))]
-    [QueryProperty(nameof(CurrentRentalString), nameof(CurrentRentalString))]
     public partial class SwitchTariffPage : ContentPage
     {
         private CollectionView TariffCollection;
@@ -32,7 +29,7 @@ namespace torretra.Presentation.Pages.Rental.SwitchTariff
 
             SetValue(ViewModelLocator.AutoWireViewModelProperty, ViewModelType.Page);
             ControlTemplate = GetResource<ControlTemplate>("MainPageTemplate");
-            SetValue(Shell.PresentationModeProperty, PresentationMode.ModalAnimated);
+            SetValue(Xamarin.Forms.Shell.PresentationModeProperty, PresentationMode.ModalAnimated);
 
             var lifecycleEffect = new LifecycleEffect();
             lifecycleEffect.Loaded += LifecycleEffect_OnLoaded;
@@ -92,6 +89,7 @@ namespace torretra.Presentation.Pages.Rental.SwitchTariff
             TariffCollection.SetBinding(SelectableItemsView.SelectedItemProperty, nameof(SwitchTariffViewModel.SelectedTariff));
             TariffCollection.SelectionChanged += SelectableItemsView_OnSelectionChanged;
             TariffCollection.SelectionMode = SelectionMode.Single;
+            TariffCollection.ItemTemplate = new DataTemplate(new na { parentValues = new object[] { this } }.LoadDataTemplate);
 
             var emptyView = new torretra.Presentation.Views.EmptyView();
             emptyView.SetBinding(VisualElement.IsVisibleProperty, nameof(SwitchTariffViewModel.Tariffs),

@@ -12,6 +12,8 @@ namespace torretra.Presentation.Pages.Rental.SwitchTariff
     {
         private sealed partial class na
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var stackLayout = new StackLayout();
@@ -110,16 +112,14 @@ namespace torretra.Presentation.Pages.Rental.SwitchTariff
             {
                 foreach (var parent in parentValues)
                 {
-                    if (parent is IResourcesProvider provider
-                        && provider.IsResourcesCreated
+                    if (parent is VisualElement provider
                         && provider.Resources.TryGetValue(key, out var value))
                     {
                         return value;
                     }
                 }
 
-                if (Application.Current is IResourcesProvider application
-                    && application.IsResourcesCreated
+                if (Application.Current is Application application
                     && application.Resources.TryGetValue(key, out var applicationValue))
                 {
                     return applicationValue;
@@ -127,6 +127,22 @@ namespace torretra.Presentation.Pages.Rental.SwitchTariff
 
                 throw new KeyNotFoundException($"StaticResource not found for key {key}");
             }
+
+            private static ValueTuple<bool, bool> dlf(Tariff Source) => (Source.Affordable, true);
+            private static void dlg(Tariff Source, bool Value) => Source.Affordable = Value;
+            private static object dlh(Tariff Source) => Source;
+            private static ValueTuple<string, bool> dli(Tariff Source) => (Source.Type, true);
+            private static void dlj(Tariff Source, string Value) => Source.Type = Value;
+            private static object dlk(Tariff Source) => Source;
+            private static ValueTuple<string, bool> dll(Tariff Source) => (Source.Name, true);
+            private static void dlm(Tariff Source, string Value) => Source.Name = Value;
+            private static object dln(Tariff Source) => Source;
+            private static ValueTuple<string, bool> dlo(Tariff Source) => (Source.AvailabilityText, true);
+            private static void dlp(Tariff Source, string Value) => Source.AvailabilityText = Value;
+            private static object dlq(Tariff Source) => Source;
+            private static ValueTuple<int, bool> dlr(Tariff Source) => (Source.Credits, true);
+            private static void dls(Tariff Source, int Value) => Source.Credits = Value;
+            private static object dlt(Tariff Source) => Source;
         }
     }
 }

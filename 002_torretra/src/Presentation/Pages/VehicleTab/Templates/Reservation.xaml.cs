@@ -7,7 +7,6 @@ namespace torretra.Presentation.Pages.VehicleTab.Templates
     ///     Represents a reservation that will be launched to replicate the actual rent process.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    [XamlFilePath("Presentation/Pages/VehicleTab/Templates/Reservation.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Reservation
     {

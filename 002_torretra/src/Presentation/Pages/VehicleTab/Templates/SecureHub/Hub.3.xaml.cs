@@ -5,8 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace torretra.Presentation.Pages.VehicleTab.Templates.SecureHub
 {
-    [ExcludeFromCodeCoverage]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Hub : StackLayout
     {
     }

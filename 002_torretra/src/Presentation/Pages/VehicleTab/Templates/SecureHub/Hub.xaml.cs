@@ -6,7 +6,6 @@ namespace torretra.Presentation.Pages.VehicleTab.Templates.SecureHub
 {
     [ExcludeFromCodeCoverage]
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Presentation/Pages/VehicleTab/Templates/SecureHub/Hub.xaml")]
     public partial class Hub : StackLayout
     {
         public Hub()

@@ -1,9 +1,10 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using torretra.Presentation.ViewModels.Password;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace torretra.Pages.Login.RecoverPassword.RequestPwCode
+namespace torretra.Presentation.Pages.Password
 {
     [ExcludeFromCodeCoverage]
     [XamlCompilation(XamlCompilationOptions.Compile)]
@@ -11,21 +12,17 @@ namespace torretra.Pages.Login.RecoverPassword.RequestPwCode
     {
         private readonly RequestPwCodeViewModel _ViewModel;
 
-        public RequestPwCodePage(RequestPwCodeViewModel ViewModel)
+        public RequestPwCodePage()
         {
-            this._ViewModel = ViewModel;
             this.InitializeComponent();
-            this.BindingContext = ViewModel;
+            this._ViewModel = (RequestPwCodeViewModel)BindingContext;
 
-            this.Email.ReturnCommand = new Command(async () =>
-            {
-                await _ViewModel.RequestEmailAsync();
-            });
+            this.Email.ReturnCommand = _ViewModel.RequestEmailCommand;
         }
 
         protected override void OnAppearing()
         {
-            _ViewModel.InitViewModel();
+            _ViewModel.OnAppearingCommand.Execute(null);
         }
     }
 }

@@ -1,18 +1,19 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using torretra.Presentation.ViewModels.Password;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace torretra.Pages.Settings.MyAccount.ChangePassword
+namespace torretra.Presentation.Pages.Password
 {
     [ExcludeFromCodeCoverage]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ChangePasswordPage : ContentPage
     {
-        public ChangePasswordPage(ChangePasswordViewModel ViewModel)
+        public ChangePasswordPage()
         {
             InitializeComponent();
-            BindingContext = ViewModel;
+            var ViewModel = (ChangePasswordViewModel)BindingContext;
 
             OldPw.ReturnCommand = new Command(() => NewPw.Focus());
             NewPw.ReturnCommand = new Command(() => NewPwRepeated.Focus());

@@ -1,31 +1,32 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using torretra.Presentation.ViewModels.Password;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace torretra.Pages.Login.RecoverPassword.EnterPwCode
+namespace torretra.Presentation.Pages.Password
 {
     [ExcludeFromCodeCoverage]
     [XamlCompilation(XamlCompilationOptions.Compile)]
+    [QueryProperty(nameof(EmailFromQuery), "Email")]
     public partial class EnterPwCodePage 
     {
         private EnterPwCodeViewModel _ViewModel;
 
-        public EnterPwCodePage(EnterPwCodeViewModel ViewModel)
+        public string EmailFromQuery
         {
-            _ViewModel = ViewModel;
+            set => Email.Text = Uri.UnescapeDataString(value ?? string.Empty);
+        }
+
+        public EnterPwCodePage()
+        {
             InitializeComponent();
-            BindingContext = ViewModel;
+            _ViewModel = (EnterPwCodeViewModel)BindingContext;
 
             Email.ReturnCommand = new Command(() => Code.Focus());
             Code.ReturnCommand = new Command(() => NewPw.Focus());
             NewPw.ReturnCommand = new Command(() => NewPwRepeated.Focus());
-            NewPwRepeated.ReturnCommand = new Command(async () => await _ViewModel.CreatePasswordAsync());
-        }
-
-        protected override void OnAppearing()
-        {
-            _ViewModel.InitViewModel();
+            NewPwRepeated.ReturnCommand = _ViewModel.RequestCreatePasswordCommand;
         }
     }
 }
