@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Linq;
 using Xamarin.Forms;
 
-using torretra.Pages.Rental;
+using MyRent = torretra.Pages.Rental.MyRent;
 
 
 namespace torretra.ValueConverters

@@ -1,4 +1,4 @@
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 using System.Diagnostics.CodeAnalysis;
 using Xamarin.Forms;
 

@@ -2,7 +2,6 @@
  * Subclasses DatePicker but declares only an empty constructor, so every member comes from
  * DatePicker.
  */
-using torretra.Enums;
 using Xamarin.Forms;
 
 namespace torretra.Pages.Custom

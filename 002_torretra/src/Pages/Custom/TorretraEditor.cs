@@ -1,7 +1,6 @@
 /*
  * Subclasses Editor but declares only an empty constructor, so every member comes from Editor.
  */
-using torretra.Enums;
 using Xamarin.Forms;
 using Color = Xamarin.Forms.Color;
 

@@ -4,7 +4,6 @@
  */
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using torretra.Enums;
 using Xamarin.Forms;
 
 namespace torretra.Pages.Custom

@@ -1,7 +1,6 @@
 /*
  * Subclasses Entry but declares only an empty constructor, so every member comes from Entry.
  */
-using torretra.Enums;
 using Xamarin.Forms;
 
 namespace torretra.Pages.Custom

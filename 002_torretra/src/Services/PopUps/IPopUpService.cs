@@ -24,7 +24,7 @@ namespace torretra.Services.PopUps
             Settings.ISettingsService SettingsService,
             Tariffs.ITariffService TariffService, Alerts.IAlertService AlertService,
             Localization.ILocalizationService LocalizationService,
-            EssentialsService.IEssentialsService EssentialsService,
+            Essentials.IEssentialsService EssentialsService,
             HelperService.IHelperService HelperService,
             System.DateTime? StartDateTime);
 

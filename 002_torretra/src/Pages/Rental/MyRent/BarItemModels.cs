@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
-using torretra.Framework.MVVM;
-using torretra.Lock;
+using torretra.Presentation.ViewModels;
+using torretra.Framework.Lock;
 using Xamarin.Forms;
 
 namespace torretra.Pages.Rental.MyRent

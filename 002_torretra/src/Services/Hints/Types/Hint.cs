@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 using Xamarin.Forms;
 
 namespace torretra.Services.Hints.Types

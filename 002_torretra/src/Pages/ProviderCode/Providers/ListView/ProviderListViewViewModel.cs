@@ -1,5 +1,5 @@
 using torretra.Data.Entities;
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 
 namespace torretra.Pages.ProviderCode.Providers.ListView
 {

@@ -1,4 +1,4 @@
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 using System.Collections.Generic;
 using System.Windows.Input;
 using torretra.Data.JsonModels;

@@ -1,5 +1,5 @@
 using torretra.Data.JsonModels;
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 
 namespace torretra.Pages.Rental.CreateRent.SelectDepartureStation
 {

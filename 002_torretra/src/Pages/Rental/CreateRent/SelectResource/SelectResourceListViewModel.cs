@@ -1,6 +1,6 @@
 #region Usings
 using torretra.Data.JsonModels;
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 #endregion
 
 namespace torretra.Pages.Rental.CreateRent.SelectResource

@@ -1,5 +1,5 @@
 using torretra.Data.JsonModels;
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 using torretra.Services.PopUps;
 using System.Collections.Generic;
 using System.Windows.Input;

@@ -4,7 +4,7 @@
  */
 using System;
 using torretra.Data.JsonModels;
-using torretra.Framework.MVVM;
+using torretra.Presentation.ViewModels;
 using Xamarin.Forms;
 
 namespace torretra.Pages.Rental.CreateRent.SelectTariff
