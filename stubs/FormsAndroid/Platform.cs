@@ -16,7 +16,8 @@
  *    menu item per section), styled by the tracker of the shell's registered ShellRenderer once
  *    the shell's appearance is known and again when the checked tab changes; SelectTab is a tap
  *    on one of its items.
- * The alerts, action sheets and prompts that pages display are the open Dialogs, top last.
+ * Rendered follows each Render. The alerts, action sheets and prompts that pages display are the
+ * open Dialogs, top last.
  */
 using System;
 using System.Collections;
@@ -84,6 +85,9 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The tab bar of the shell item on screen, when it shows tabs.</summary>
         public BottomNavigationView TabBar { get; private set; }
 
+        /// <summary>Raised on the main thread after each Render: what is on screen may have changed.</summary>
+        public event EventHandler Rendered;
+
         public bool QueueIdle()
         {
             if (!_disposed)
@@ -131,6 +135,7 @@ namespace Xamarin.Forms.Platform.Android
 
             foreach (var Gone in _shown.Keys.Where(Element => !Shown.Contains(Element)).ToList())
                 Hide(Gone);
+            Rendered?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>A tap on the tab bar's item: the shell item goes to that section, unless navigation is cancelled.</summary>

@@ -10,7 +10,9 @@
  *    destroys the activities and ends the main thread, as the app's process ends. An exception that escapes main-thread work stops the app,
  *    as on a phone (Crash).
  *  - Screen and touches: see ScreenReader, which reads what the headless Xamarin.Forms platform
- *    (Xamarin.Forms.Platform.Android.Platform) shows and finds what a touch reaches.
+ *    (Xamarin.Forms.Platform.Android.Platform) shows and finds what a touch reaches. After each of
+ *    the platform's renders the screen is read again; each change is kept (Screens) and announced
+ *    (ScreenChanged).
  * Each launch gets its own app data folder (TORRETRA_APP_DATA) unless one is given. Every call may
  * come from any thread; the work is done on the main thread, as the phone's input would be.
  */
@@ -39,6 +41,8 @@ namespace Phone
         readonly HashSet<Activity> _resumed = new HashSet<Activity>();
         readonly Dictionary<int, Notification> _notifications = new Dictionary<int, Notification>();
         readonly List<string> _opened = new List<string>();
+        readonly List<string> _screens = new List<string>();
+        XPlatform _platform;
         Thread _thread;
         Handler _main;
         FirebaseMessagingService _messaging;
@@ -99,8 +103,6 @@ namespace Phone
                 var Service = _app.GetTypes().FirstOrDefault(Type => typeof(FirebaseMessagingService).IsAssignableFrom(Type) &&
                     Type.GetCustomAttributes<IntentFilterAttribute>().Any(Filter => Filter.Actions.Contains("com.google.firebase.MESSAGING_EVENT")));
                 _messaging = Service == null ? null : (FirebaseMessagingService)Activator.CreateInstance(Service);
-                if (XPlatform.Current != null)
-                    XPlatform.Current.Overlays = () => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack;
             });
             if (_messaging != null)
                 Task.Run(() => _messaging.OnNewToken("fcm-" + Guid.NewGuid().ToString("N"))).Wait();
@@ -150,7 +152,7 @@ namespace Phone
                     Done.SetException(Exception);
                 }
             });
-            while (!Done.Task.Wait(50))
+            while (!((IAsyncResult)Done.Task).AsyncWaitHandle.WaitOne(50))
                 if (Crash != null || _thread == null || !_thread.IsAlive)
                     throw new InvalidOperationException("The app is not running.", Crash);
             return Done.Task.GetAwaiter().GetResult();
@@ -231,6 +233,7 @@ namespace Phone
             Started.Intent = Intent;
             _activities.Add(Started);
             _instrumentation.CallActivityOnCreate(Started, null);
+            Watch(XPlatform.Current);
             if (Started.IsFinishing)
             {
                 Destroy(Started);
@@ -255,6 +258,8 @@ namespace Phone
             Close(Activity);
             if (Foreground is Activity Next)
                 Resume(Next);
+            else
+                Record();
         }
 
         void Close(Activity Activity)
@@ -280,6 +285,38 @@ namespace Phone
         {
             _activities.Remove(Activity);
             _instrumentation.CallActivityOnDestroy(Activity);
+        }
+
+        #endregion
+
+        #region Screen
+
+        /// <summary>Every screen shown since the launch, in order, as text (see Screen).</summary>
+        public IReadOnlyList<string> Screens { get { lock (_screens) return _screens.ToList(); } }
+
+        /// <summary>Raised on the main thread with the screen's text whenever it changes.</summary>
+        public event Action<string> ScreenChanged;
+
+        /// <summary>The platform that shows the app's pages draws the popups over them, and each of its renders is watched.</summary>
+        void Watch(XPlatform Platform)
+        {
+            if (Platform == null || Platform == _platform)
+                return;
+            _platform = Platform;
+            Platform.Overlays = () => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack;
+            Platform.Rendered += (Sender, Arguments) => Record();
+        }
+
+        void Record()
+        {
+            var Text = ScreenReader.Describe(Foreground, Crash, Notifications);
+            lock (_screens)
+            {
+                if (_screens.Count > 0 && _screens[_screens.Count - 1] == Text)
+                    return;
+                _screens.Add(Text);
+            }
+            ScreenChanged?.Invoke(Text);
         }
 
         #endregion

@@ -1,6 +1,7 @@
 /*
  * The phone host's console: launches the app on a PhoneHost and reads typed touches from standard
- * input, one a line, printing the screen whenever it changes (see README, "Start").
+ * input, one a line, printing the screen whenever it changes (see README, "Start"). Before each
+ * touch it waits until the screen has settled.
  *   dotnet run --project stubs/Phone [-- --backend] [--data <folder>]
  * --backend starts the backend stand-in in this process on a free loopback port and points the
  * app's manager base URL (TORRETRA_MANAGER_BASE_URL) at it; without it the app uses the URL the
@@ -30,8 +31,9 @@ namespace Phone
             var Phone = new PhoneHost(AppData: string.IsNullOrEmpty(Data) ? null : Data);
             Console.WriteLine("app data: " + Phone.AppData);
             Console.WriteLine(Help);
+            Phone.ScreenChanged += Text => Console.Write(Text + Environment.NewLine);
             Phone.Launch();
-            var Last = Settle(Phone, null);
+            Settle(Phone);
             string Line;
             while ((Line = Console.ReadLine()) != null)
             {
@@ -60,7 +62,7 @@ namespace Phone
                             var Parts = Rest.Split('|');
                             Phone.Push(Parts[0], Parts.ElementAtOrDefault(1) ?? "", Parts.ElementAtOrDefault(2) ?? "");
                             break;
-                        case "screen": Last = null; break;
+                        case "screen": Console.Write(Phone.Screen() + Environment.NewLine); break;
                         default: Console.WriteLine(Help); continue;
                     }
                 }
@@ -68,37 +70,27 @@ namespace Phone
                 {
                     Console.WriteLine("! " + Exception.Message);
                 }
-                Last = Settle(Phone, Last);
+                Settle(Phone);
             }
             Phone.Quit();
             return 0;
         }
 
-        /// <summary>Waits until the screen stays the same for half a second (ten at most) and prints it when it differs from the last one printed.</summary>
-        static string Settle(PhoneHost Phone, string Last)
+        /// <summary>Waits until the screen has not changed for half a second, ten seconds at most, so that a touch typed ahead finds the screen it was meant for.</summary>
+        static void Settle(PhoneHost Phone)
         {
-            string Screen = Phone.Screen(), Stable = null;
+            var Count = Phone.Screens.Count;
             var Since = DateTime.UtcNow;
             var Until = DateTime.UtcNow.AddSeconds(10);
-            while (DateTime.UtcNow < Until)
+            while (DateTime.UtcNow < Until && DateTime.UtcNow - Since < TimeSpan.FromMilliseconds(500))
             {
-                Thread.Sleep(100);
-                var Now = Phone.Crash == null ? Phone.Screen() : Screen;
-                if (Now != Screen)
+                Thread.Sleep(50);
+                if (Phone.Screens.Count != Count)
                 {
-                    Screen = Now;
+                    Count = Phone.Screens.Count;
                     Since = DateTime.UtcNow;
                 }
-                else if (DateTime.UtcNow - Since > TimeSpan.FromMilliseconds(500))
-                {
-                    Stable = Screen;
-                    break;
-                }
             }
-            Screen = Stable ?? Screen;
-            if (Screen != Last)
-                Console.Write(Screen + Environment.NewLine);
-            return Screen;
         }
     }
 }

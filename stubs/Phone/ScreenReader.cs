@@ -113,8 +113,14 @@ namespace Phone
             return Items;
         }
 
-        /// <summary>The text an element shows itself, or null when it shows none.</summary>
+        /// <summary>The text an element shows itself, or null when it shows none; an icon font's glyph is written as its code, e.g. &lt;U+F059&gt;.</summary>
         static string TextOf(Element Element)
+        {
+            var Text = OwnText(Element);
+            return Text == null ? null : string.Concat(Text.Select(Char => Char >= '\uE000' && Char <= '\uF8FF' ? "<U+" + ((int)Char).ToString("X4") + ">" : Char.ToString()));
+        }
+
+        static string OwnText(Element Element)
         {
             switch (Element)
             {

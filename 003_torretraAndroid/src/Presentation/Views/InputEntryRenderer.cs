@@ -6,6 +6,8 @@ using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 using EntryRenderer = Xamarin.Forms.Platform.Android.EntryRenderer;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(torretra.Presentation.Views.InputEntry), typeof(torretra.Android.Presentation.Views.InputEntryRenderer))]
+
 namespace torretra.Android.Presentation.Views {
     public class InputEntryRenderer : EntryRenderer {
         public InputEntryRenderer(Context Context) : base(Context) { }
