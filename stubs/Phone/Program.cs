@@ -76,13 +76,13 @@ namespace Phone
             return 0;
         }
 
-        /// <summary>Waits until the screen has not changed for half a second, ten seconds at most, so that a touch typed ahead finds the screen it was meant for.</summary>
+        /// <summary>Waits until the screen has not changed for a second, ten seconds at most, so that a touch typed ahead finds the screen it was meant for.</summary>
         static void Settle(PhoneHost Phone)
         {
             var Count = Phone.Screens.Count;
             var Since = DateTime.UtcNow;
             var Until = DateTime.UtcNow.AddSeconds(10);
-            while (DateTime.UtcNow < Until && DateTime.UtcNow - Since < TimeSpan.FromMilliseconds(500))
+            while (DateTime.UtcNow < Until && DateTime.UtcNow - Since < TimeSpan.FromSeconds(1))
             {
                 Thread.Sleep(50);
                 if (Phone.Screens.Count != Count)
