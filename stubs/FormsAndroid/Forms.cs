@@ -20,11 +20,8 @@ namespace Xamarin.Forms
 
         public static bool IsInitialized { get; private set; }
 
-        public static Context Context { get; private set; }
-
         public static void Init(Context Activity, Bundle Bundle)
         {
-            Context = Activity;
             Device.PlatformServices = new PlatformServices(Activity);
             Device.Info = new AndroidDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);

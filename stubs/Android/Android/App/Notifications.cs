@@ -63,8 +63,6 @@ namespace Android.App
             _channels[Channel.Id] = Channel;
         }
 
-        public NotificationChannel GetNotificationChannel(string ChannelId) => _channels.TryGetValue(ChannelId, out var Channel) ? Channel : null;
-
         public void Notify(int Id, Notification Notification)
         {
             SystemServer.Current?.Notify(Id, Notification);

@@ -15,7 +15,5 @@ namespace Android.OS
         }
 
         public string GetString(string Key) => _values.TryGetValue(Key, out var Value) ? Value : null;
-
-        public bool ContainsKey(string Key) => _values.ContainsKey(Key);
     }
 }

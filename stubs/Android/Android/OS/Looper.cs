@@ -147,8 +147,6 @@ namespace Android.OS
             _looper = Looper;
         }
 
-        public Looper Looper => _looper;
-
         public bool Post(Action Action)
         {
             _looper.Enqueue(Action, 0);
