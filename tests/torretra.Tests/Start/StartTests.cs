@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Backend;
-using Phone;
 using torretra.Android;
+using torretra.Tests.Support;
 using Xunit;
 
 namespace torretra.Tests.Start
@@ -15,18 +14,22 @@ namespace torretra.Tests.Start
         [Fact]
         public async Task ANewInstallStartsOnTheProviderCodeScreen()
         {
-            var Server = await BackendServer.StartAsync();
-            Environment.SetEnvironmentVariable("TORRETRA_MANAGER_BASE_URL", BackendServer.BaseUrl(Server) + "/api");
-            using var Phone = new PhoneHost();
+            await using var Session = await AppSession.StartAsync();
 
-            Phone.Launch();
-
-            Assert.True(Phone.WaitUntil(() => Phone.Screens.Any(Screen => Screen.StartsWith("== ProviderCodePage ==")), TimeSpan.FromSeconds(30)));
-            Assert.IsType<MainActivity>(Phone.Foreground);
-            var ProviderCode = Phone.Screens.First(Screen => Screen.StartsWith("== ProviderCodePage =="));
+            Assert.True(Session.Phone.WaitUntil(() => Session.Phone.Screens.Any(Screen => Screen.StartsWith("== ProviderCodePage ==")), TimeSpan.FromSeconds(30)));
+            Assert.IsType<MainActivity>(Session.Phone.Foreground);
+            var ProviderCode = Session.Phone.Screens.First(Screen => Screen.StartsWith("== ProviderCodePage =="));
             Assert.Contains("[Continue]", ProviderCode);
             Assert.Contains("[Scan provider code]", ProviderCode);
-            await Server.StopAsync();
+        }
+
+        // The seeded user logs in and reaches the inner shell's vehicle tab.
+        [Fact]
+        public async Task TheSeededUserLogsInToTheVehicleTab()
+        {
+            await using var Session = await AppSession.StartLoggedInAsync();
+
+            Assert.False(string.IsNullOrEmpty(Session.Phone.RunOnMain(() => Xamarin.Essentials.Preferences.Get("SessionCookie", ""))));
         }
     }
 }
