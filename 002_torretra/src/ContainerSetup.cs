@@ -497,8 +497,9 @@ namespace torretra
             if (appConfig == null)
                 throw new Exception("Build failed: JsonConvert.DeserializeObject<AppConfigService>(jsonString) failed.");
 
-            // The phone host and the tests point the manager lookups at a local server this way.
+            // The phone host and the tests point the manager lookups and the crash report upload at a local server this way.
             appConfig.ManagerBaseUrl = Environment.GetEnvironmentVariable("TORRETRA_MANAGER_BASE_URL") ?? appConfig.ManagerBaseUrl;
+            appConfig.AppCenterBaseUrl = Environment.GetEnvironmentVariable("TORRETRA_APPCENTER_BASE_URL") ?? appConfig.AppCenterBaseUrl;
 
             var myNuGets = JsonConvert.DeserializeObject<List<MyNuGets>>(GetJsonString(typeof(IMyNuGets),
                 "torretra.Configuration.Content.Nugets.list.json"));

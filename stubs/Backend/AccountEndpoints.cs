@@ -26,8 +26,9 @@ namespace Backend
         public static void Map(RouteGroupBuilder Root, RouteGroupBuilder Tenant, RouteGroupBuilder Secured)
         {
             Tenant.MapGet("/public/tenant", (HttpContext Context, State S) => Results.Json(S.ProviderJson(BackendServer.BaseUrl(Context))));
-            foreach (var Page in new[] { "legal-notice", "terms-of-use", "privacy-policy", "help" })
-                Tenant.MapGet("/public/" + Page, (State S) => Results.Content(S.Pages[Page], "text/html; charset=utf-8"));
+            // The legal pages (legal-notice, terms-of-use, privacy-policy, help) and the documents they link to (name.pdf).
+            Tenant.MapGet("/public/{Page}", (string Page, State S) => S.Pages.TryGetValue(Page, out var Content)
+                ? Results.Content(Content, Page.EndsWith(".pdf") ? "application/pdf" : "text/html; charset=utf-8") : Results.NotFound());
 
             Tenant.MapPost("/public/session", Login);
             Secured.MapDelete("/session", (HttpContext Context, State S) =>

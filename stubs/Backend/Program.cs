@@ -6,6 +6,7 @@
 // In-process (e.g. a test on a free port): var App = await BackendServer.StartAsync(); BackendServer.BaseUrl(App).
 using System.Globalization;
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Hosting.Server.Features;
 
@@ -61,6 +62,12 @@ namespace Backend
             });
 
             Root.MapGet("/api/{**Path}", Manager);
+            // App Center's log intake, where the app uploads a crash report by hand (its App Center base URL = this server + /appcenter).
+            Root.MapPost("/appcenter/logs", async (HttpContext Context, State S) =>
+            {
+                S.CrashLogs.Add(await JsonNode.ParseAsync(Context.Request.Body));
+                return Results.Ok();
+            });
             AccountEndpoints.Map(Root, Tenant, Secured);
             CatalogEndpoints.Map(Secured);
             RentalEndpoints.Map(Secured);

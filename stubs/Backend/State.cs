@@ -197,6 +197,8 @@ namespace Backend
         public List<Reservation> Reservations { get; } = new();
         public List<Transaction> Transactions { get; } = new();
         public List<DamageReport> DamageReports { get; } = new();
+        /// <summary>The logs uploaded to App Center's log intake, as posted.</summary>
+        public List<JsonNode> CrashLogs { get; } = new();
         /// <summary>Session cookie value to user id.</summary>
         public Dictionary<string, Guid> Sessions { get; } = new();
         /// <summary>E-mail address (lower case) to the recovery code last handed out.</summary>

@@ -4,8 +4,9 @@
  * touch it waits until the screen has settled.
  *   dotnet run --project stubs/Phone [-- --backend] [--data <folder>]
  * --backend starts the backend stand-in in this process on a free loopback port and points the
- * app's manager base URL (TORRETRA_MANAGER_BASE_URL) at it; without it the app uses the URL the
- * environment gives. --data keeps the app's data (preferences) in that folder, else a new one.
+ * app's manager base URL (TORRETRA_MANAGER_BASE_URL) and its crash report upload (TORRETRA_APPCENTER_BASE_URL)
+ * at it; without it the app uses the URLs the environment gives. --data keeps the app's data
+ * (preferences) in that folder, else a new one.
  */
 using System;
 using System.Linq;
@@ -25,6 +26,7 @@ namespace Phone
             {
                 var Server = Backend.BackendServer.StartAsync().GetAwaiter().GetResult();
                 Environment.SetEnvironmentVariable("TORRETRA_MANAGER_BASE_URL", Backend.BackendServer.BaseUrl(Server) + "/api");
+                Environment.SetEnvironmentVariable("TORRETRA_APPCENTER_BASE_URL", Backend.BackendServer.BaseUrl(Server) + "/appcenter");
                 Console.WriteLine("backend: " + Backend.BackendServer.BaseUrl(Server));
             }
 

@@ -31,6 +31,7 @@ namespace torretra.Tests.Support
         {
             var Session = new AppSession { Server = await BackendServer.StartAsync() };
             Environment.SetEnvironmentVariable("TORRETRA_MANAGER_BASE_URL", Session.BaseUrl + "/api");
+            Environment.SetEnvironmentVariable("TORRETRA_APPCENTER_BASE_URL", Session.BaseUrl + "/appcenter");
             Session.Phone = new PhoneHost(AppData: AppData);
             Session.Phone.Launch();
             return Session;

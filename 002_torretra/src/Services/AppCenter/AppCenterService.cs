@@ -114,7 +114,7 @@ namespace torretra.Services.AppCenter
             };
 
             RequestMessage RequestMessage = new RequestMessage(HttpMethod.Post,
-                                                               "https://in.appcenter.ms/logs?Api-Version=1.0.0",
+                                                               (string.IsNullOrEmpty(_AppConfigService.AppCenterBaseUrl) ? "https://in.appcenter.ms" : _AppConfigService.AppCenterBaseUrl) + "/logs?Api-Version=1.0.0",
                                                                string.Empty,
                                                                null,
                                                                CustomNameValues)

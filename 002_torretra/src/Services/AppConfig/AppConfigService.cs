@@ -17,6 +17,7 @@ namespace torretra.Services.AppConfig
         public string OnAppLinkRequestUri { get; set; } = string.Empty;
         public string AppCenterAppSecretIos { get; set; } = string.Empty;
         public string AppCenterAppSecretAndroid { get; set; } = string.Empty;
+        public string AppCenterBaseUrl { get; set; } = string.Empty;
         public string AzurePnsResourceGroup { get; set; } = string.Empty;
         public string AzurePnsHubName { get; set; } = string.Empty;
         public string AzurePnsListenConnectionString { get; set; } = string.Empty;

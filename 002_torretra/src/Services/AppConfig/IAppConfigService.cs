@@ -14,6 +14,7 @@ namespace torretra.Services.AppConfig
         string OnAppLinkRequestUri { get; }
         string AppCenterAppSecretIos { get; }
         string AppCenterAppSecretAndroid { get; }
+        string AppCenterBaseUrl { get; }
         string AzurePnsResourceGroup { get; }
         string AzurePnsHubName { get; }
         string AzurePnsListenConnectionString { get; }
