@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace Microsoft.AppCenter.Crashes
@@ -37,8 +38,21 @@ namespace Microsoft.AppCenter.Crashes
 
         public static event EventHandler<FailedToSendErrorReportEventArgs> FailedToSendErrorReport;
 
-        /// <summary>Called by AppCenter.Start: a crash of the last session is sent, or held until the user confirms.</summary>
+        /// <summary>
+        /// Called by AppCenter.Start: as the SDK does, the crash of the last session is worked through after Start has
+        /// returned (here: posted to the caller's thread, e.g. the main thread), then sent, or held until the user confirms.
+        /// </summary>
         private static void OnAppCenterStarted()
+        {
+            if (SynchronizationContext.Current is SynchronizationContext Context)
+            {
+                Context.Post(_ => ProcessLastSessionCrash(), null);
+                return;
+            }
+            ProcessLastSessionCrash();
+        }
+
+        private static void ProcessLastSessionCrash()
         {
             if (!_Enabled || LastSessionCrashReport == null)
             {
