@@ -4,6 +4,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace Xamarin.Essentials
@@ -76,9 +77,15 @@ namespace Xamarin.Essentials
             }
         }
 
+        /// <summary>Strings come back as stored: one that looks like a date is not read as a date.</summary>
         private static JObject Load()
         {
-            return File.Exists(FilePath) ? JObject.Parse(File.ReadAllText(FilePath)) : new JObject();
+            if (!File.Exists(FilePath))
+            {
+                return new JObject();
+            }
+            using JsonTextReader Reader = new JsonTextReader(new StringReader(File.ReadAllText(FilePath))) { DateParseHandling = DateParseHandling.None };
+            return JObject.Load(Reader);
         }
     }
 }
