@@ -12,6 +12,17 @@ namespace torretra.Presentation.Views
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Runs the command when it can run at the time of the touch; the button itself is disabled only through IsEnabled.
+        /// </summary>
+        private void InnerButton_OnClicked(object Sender, System.EventArgs E)
+        {
+            if (Command?.CanExecute(null) == true)
+            {
+                Command.Execute(null);
+            }
+        }
+
         #region Text
         public string Text
         {
