@@ -242,9 +242,10 @@ namespace Backend
             Transactions.Add(new Transaction { UserId = User.UserId, Date = DateTimeOffset.Now, Credits = Credits, Purpose = Purpose });
         }
 
+        /// <summary>New keys for a rental; the e-key is upper-case hex, as the app reads lock keys.</summary>
         public static void NewLockSecrets(Lock Lock)
         {
-            Lock.EKey = NewToken();
+            Lock.EKey = NewToken().ToUpperInvariant();
             Lock.Otps = string.Join(",", Enumerable.Range(0, 3).Select(_ => RandomNumberGenerator.GetInt32(100000, 1000000)));
             Lock.AccessToken = NewToken();
         }
