@@ -29,12 +29,13 @@ namespace Xamarin.Forms
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
             Platform.Android.Platform.ClearDialogs();
 
-            if (!IsInitialized)
-            {
-                MessagingCenter.Subscribe<Page, AlertArguments>(_dialogOwner, Page.AlertSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
-                MessagingCenter.Subscribe<Page, ActionSheetArguments>(_dialogOwner, Page.ActionSheetSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
-                MessagingCenter.Subscribe<Page, PromptArguments>(_dialogOwner, Page.PromptSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
-            }
+            // Each start hands the dialogs on anew (a process that ends, as a test's, takes its subscribers along).
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(_dialogOwner, Page.AlertSignalName);
+            MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(_dialogOwner, Page.ActionSheetSignalName);
+            MessagingCenter.Unsubscribe<Page, PromptArguments>(_dialogOwner, Page.PromptSignalName);
+            MessagingCenter.Subscribe<Page, AlertArguments>(_dialogOwner, Page.AlertSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(_dialogOwner, Page.ActionSheetSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
+            MessagingCenter.Subscribe<Page, PromptArguments>(_dialogOwner, Page.PromptSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
 
             IsInitialized = true;
         }
