@@ -7,7 +7,7 @@ using WindowsAzure.Messaging;
 using Xamarin.Forms;
 using Xunit;
 
-namespace torretra.Tests.Push
+namespace torretra.Tests.Locks
 {
     public class PushTests
     {
