@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.AppCenter.Analytics;
+using Microsoft.AppCenter.Crashes;
+using torretra.Presentation.Pages.Dev;
+using torretra.Presentation.Views;
+using torretra.Presentation.Views.ViewModels;
+using torretra.Tests.Support;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+using static torretra.Tests.Settings.SettingsTests;
+
+namespace torretra.Tests.Settings
+{
+    public class DevPagesTests
+    {
+        static void Open(AppSession Session, string Button, string Page)
+        {
+            TapIdle(Session, Button);
+            Session.WaitFor("== " + Page + " ==");
+        }
+
+        static void Close(AppSession Session)
+        {
+            Session.Phone.Back();
+            Session.WaitFor("== IndexPage ==");
+        }
+
+        // With the operator's test tag, eight taps on My account's title open the dev index; from it the buttons,
+        // diagnostics, slider, slide button and implement lock pages work, and the debug page subscribes push tags and
+        // clears the provider and cookie.
+        [Fact]
+        public async Task TheDevPagesOpenFromMyAccountAndWork()
+        {
+            await using var Session = await AppSession.StartAsync();
+            Session.State.Provider.AzureProviderNameTag = "test";
+            Session.WaitFor("== LoginPage ==");
+            Session.Phone.Type("Email", AppSession.Email);
+            Session.Phone.Type("Password", AppSession.Password);
+            Session.Phone.Tap("Login button");
+            Session.WaitFor("== VehiclePage ==");
+            Session.Phone.Tap("Settings");
+            Session.WaitFor("== SettingsPage ==");
+            TapIdle(Session, "My account");
+            Session.WaitFor("rider@demo-bikes.example");
+            for (var I = 0; I < 8; I++)
+                TapIdle(Session, "My account");
+            Session.WaitFor("== IndexPage ==");
+
+            Open(Session, "Button Page", "ButtonsPage");
+            TapIdle(Session, "Secondary Actggive: True");
+            Session.WaitFor("[Primary Actggive: True]");
+            Close(Session);
+
+            Open(Session, "Diagnostics/Analytics", "DiagnosticsPage");
+            TapIdle(Session, "Track Error");
+            TapIdle(Session, "Track Event");
+            Assert.Contains(Crashes.TrackedErrors.ToList(), Error => Error.Exception.Message.StartsWith("Demo exception") && Error.Properties.Count == 9);
+            Assert.Contains(Analytics.TrackedEvents.ToList(), Event => Event.Name == "Event 1" && Event.Properties["App Version"] == "1.0.0");
+            Close(Session);
+
+            Open(Session, "Slider/Battery Page", "SliderPage");
+            TapIdle(Session, "+");
+            Session.WaitFor("20 %");
+            Close(Session);
+
+            // The slide is a pan gesture: the slide button reports the completed slide as it does at its end.
+            Open(Session, "Slide Button Page", "SlideButtonPage");
+            Session.Phone.RunOnMain(() => ((SlideButtonPage)Shell.Current.CurrentPage).Handle_SlideCompleted(null, new MyEventArgs("open")));
+            Assert.Contains("Lock Status\nopen", Session.Phone.Screen().Replace("\r", ""));
+            Close(Session);
+
+            Open(Session, "Implement Lock", "ImplementLockPage");
+            Assert.IsType<LockButtonViewModel>(Session.Phone.RunOnMain(() => Shell.Current.CurrentPage.Descendants().OfType<LockButton>().Single().BindingContext));
+            Close(Session);
+
+            Open(Session, "Debug Page", "DebugPage");
+            TapIdle(Session, "Subscribe your own tag");
+            Session.WaitFor("| Subscribe Tags: ebike");
+            TapIdle(Session, "Subscribe UserID");
+            Session.WaitFor("| Subscribe Tags: 0e000000-0000-0000-0000-000000000001");
+            TapIdle(Session, "Clear Tenant & Delete Cookie");
+            Assert.Equal("", Session.Phone.RunOnMain(() => Preferences.Get("SessionCookie", "") + Preferences.Get("TenantUrl", "")));
+        }
+    }
+}
