@@ -48,8 +48,10 @@ namespace torretra.Tests.Settings
             TapIdle(Session, "Change provider");
             Session.Phone.Answer("Cancel");
             TapIdle(Session, "Change provider");
+            var Shown = Session.Phone.Screens.Count;
             Session.Phone.Answer("Ok");
-            Assert.True(Session.Phone.WaitUntil(() => Session.Phone.Screens.Last().StartsWith("== ProviderCodePage =="), TimeSpan.FromSeconds(30)), Session.Phone.Screen());
+            // The one provider listed is then chosen by itself again: the provider screen may already have moved on.
+            Assert.True(Session.Phone.WaitUntil(() => Session.Phone.Screens.Skip(Shown).Any(Screen => Screen.StartsWith("== ProviderCodePage ==")), TimeSpan.FromSeconds(30)), Session.Phone.Screen());
             Assert.Empty(Session.State.Sessions);
         }
 
