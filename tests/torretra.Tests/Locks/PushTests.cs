@@ -26,7 +26,7 @@ namespace torretra.Tests.Locks
         {
             await using var Session = await AppSession.StartLoggedInAsync();
             var User = Session.State.Users[0];
-            Assert.True(Registered(User.UserId.ToString(), "demo-bikes", "torretra"));
+            Assert.True(Session.Phone.WaitUntil(() => Registered(User.UserId.ToString(), "demo-bikes", "torretra"), System.TimeSpan.FromSeconds(30)));
 
             Session.Phone.Tap("Credits and tariffs");
             Session.WaitFor("20");
