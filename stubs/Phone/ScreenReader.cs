@@ -7,7 +7,7 @@
  * out; what a tap reaches is in brackets, a disabled one says so, and a selected list item is
  * marked "> ".
  * The touches find their target by the text shown: the exact text first, then text that contains
- * it. A tap reaches the innermost element that takes it (a button, an element with a tap gesture or
+ * it, what takes a tap before what does not. A tap reaches the innermost element that takes it (a button, an element with a tap gesture or
  * a TouchEffect command, a check box, switch or radio button, a list item that can be selected),
  * as a finger does; a tab, a dialog's button and a popup's elements are found the same way.
  */
@@ -140,7 +140,7 @@ namespace Phone
                 case CheckBox CheckBox:
                     return CheckBox.IsChecked ? "[x]" : "[ ]";
                 case RadioButton Radio:
-                    return (Radio.IsChecked ? "(o) " : "( ) ") + Radio.Content;
+                    return (Radio.IsChecked ? "(o)" : "( )") + (Radio.Content is View ? "" : " " + Radio.Content);
                 case DatePicker Date:
                     return "Date: " + Date.Date.ToString(Date.Format ?? "d");
                 case TimePicker Time:
@@ -201,7 +201,8 @@ namespace Phone
                     return;
                 }
             }
-            var Shown = Find(Read(Popup ?? Platform.CurrentPage), Text, Item => true);
+            // What takes a tap comes first: of a label and a button with the same text, the finger meets the button.
+            var Shown = Find(Read(Popup ?? Platform.CurrentPage).OrderBy(Item => ScreenReader.Target(Item.Element) == null).ToList(), Text, Item => true);
             var Target = ScreenReader.Target(Shown.Element) ?? throw new InvalidOperationException("Nothing takes a tap on \"" + Shown.Text + "\".");
             if (!IsEnabled(Target.Element))
                 throw new InvalidOperationException("\"" + Shown.Text + "\" is disabled.");
@@ -267,8 +268,9 @@ namespace Phone
                 }
                 if (Item is Label Label && Label.FormattedText?.Spans.SelectMany(Span => Span.GestureRecognizers).OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer SpanTap)
                     return (Label, () => SpanTap.SendTapped(Label));
-                if (Item is View View && View.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer Tap)
-                    return (View, () => Tap.SendTapped(View));
+                // As on Android, a tap reaches each of the view's tap recognizers.
+                if (Item is View View && View.GestureRecognizers.OfType<TapGestureRecognizer>().ToList() is { Count: > 0 } Taps)
+                    return (View, () => Taps.ForEach(Tap => Tap.SendTapped(View)));
                 if (TouchEffect.GetCommand(Item) is ICommand Command)
                     return (Item, () =>
                     {
