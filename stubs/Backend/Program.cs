@@ -83,9 +83,10 @@ namespace Backend
 
         /// <summary>
         /// The provider lookup: the app appends its slug to /providers and /apps with no separator,
-        /// so any suffix is accepted. Providers are filtered by providerCode or subDomain when given.
+        /// so any suffix is accepted. Providers are filtered by providerCode or subDomain when given,
+        /// and by lat/lng to those whose area holds the position; with no filter all are listed.
         /// </summary>
-        static IResult Manager(string Path, string ProviderCode, string SubDomain, HttpContext Context, State S)
+        static IResult Manager(string Path, string ProviderCode, string SubDomain, string Lat, string Lng, HttpContext Context, State S)
         {
             if (Path.StartsWith("apps"))
                 return Results.Json(new Dictionary<string, string>
@@ -98,7 +99,8 @@ namespace Backend
                 return Results.NotFound();
 
             var Matches = (ProviderCode == null || string.Equals(ProviderCode.Trim(), S.Provider.Code, StringComparison.OrdinalIgnoreCase))
-                && (SubDomain == null || string.Equals(SubDomain.Trim(), S.Provider.SubDomain, StringComparison.OrdinalIgnoreCase));
+                && (SubDomain == null || string.Equals(SubDomain.Trim(), S.Provider.SubDomain, StringComparison.OrdinalIgnoreCase))
+                && (Lat == null && Lng == null || S.InArea(Lat, Lng));
             return Results.Json(Matches ? new[] { S.ProviderJson(BaseUrl(Context)) } : Array.Empty<object>());
         }
 

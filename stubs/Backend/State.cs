@@ -193,6 +193,8 @@ namespace Backend
         public int ReservationHoldMinutes { get; set; } = 30;
         /// <summary>How close to the return station a GPS position counts as there.</summary>
         public double LocationRadiusMeters { get; set; } = 150;
+        /// <summary>How far from its nearest station a position still lies in the provider's area.</summary>
+        public double AreaRadiusMeters { get; set; } = 50000;
 
         public List<Reservation> Reservations { get; } = new();
         public List<Transaction> Transactions { get; } = new();
@@ -269,6 +271,12 @@ namespace Backend
                 return Items;
             return Items.OrderBy(Item => DistanceMeters(Latitude, Longitude, Coordinate(Item.Lat), Coordinate(Item.Lng)));
         }
+
+        /// <summary>Whether the position lies in the provider's area: within AreaRadiusMeters of one of its stations.</summary>
+        public bool InArea(string Lat, string Lng) =>
+            double.TryParse(Lat, NumberStyles.Float, CultureInfo.InvariantCulture, out var Latitude)
+            && double.TryParse(Lng, NumberStyles.Float, CultureInfo.InvariantCulture, out var Longitude)
+            && Stations.Any(Item => DistanceMeters(Latitude, Longitude, Coordinate(Item.Lat), Coordinate(Item.Lng)) <= AreaRadiusMeters);
 
         #endregion
 
