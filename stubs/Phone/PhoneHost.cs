@@ -344,6 +344,16 @@ namespace Phone
                 (Foreground ?? throw new InvalidOperationException("No activity of the app is on screen.")).OnBackPressed();
         });
 
+        /// <summary>The home key, then the app again from the recent apps: the activity on screen is paused and stopped, then started and resumed.</summary>
+        public void Reopen() => Touch(() =>
+        {
+            var Activity = Foreground ?? throw new InvalidOperationException("No activity of the app is on screen.");
+            Pause(Activity);
+            _instrumentation.CallActivityOnStop(Activity);
+            _instrumentation.CallActivityOnStart(Activity);
+            Resume(Activity);
+        });
+
         /// <summary>Presses the button of the open alert, action sheet or prompt.</summary>
         public void Answer(string Button) => Touch(() => ScreenReader.Answer(Button));
 

@@ -15,7 +15,7 @@ namespace Phone
 {
     public static class Program
     {
-        const string Help = "touches: tap <text> | type <field> <text> | refresh | back | answer <button> | link <url> | scan <code> | push <title>|<body>|<navigate_to> | screen | quit";
+        const string Help = "touches: tap <text> | type <field> <text> | refresh | back | reopen | answer <button> | link <url> | scan <code> | push <title>|<body>|<navigate_to> | screen | quit";
 
         public static int Main(string[] Args)
         {
@@ -55,6 +55,7 @@ namespace Phone
                             break;
                         case "refresh": Phone.Refresh(); break;
                         case "back": Phone.Back(); break;
+                        case "reopen": Phone.Reopen(); break;
                         case "answer": Phone.Answer(Rest); break;
                         case "link": Phone.OpenLink(Rest); break;
                         case "scan": Phone.Scan(Rest); break;

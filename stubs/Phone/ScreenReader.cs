@@ -248,11 +248,13 @@ namespace Phone
                 ?? throw new InvalidOperationException("\"" + Text + "\" is not on screen.");
         }
 
-        /// <summary>What a tap on the element reaches: the element or its innermost ancestor that takes taps.</summary>
+        /// <summary>What a tap on the element reaches: the element or its innermost ancestor that takes taps (an input-transparent one lets it through).</summary>
         static (Element Element, Action Tap)? Target(Element Element)
         {
             for (var Item = Element; Item != null && !(Item is Page); Item = Item.Parent)
             {
+                if (Item is VisualElement { InputTransparent: true })
+                    continue;
                 switch (Item)
                 {
                     case Button Button:
