@@ -36,7 +36,7 @@ namespace torretra.Tests.Support
             return Session;
         }
 
-        /// <summary>Starts a new install and logs the seeded user in through the login page.</summary>
+        /// <summary>Starts a new install and logs the seeded user in through the login page; returns once the vehicle tab has read the rental state.</summary>
         public static async Task<AppSession> StartLoggedInAsync()
         {
             var Session = await StartAsync();
@@ -45,7 +45,17 @@ namespace torretra.Tests.Support
             Session.Phone.Type("Password", Password);
             Session.Phone.Tap("Login button");
             Session.WaitFor("== VehiclePage ==");
+            Assert.True(Session.Phone.WaitUntil(() => Xamarin.Essentials.Preferences.Get("RentalStorage", "") != "", Timeout));
             return Session;
+        }
+
+        /// <summary>Closes the app and starts it again on the same app data, as after a restart of the phone; the backend keeps running.</summary>
+        public void Restart()
+        {
+            Phone.Quit();
+            ClearSubscribers();
+            Phone = new PhoneHost(AppData: Phone.AppData);
+            Phone.Launch();
         }
 
         /// <summary>Waits until the screen shows Text, and returns the screen.</summary>
@@ -63,10 +73,13 @@ namespace torretra.Tests.Support
         public async ValueTask DisposeAsync()
         {
             Phone?.Quit();
-            // The phone's process ends with the app; in the test process the app's message subscribers go with it.
-            typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, null);
+            ClearSubscribers();
             if (Server != null)
                 await Server.StopAsync();
         }
+
+        // The phone's process ends with the app; in the test process the app's message subscribers go with it.
+        static void ClearSubscribers() =>
+            typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, null);
     }
 }
