@@ -38,7 +38,8 @@ namespace torretra.Tests.Locks
             Assert.Contains("Your credits were topped up", Session.WaitFor("-- dialog: Credits"));
             Assert.Contains(Session.Phone.Notifications, Item => Item.Extras.GetString(global::Android.App.Notification.ExtraText) == "Your credits were topped up");
             Session.Phone.Answer("Ok");
-            Assert.Contains("42", Session.WaitFor("== CreditsTariffsPage =="));
+            Session.WaitFor("== CreditsTariffsPage ==");
+            Session.WaitFor("42");
         }
 
         // Before login a message is shown but leads nowhere; "alert" stands for the body; a message without text only
