@@ -871,11 +871,17 @@ namespace torretra.Presentation.ViewModels.VehicleTab
             if (
                     E.PropertyName == nameof(IsBusy) ||
                     E.PropertyName == nameof(IsRefreshing) ||
-                    E.PropertyName == nameof(IsUsingLock)
+                    E.PropertyName == nameof(IsUsingLock) ||
+                    E.PropertyName == nameof(IsNavigating)
                )
             {
-                //set reference to eg. IsBusy to enable refreshing
+                //set reference to eg. IsBusy to enable refreshing and the buttons of the templates
                 PullToRefreshCommand.ChangeCanExecute();
+
+                foreach (var Command in new[] { RentNowCommand, RentLaterCommand, StartRentCommand, ReturnVehicleCommand })
+                {
+                    (Command as AsyncCommand)?.ChangeCanExecute();
+                }
             }
         }
 
