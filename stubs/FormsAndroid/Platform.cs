@@ -2,9 +2,10 @@
  * Part of the Xamarin.Forms Android platform stand-in: the headless renderer of an activity's app
  * (the stand-in's own members). Nothing is drawn; after each round of main-thread work (an idle
  * handler of the main Looper) Render does what the renderers of a phone do to pages:
- *  - it shows the app's main page (Appearing; Disappearing for the one it replaces); of a shell it
- *    shows the current item, creating the current content's page when the shell has not made it
- *    yet (Shell makes a ShellContent's page only when a renderer asks for it);
+ *  - it shows the app's main page (Appearing; Disappearing for the one it replaces, whose modal
+ *    pages go with it); of a shell it shows the current item, creating the current content's page
+ *    when the shell has not made it yet (Shell makes a ShellContent's page only when a renderer
+ *    asks for it);
  *  - every element on screen (the main page, of a shell its current item with the pages made in
  *    its sections and pushed on them, the modal pages, the Overlays such as popups) has IsPlatformEnabled set, so that alerts
  *    show, and an EffectControlProvider, so that its effects attach (a PlatformEffect gets a
@@ -68,13 +69,11 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The main page on screen.</summary>
         public Page Root => _root;
 
-        /// <summary>The page on screen under the overlays: of a shell its current page, else the top modal page or the main page, and of a page container its current page.</summary>
+        /// <summary>The page on screen under the overlays: the top modal page or the main page, and of a page container (a shell too) its current page.</summary>
         public Page CurrentPage
         {
             get
             {
-                if (_root is Shell Shell)
-                    return Shell.CurrentPage;
                 var Page = _root?.Navigation.ModalStack.LastOrDefault() ?? _root;
                 while (Page is IPageContainer<Page> Container && Container.CurrentPage != null)
                     Page = Container.CurrentPage;
@@ -101,7 +100,13 @@ namespace Xamarin.Forms.Platform.Android
             if (Root != _root)
             {
                 if (_root != null)
+                {
                     ((IPageController)_root).SendDisappearing();
+                    // A new main page starts a new navigation model: the modal pages over the old one go with it.
+                    var Navigation = Application.Current?.NavigationProxy;
+                    while (Root != null && Navigation?.ModalStack.Count > 0)
+                        _ = Navigation.PopModalAsync(false);
+                }
                 _root = Root;
                 if (_root != null)
                     ((IPageController)_root).SendAppearing();

@@ -201,7 +201,10 @@ namespace Phone
                     return;
                 }
             }
-            var Shown = Find(Read(Popup ?? Platform.CurrentPage), Text, Item => true);
+            // Where a label and a button show the same text, the finger goes to what takes the tap.
+            var Items = Read(Popup ?? Platform.CurrentPage);
+            var Tappable = Items.Where(Item => string.Equals(Item.Text, Text, StringComparison.OrdinalIgnoreCase) && ScreenReader.Target(Item.Element) != null).ToList();
+            var Shown = Find(Tappable.Count > 0 ? Tappable : Items, Text, Item => true);
             var Target = ScreenReader.Target(Shown.Element) ?? throw new InvalidOperationException("Nothing takes a tap on \"" + Shown.Text + "\".");
             if (!IsEnabled(Target.Element))
                 throw new InvalidOperationException("\"" + Shown.Text + "\" is disabled.");
@@ -277,7 +280,8 @@ namespace Phone
                     });
                 if (Item.Parent is SelectableItemsView List && List.SelectionMode != SelectionMode.None && Item.BindingContext != null &&
                     (List.ItemsSource?.Cast<object>().Contains(Item.BindingContext) ?? false))
-                    return (Item, () => Select(List, Item.BindingContext));
+                    // The list takes the touch that the item's views leave, enabled or not, as on Android.
+                    return (List, () => Select(List, Item.BindingContext));
             }
             return null;
         }
