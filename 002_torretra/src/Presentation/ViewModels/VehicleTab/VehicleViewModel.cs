@@ -871,17 +871,11 @@ namespace torretra.Presentation.ViewModels.VehicleTab
             if (
                     E.PropertyName == nameof(IsBusy) ||
                     E.PropertyName == nameof(IsRefreshing) ||
-                    E.PropertyName == nameof(IsUsingLock) ||
-                    E.PropertyName == nameof(IsNavigating)
+                    E.PropertyName == nameof(IsUsingLock)
                )
             {
-                //set reference to eg. IsBusy to enable refreshing and the buttons of the templates
+                //set reference to eg. IsBusy to enable refreshing
                 PullToRefreshCommand.ChangeCanExecute();
-
-                foreach (var Command in new[] { RentNowCommand, RentLaterCommand, StartRentCommand, ReturnVehicleCommand })
-                {
-                    (Command as AsyncCommand)?.ChangeCanExecute();
-                }
             }
         }
 
