@@ -77,6 +77,7 @@ namespace torretra.Tests.Renting
             Session.Touch("Rents", "[Rent now]");
             Session.Touch("Rent now", "[Harbour Station]");
             Session.Touch("Park Station", "[Recharge credits]");
+            Session.WaitFor("Business week");
             Session.Phone.Tap("Business week");
             await Task.Delay(1000);
             Assert.StartsWith("== TariffsPage ==", Session.Phone.Screen());
