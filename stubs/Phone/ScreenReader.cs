@@ -281,7 +281,8 @@ namespace Phone
                     });
                 if (Item.Parent is SelectableItemsView List && List.SelectionMode != SelectionMode.None && Item.BindingContext != null &&
                     (List.ItemsSource?.Cast<object>().Contains(Item.BindingContext) ?? false))
-                    return (Item, () => Select(List, Item.BindingContext));
+                    // The list takes the touch that the item's views leave, enabled or not, as on Android.
+                    return (List, () => Select(List, Item.BindingContext));
             }
             return null;
         }
