@@ -15,12 +15,16 @@ namespace Xamarin.Essentials
     {
         public static readonly List<string> Uris = new List<string>();
 
+        /// <summary>Raised with each URI as the app asks for it, on the asking thread.</summary>
+        public static event Action<string> Added;
+
         internal static Task Add(string Uri)
         {
             lock (Uris)
             {
                 Uris.Add(Uri);
             }
+            Added?.Invoke(Uri);
             return Task.CompletedTask;
         }
     }

@@ -18,7 +18,8 @@
  *    the shell's appearance is known and again when the checked tab changes; SelectTab is a tap
  *    on one of its items.
  * Rendered follows each Render. The alerts, action sheets and prompts that pages display are the
- * open Dialogs, top last.
+ * open Dialogs, top last; so is the dialog that a time or date picker's renderer makes when the
+ * picker is focused (the picker is focused while it is open).
  */
 using System;
 using System.Collections;
@@ -178,6 +179,8 @@ namespace Xamarin.Forms.Platform.Android
                 var Provider = new EffectControlProvider(_context, Element);
                 _shown[Element] = Provider;
                 ((IElementController)Element).EffectControlProvider = Provider;
+                if (Element is TimePicker || Element is DatePicker)
+                    ((VisualElement)Element).FocusChangeRequested += OnPickerFocusChangeRequested;
             }
             if (WithChildren)
                 foreach (var Child in ((IElementController)Element).LogicalChildren.ToList())
@@ -190,6 +193,29 @@ namespace Xamarin.Forms.Platform.Android
             ((IElementController)Element).EffectControlProvider = null;
             if (Element is VisualElement Visual)
                 Visual.IsPlatformEnabled = false;
+            if (Element is TimePicker || Element is DatePicker)
+                ((VisualElement)Element).FocusChangeRequested -= OnPickerFocusChangeRequested;
+        }
+
+        /// <summary>A picker's focus opens the dialog that its renderer makes, as a tap on it does on a phone; its unfocus closes the dialog.</summary>
+        void OnPickerFocusChangeRequested(object Sender, VisualElement.FocusRequestArgs Arguments)
+        {
+            var Picker = (View)Sender;
+            Arguments.Result = true;
+            _dialogs.RemoveAll(Dialog => Dialog.Picker == Picker);
+            if (Arguments.Focus && Picker is TimePicker Time)
+            {
+                var Renderer = CreateRenderer<TimePickerRenderer>(Time);
+                Renderer.SetElement(Time);
+                Open(new PlatformDialog(Picker, Renderer.CreateDialog()));
+            }
+            else if (Arguments.Focus && Picker is DatePicker Date)
+            {
+                var Renderer = CreateRenderer<DatePickerRenderer>(Date);
+                Renderer.SetElement(Date);
+                Open(new PlatformDialog(Picker, Renderer.CreateDialog()));
+            }
+            ((IElementController)Picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, Arguments.Focus);
         }
 
         void UpdateItems(ItemsView ItemsView)
@@ -276,7 +302,7 @@ namespace Xamarin.Forms.Platform.Android
                     : null;
                 if (TabBar != null)
                 {
-                    _shellRenderer ??= CreateShellRenderer(Shell);
+                    _shellRenderer ??= CreateRenderer<ShellRenderer>(Shell);
                     _tracker = _shellRenderer.CreateTracker(Item);
                     UpdateCheckedTab();
                     ((IShellController)Shell).AddAppearanceObserver(this, Item);
@@ -301,12 +327,11 @@ namespace Xamarin.Forms.Platform.Android
             return Changed;
         }
 
-        ShellRenderer CreateShellRenderer(Shell Shell)
+        /// <summary>The renderer the app registers for the element's type, else the platform's own.</summary>
+        T CreateRenderer<T>(Element Element)
         {
-            var Type = Registrar.Registered.GetHandlerType(Shell.GetType());
-            return Type != null && typeof(ShellRenderer).IsAssignableFrom(Type)
-                ? (ShellRenderer)Activator.CreateInstance(Type, _context)
-                : new ShellRenderer(_context);
+            var Type = Registrar.Registered.GetHandlerType(Element.GetType());
+            return (T)Activator.CreateInstance(Type != null && typeof(T).IsAssignableFrom(Type) ? Type : typeof(T), _context);
         }
 
         void IAppearanceObserver.OnAppearanceChanged(ShellAppearance Appearance)

@@ -1,12 +1,16 @@
 /*
  * Part of the Xamarin.Forms Android platform stand-in: an open alert, action sheet or prompt, as
- * the platform would show it in an Android dialog. The phone host shows it and answers it: Answer
- * presses a button by its text (for a prompt, Input is what was typed), Cancel is the back key or
- * a touch outside. Either closes the dialog and hands the result to the page that is waiting.
+ * the platform would show it in an Android dialog, or a picker's time or date dialog. The phone
+ * host shows it and answers it: Answer presses a button by its text (for a prompt, Input is what
+ * was typed; for a picker's dialog, the time or date set in it), Cancel is the back key or a touch
+ * outside. Either closes the dialog and hands the result to the page that is waiting, or the
+ * button's click to the picker's dialog.
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using Android.Content;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
@@ -45,6 +49,37 @@ namespace Xamarin.Forms.Platform.Android
             _answer = Button => Arguments.SetResult(Button == Arguments.Accept ? Input : null);
             _cancel = () => Arguments.SetResult(null);
         }
+
+        /// <summary>A picker's dialog: Input is its time (HH:mm) or date (yyyy-MM-dd); a button sets it into the dialog and clicks there, and the picker loses the focus.</summary>
+        internal PlatformDialog(View Picker, global::Android.App.Dialog Dialog)
+        {
+            this.Picker = Picker;
+            IsPrompt = true;
+            Title = Picker is TimePicker ? "Time" : "Date";
+            Placeholder = Picker is TimePicker ? "HH:mm" : "yyyy-MM-dd";
+            Input = (Picker is TimePicker Time ? DateTime.Today.Add(Time.Time) : ((DatePicker)Picker).Date).ToString(Placeholder, CultureInfo.InvariantCulture);
+            Buttons = Dialog.Buttons.Values.ToList();
+            _answer = Button =>
+            {
+                var Which = Dialog.Buttons.First(Item => Item.Value == Button).Key;
+                if (Which == (int)DialogButtonType.Positive)
+                {
+                    if (!DateTime.TryParseExact(Input, Placeholder, CultureInfo.InvariantCulture, DateTimeStyles.None, out var Value))
+                    {
+                        Platform.Open(this);
+                        throw new FormatException("\"" + Input + "\" is not a " + Title.ToLowerInvariant() + " (" + Placeholder + ").");
+                    }
+                    (Dialog as global::Android.App.TimePickerDialog)?.UpdateTime(Value.Hour, Value.Minute);
+                    (Dialog as global::Android.App.DatePickerDialog)?.UpdateDate(Value.Year, Value.Month - 1, Value.Day);
+                }
+                Dialog.Click(Which);
+                _cancel();
+            };
+            _cancel = () => ((IElementController)Picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+        }
+
+        /// <summary>The picker whose dialog this is, else null.</summary>
+        internal View Picker { get; }
 
         public string Title { get; }
 

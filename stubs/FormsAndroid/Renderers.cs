@@ -1,9 +1,10 @@
 /*
  * Part of the Xamarin.Forms Android platform stand-in: the renderer and effect bases that the
  * Android head derives from. Without a screen no entry, editor or picker is drawn, so the headless
- * platform makes no view renderers; it makes the shell's renderer (ShellRenderer) for the tab bar,
- * and gives a platform effect the native view of its element (Control: a FormsEditText for an
- * entry or editor) when it attaches.
+ * platform makes no other view renderers; it makes the shell's renderer (ShellRenderer) for the
+ * tab bar, a picker's renderer for the dialog that the picker's focus opens (CreateDialog), and
+ * gives a platform effect the native view of its element (Control: a FormsEditText for an entry or
+ * editor) when it attaches.
  */
 using System;
 using System.ComponentModel;
@@ -35,9 +36,17 @@ namespace Xamarin.Forms.Platform.Android
         {
         }
 
-        public TView Element { get; }
+        public TView Element { get; private set; }
 
         public TNativeView Control { get; }
+
+        /// <summary>The stand-in's own: the platform hands the renderer it has made its element.</summary>
+        internal void SetElement(TView Element)
+        {
+            var Old = this.Element;
+            this.Element = Element;
+            OnElementChanged(new ElementChangedEventArgs<TView>(Old, Element));
+        }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<TView> E)
         {
@@ -77,6 +86,8 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         protected virtual DatePickerDialog CreateDatePickerDialog(int Year, int Month, int Day) => new DatePickerDialog(Context, null, Year, Month, Day);
+
+        internal Dialog CreateDialog() => CreateDatePickerDialog(Element.Date.Year, Element.Date.Month - 1, Element.Date.Day);
     }
 
     public class TimePickerRenderer : ViewRenderer<TimePicker, EditText>
@@ -86,6 +97,8 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         protected virtual TimePickerDialog CreateTimePickerDialog(int Hours, int Minutes) => new TimePickerDialog(Context, null, Hours, Minutes, true);
+
+        internal Dialog CreateDialog() => CreateTimePickerDialog(Element.Time.Hours, Element.Time.Minutes);
     }
 
     /// <summary>The look of a shell item's tab bar (a BottomNavigationView), set when the shell's appearance is known.</summary>

@@ -6,7 +6,8 @@
  *    stops), a single-task activity that runs already gets the intent through OnNewIntent, and a
  *    finished one is destroyed. Notifications are kept and shown. Firebase is played too: the app's
  *    messaging service (the Service with the MESSAGING_EVENT intent filter) gets a new token at
- *    launch and each push message, off the main thread. Quit closes the popups, pauses, stops and
+ *    launch and each push message, off the main thread. What the app asks the phone to open (a
+ *    number, a map, a web page, an e-mail, a file) is kept (Opened) and announced (Opening). Quit closes the popups, pauses, stops and
  *    destroys the activities and ends the main thread, as the app's process ends. An exception that escapes main-thread work stops the app,
  *    as on a phone (Crash).
  *  - Screen and touches: see ScreenReader, which reads what the headless Xamarin.Forms platform
@@ -63,8 +64,11 @@ namespace Phone
         /// <summary>The activity on screen, or null when none of the app's is.</summary>
         public Activity Foreground => _activities.LastOrDefault(Activity => !Activity.IsFinishing);
 
-        /// <summary>What the app asked the phone to open that no activity of it handles (links of the OS's other apps).</summary>
+        /// <summary>What the app asked the phone to open that no activity of it handles (links of the OS's other apps: tel:, mailto:, map and web pages, files).</summary>
         public IReadOnlyList<string> Opened { get { lock (_opened) return _opened.ToList(); } }
+
+        /// <summary>Raised with each address of Opened as the app asks the phone to open it, on the asking thread.</summary>
+        public event Action<string> Opening;
 
         public IReadOnlyList<Notification> Notifications { get { lock (_notifications) return _notifications.Values.ToList(); } }
 
@@ -76,6 +80,7 @@ namespace Phone
             Directory.CreateDirectory(AppData);
             Environment.SetEnvironmentVariable("TORRETRA_APP_DATA", AppData);
             SystemServer.Current = this;
+            Xamarin.Essentials.OpenRecord.Added += Open;
             var Ready = new ManualResetEventSlim();
             _thread = new Thread(() =>
             {
@@ -126,6 +131,7 @@ namespace Phone
             }
             _thread.Join();
             _thread = null;
+            Xamarin.Essentials.OpenRecord.Added -= Open;
             if (SystemServer.Current == this)
                 SystemServer.Current = null;
         }
@@ -213,8 +219,7 @@ namespace Phone
         {
             if (Intent.Component == null || !typeof(Activity).IsAssignableFrom(Intent.Component))
             {
-                lock (_opened)
-                    _opened.Add(Intent.DataString ?? Intent.Action);
+                Open(Intent.DataString ?? Intent.Action);
                 return;
             }
             var Previous = Foreground;
@@ -249,6 +254,13 @@ namespace Phone
                 if (Previous.IsFinishing)
                     Destroy(Previous);
             }
+        }
+
+        void Open(string Uri)
+        {
+            lock (_opened)
+                _opened.Add(Uri);
+            Opening?.Invoke(Uri);
         }
 
         void Finish(Activity Activity)
@@ -329,8 +341,14 @@ namespace Phone
         /// <summary>Touches what shows the text: a button, a tappable element, a list item, a tab, a dialog's button.</summary>
         public void Tap(string Text) => Touch(() => ScreenReader.Tap(Text));
 
-        /// <summary>Types the text into the entry or editor that shows Field as its placeholder or text (or the open prompt).</summary>
+        /// <summary>Types the text into the entry or editor that shows Field as its placeholder ("" for none) or text (or the open prompt, a picker's dialog too).</summary>
         public void Type(string Field, string Text) => Touch(() => ScreenReader.Type(Field, Text));
+
+        /// <summary>Drags the thumb of the slider on screen to the value.</summary>
+        public void Drag(double Value) => Touch(() => ScreenReader.Drag(Value));
+
+        /// <summary>Slides the thumb of the slide button on screen to its other end.</summary>
+        public void Swipe() => Touch(ScreenReader.Swipe);
 
         /// <summary>Pulls to refresh the list on screen.</summary>
         public void Refresh() => Touch(ScreenReader.Refresh);

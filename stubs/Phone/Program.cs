@@ -16,7 +16,7 @@ namespace Phone
 {
     public static class Program
     {
-        const string Help = "touches: tap <text> | type <field> <text> | refresh | back | reopen | answer <button> | link <url> | scan <code> | push <title>|<body>|<navigate_to> | screen | quit";
+        const string Help = "touches: tap <text> | type <field> <text> | drag <value> | swipe | refresh | back | reopen | answer <button> | link <url> | scan <code> | push <title>|<body>|<navigate_to> | screen | quit";
 
         public static int Main(string[] Args)
         {
@@ -34,6 +34,7 @@ namespace Phone
             Console.WriteLine("app data: " + Phone.AppData);
             Console.WriteLine(Help);
             Phone.ScreenChanged += Text => Console.Write(Text + Environment.NewLine);
+            Phone.Opening += Uri => Console.WriteLine("-- opened: " + Uri);
             Phone.Launch();
             Settle(Phone);
             string Line;
@@ -55,6 +56,8 @@ namespace Phone
                             var Field = Rest.StartsWith("\"") ? Rest.Substring(1, Rest.IndexOf('"', 1) - 1) : Rest.Split(' ')[0];
                             Phone.Type(Field, Rest.Substring(Rest.StartsWith("\"") ? Field.Length + 2 : Field.Length).Trim());
                             break;
+                        case "drag": Phone.Drag(double.Parse(Rest, System.Globalization.CultureInfo.InvariantCulture)); break;
+                        case "swipe": Phone.Swipe(); break;
                         case "refresh": Phone.Refresh(); break;
                         case "back": Phone.Back(); break;
                         case "reopen": Phone.Reopen(); break;

@@ -2,21 +2,26 @@
  * Part of the phone host: the screen. It reads what the headless Xamarin.Forms platform shows
  * (Platform.Current: the current page, the tab bar, the top popup; Platform.Dialogs) and writes it
  * as text, one line per thing a user sees: the page's title, labels, buttons [in brackets], entries
- * with their placeholder and text, switches, check boxes, radio buttons, pickers, web pages, list
- * items, the tabs, the open dialog with its buttons and the notifications. Hidden elements are left
+ * with their placeholder and text, switches, check boxes, radio buttons, pickers, sliders, a slide
+ * button, web pages with their links, list items, the tabs, the open dialog with its buttons and the
+ * notifications. Hidden elements are left
  * out; what a tap reaches is in brackets, a disabled one says so, and a selected list item is
  * marked "> ".
  * The touches find their target by the text shown: the exact text first, then text that contains
  * it, what takes a tap before what does not. A tap reaches the innermost element that takes it (a button, an element with a tap gesture or
  * a TouchEffect command, a check box, switch or radio button, a list item that can be selected),
- * as a finger does; a tab, a dialog's button and a popup's elements are found the same way.
+ * as a finger does; a tab, a dialog's button, a web page's link and a popup's elements are found the
+ * same way. Drag moves the slider on screen, Swipe the slide button's thumb.
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Input;
 using Android.App;
+using SlideButton = torretra.Presentation.Views.SlideButton;
 using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -32,6 +37,8 @@ namespace Phone
             public Element Element;
             public string Text;
             public string Line;
+            /// <summary>Of a link in a web page: its address.</summary>
+            public string Link;
         }
 
         #region Screen
@@ -106,6 +113,14 @@ namespace Phone
                     Items.Add(new Shown { Element = Refresh, Text = "", Line = "(refreshing)" });
                 if (Element is ActivityIndicator Indicator && Indicator.IsRunning)
                     Items.Add(new Shown { Element = Indicator, Text = "", Line = "(busy)" });
+                if (Element is SlideButton)
+                    Items.Add(new Shown { Element = Element, Text = "", Line = "(slide button)" });
+                if (Element is WebView Web && Web.Source is HtmlWebViewSource Html)
+                    foreach (Match Link in Regex.Matches(Html.Html ?? "", "<a\\s[^>]*href\\s*=\\s*[\"']([^\"']*)[\"'][^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                    {
+                        var LinkText = WebUtility.HtmlDecode(Regex.Replace(Link.Groups[2].Value, "<[^>]*>", "")).Trim();
+                        Items.Add(new Shown { Element = Web, Text = LinkText, Link = Link.Groups[1].Value, Line = "[" + LinkText + "] -> " + Link.Groups[1].Value });
+                    }
                 foreach (var Child in ((IElementController)Element).LogicalChildren.ToList())
                     Visit(Child, Selected);
             }
@@ -147,6 +162,8 @@ namespace Phone
                     return "Time: " + DateTime.Today.Add(Time.Time).ToString(Time.Format ?? "t");
                 case Picker Picker:
                     return "Picker \"" + Picker.Title + "\": " + Picker.SelectedItem;
+                case Slider Slider:
+                    return "Slider: " + Slider.Value + " (" + Slider.Minimum + " to " + Slider.Maximum + ")";
                 case WebView Web:
                     return "Web page: " + ((Web.Source as UrlWebViewSource)?.Url ?? (Web.Source as HtmlWebViewSource)?.Html?.Length + " characters of HTML");
                 default:
@@ -162,9 +179,9 @@ namespace Phone
                 case RadioButton Radio:
                     return Radio.Content?.ToString();
                 case Entry Entry:
-                    return Entry.Placeholder;
+                    return Entry.Placeholder ?? "";
                 case Editor Editor:
-                    return Editor.Placeholder;
+                    return Editor.Placeholder ?? "";
                 default:
                     return Text;
             }
@@ -202,7 +219,12 @@ namespace Phone
                 }
             }
             // What takes a tap comes first: of a label and a button with the same text, the finger meets the button.
-            var Shown = Find(Read(Popup ?? Platform.CurrentPage).OrderBy(Item => ScreenReader.Target(Item.Element) == null).ToList(), Text, Item => true);
+            var Shown = Find(Read(Popup ?? Platform.CurrentPage).OrderBy(Item => Item.Link == null && ScreenReader.Target(Item.Element) == null).ToList(), Text, Item => true);
+            if (Shown.Link != null)
+            {
+                Follow((WebView)Shown.Element, Shown.Link);
+                return;
+            }
             var Target = ScreenReader.Target(Shown.Element) ?? throw new InvalidOperationException("Nothing takes a tap on \"" + Shown.Text + "\".");
             if (!IsEnabled(Target.Element))
                 throw new InvalidOperationException("\"" + Shown.Text + "\" is disabled.");
@@ -216,12 +238,51 @@ namespace Phone
                 Dialog.Input = Text;
                 return;
             }
-            var Platform = XPlatform.Current ?? throw new InvalidOperationException("The app shows nothing.");
-            var Page = Platform.Overlays?.Invoke().LastOrDefault() ?? Platform.CurrentPage;
-            var Shown = Find(Read(Page), Field, Item => Item.Element is InputView);
+            var Shown = Find(Read(CurrentPage()), Field, Item => Item.Element is InputView);
             if (!IsEnabled(Shown.Element))
                 throw new InvalidOperationException("\"" + Field + "\" is disabled.");
             ((IElementController)Shown.Element).SetValueFromRenderer(Shown.Element is Entry ? Entry.TextProperty : Editor.TextProperty, Text);
+        }
+
+        /// <summary>A finger on a link of the web page: the web view asks the app (Navigating) and, unless the app cancels, loads the address.</summary>
+        static void Follow(WebView Web, string Url)
+        {
+            var Source = new UrlWebViewSource { Url = Url };
+            var Navigating = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, Web.Source, Url);
+            ((IWebViewController)Web).SendNavigating(Navigating);
+            if (Navigating.Cancel)
+                return;
+            ((IElementController)Web).SetValueFromRenderer(WebView.SourceProperty, Source);
+            ((IWebViewController)Web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, Source, Url, WebNavigationResult.Success));
+        }
+
+        /// <summary>Drags the thumb of the slider on screen to the value.</summary>
+        public static void Drag(double Value)
+        {
+            var Slider = Read(CurrentPage()).Select(Item => Item.Element).OfType<Slider>().FirstOrDefault() ?? throw new InvalidOperationException("No slider is on screen.");
+            if (!IsEnabled(Slider))
+                throw new InvalidOperationException("The slider is disabled.");
+            ((ISliderController)Slider).SendDragStarted();
+            ((IElementController)Slider).SetValueFromRenderer(Slider.ValueProperty, Math.Clamp(Value, Slider.Minimum, Slider.Maximum));
+            ((ISliderController)Slider).SendDragCompleted();
+        }
+
+        /// <summary>Slides the thumb of the slide button on screen to its other end: the button is laid out across the screen first, as a phone has drawn it, then its thumb is panned.</summary>
+        public static void Swipe()
+        {
+            var Button = (SlideButton)(Read(CurrentPage()).FirstOrDefault(Item => Item.Element is SlideButton)?.Element ?? throw new InvalidOperationException("No slide button is on screen."));
+            if (Button.Width <= 0)
+            {
+                Button.Layout(new Rectangle(0, 0, Device.Info.ScaledScreenSize.Width, Button.HeightRequest > 0 ? Button.HeightRequest : 60));
+                Button.ForceLayout();
+            }
+            var Listener = Button.Children.FirstOrDefault(Child => Child.GestureRecognizers.OfType<PanGestureRecognizer>().Any())
+                ?? throw new InvalidOperationException("The slide button takes no pan.");
+            var Pan = (IPanGestureController)Listener.GestureRecognizers.OfType<PanGestureRecognizer>().First();
+            var Distance = Button.Thumb.TranslationX > 0 ? -Button.Thumb.TranslationX : Button.Width - Button.Thumb.Width;
+            Pan.SendPanStarted(Listener, 1);
+            Pan.SendPan(Listener, Distance, 0, 1);
+            Pan.SendPanCompleted(Listener, 1);
         }
 
         public static void Refresh()
@@ -237,6 +298,13 @@ namespace Phone
             var Dialog = XPlatform.Dialogs.LastOrDefault() ?? throw new InvalidOperationException("No dialog is open.");
             Dialog.Answer(Dialog.Buttons.FirstOrDefault(Item => string.Equals(Item, Button, StringComparison.OrdinalIgnoreCase))
                 ?? throw new InvalidOperationException("The dialog has no button \"" + Button + "\"."));
+        }
+
+        /// <summary>The top popup, else the page on screen.</summary>
+        static Page CurrentPage()
+        {
+            var Platform = XPlatform.Current ?? throw new InvalidOperationException("The app shows nothing.");
+            return Platform.Overlays?.Invoke().LastOrDefault() ?? Platform.CurrentPage;
         }
 
         /// <summary>The shown item with the text (exact first, then containing it) among those the filter takes.</summary>

@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using Plugin.BLE;
 using Plugin.BLE.Abstractions;
 using torretra.Tests.Support;
-using Xamarin.Forms;
 using Xunit;
-using XPlatform = Xamarin.Forms.Platform.Android.Platform;
 
 namespace torretra.Tests.Renting
 {
@@ -60,8 +58,7 @@ namespace torretra.Tests.Renting
             Session.Touch("Return ebike", "Mileage before departure\n1200");
             Session.Touch("Vehicle return", "[Finish rent]\n");
             Session.Touch("Finish rent", "Approximate mileage");
-            // The slider cannot be touched; the finger's drag sets its value.
-            Session.Phone.RunOnMain(() => ((IElementController)XPlatform.Current.CurrentPage.Descendants().OfType<Slider>().Single()).SetValueFromRenderer(Slider.ValueProperty, 15d));
+            Session.Phone.Drag(15);
             Session.Touch("Finish rent", "Approximate battery level");
             Session.Touch("+", "\n20\n");
             Session.Touch("+", "\n40\n");

@@ -1,7 +1,8 @@
 /*
  * Stand-in for Android.App.Dialog, AlertDialog, DatePickerDialog and TimePickerDialog of
- * Mono.Android, which the Android head's picker renderers make. No renderer runs without a screen, so nothing shows them: they keep
- * what they are given.
+ * Mono.Android, which the Android head's picker renderers make. They keep what they are given;
+ * the headless Xamarin.Forms platform shows a picker's dialog and hands it the touches on its
+ * buttons (Click, the stand-in's own).
  */
 using System;
 using System.Collections.Generic;
@@ -11,6 +12,8 @@ namespace Android.App
 {
     public class Dialog : Java.Lang.Object
     {
+        readonly Dictionary<int, EventHandler<DialogClickEventArgs>> _handlers = new Dictionary<int, EventHandler<DialogClickEventArgs>>();
+
         public Dialog(Context Context)
         {
             this.Context = Context;
@@ -20,16 +23,21 @@ namespace Android.App
 
         public Dictionary<int, string> Buttons { get; } = new Dictionary<int, string>();
 
-        public bool CanceledOnTouchOutside { get; private set; }
-
         public void SetButton(int WhichButton, string Text, EventHandler<DialogClickEventArgs> Handler)
         {
             Buttons[WhichButton] = Text;
+            _handlers[WhichButton] = Handler;
         }
 
         public void SetCanceledOnTouchOutside(bool Cancel)
         {
-            CanceledOnTouchOutside = Cancel;
+        }
+
+        /// <summary>The stand-in's own: a touch on the button; its listener gets the click.</summary>
+        public virtual void Click(int WhichButton)
+        {
+            if (_handlers.TryGetValue(WhichButton, out var Handler))
+                Handler?.Invoke(this, new DialogClickEventArgs(WhichButton));
         }
     }
 
@@ -44,10 +52,16 @@ namespace Android.App
     {
         public DatePickerDialog(Context Context, EventHandler<DateSetEventArgs> CallBack, int Year, int MonthOfYear, int DayOfMonth) : base(Context)
         {
-            DatePicker = new Widget.DatePicker { DateTime = new DateTime(Year, MonthOfYear + 1, DayOfMonth) };
+            DatePicker = new Widget.DatePicker();
+            UpdateDate(Year, MonthOfYear, DayOfMonth);
         }
 
         public Widget.DatePicker DatePicker { get; }
+
+        public void UpdateDate(int Year, int MonthOfYear, int DayOfMonth)
+        {
+            DatePicker.DateTime = new DateTime(Year, MonthOfYear + 1, DayOfMonth);
+        }
 
         public class DateSetEventArgs : EventArgs
         {
@@ -62,8 +76,28 @@ namespace Android.App
 
     public class TimePickerDialog : Dialog
     {
+        readonly EventHandler<TimeSetEventArgs> _callBack;
+        int _hourOfDay, _minute;
+
         public TimePickerDialog(Context Context, EventHandler<TimeSetEventArgs> CallBack, int HourOfDay, int Minute, bool Is24HourView) : base(Context)
         {
+            _callBack = CallBack;
+            UpdateTime(HourOfDay, Minute);
+        }
+
+        public void UpdateTime(int HourOfDay, int MinuteOfHour)
+        {
+            _hourOfDay = HourOfDay;
+            _minute = MinuteOfHour;
+        }
+
+        /// <summary>Once shown, the dialog takes the touches on its positive button itself and reports the time set, whatever listener that button was given.</summary>
+        public override void Click(int WhichButton)
+        {
+            if (WhichButton == (int)DialogButtonType.Positive)
+                _callBack?.Invoke(this, new TimeSetEventArgs(_hourOfDay, _minute));
+            else
+                base.Click(WhichButton);
         }
 
         public class TimeSetEventArgs : EventArgs
