@@ -26,9 +26,11 @@ namespace Backend
         public static void Map(RouteGroupBuilder Root, RouteGroupBuilder Tenant, RouteGroupBuilder Secured)
         {
             Tenant.MapGet("/public/tenant", (HttpContext Context, State S) => Results.Json(S.ProviderJson(BackendServer.BaseUrl(Context))));
-            // The legal pages (legal-notice, terms-of-use, privacy-policy, help) and the documents they link to (name.pdf).
-            Tenant.MapGet("/public/{Page}", (string Page, State S) => S.Pages.TryGetValue(Page, out var Content)
-                ? Results.Content(Content, Page.EndsWith(".pdf") ? "application/pdf" : "text/html; charset=utf-8") : Results.NotFound());
+            // The legal pages (legal-notice, terms-of-use, privacy-policy, help), the documents they link to (name.pdf) and the
+            // stations' and vehicle types' images (name.png, kept in base64).
+            Tenant.MapGet("/public/{Page}", (string Page, State S) => !S.Pages.TryGetValue(Page, out var Content) ? Results.NotFound()
+                : Page.EndsWith(".png") ? Results.Bytes(Convert.FromBase64String(Content), "image/png")
+                : Results.Content(Content, Page.EndsWith(".pdf") ? "application/pdf" : "text/html; charset=utf-8"));
 
             Tenant.MapPost("/public/session", Login);
             Secured.MapDelete("/session", (HttpContext Context, State S) =>

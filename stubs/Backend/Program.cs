@@ -31,6 +31,7 @@ namespace Backend
             Builder.Services.AddSingleton(State.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")));
 
             var App = Builder.Build();
+            App.Lifetime.ApplicationStarted.Register(() => App.Services.GetRequiredService<State>().ServeImagesFrom(BaseUrl(App)));
 
             // One request at a time works on the state; expired reservations drop out first.
             var Gate = new SemaphoreSlim(1, 1);

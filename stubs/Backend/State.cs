@@ -281,6 +281,15 @@ namespace Backend
             && double.TryParse(Lng, NumberStyles.Float, CultureInfo.InvariantCulture, out var Longitude)
             && Stations.Any(Item => DistanceMeters(Latitude, Longitude, Coordinate(Item.Lat), Coordinate(Item.Lng)) <= AreaRadiusMeters);
 
+        /// <summary>Seeded image paths on this server ("/app/public/name.png") become its URLs once it listens.</summary>
+        public void ServeImagesFrom(string BaseUrl)
+        {
+            foreach (var Station in Stations.Where(Item => Item.Image?.StartsWith('/') == true))
+                Station.Image = BaseUrl + Station.Image;
+            foreach (var Type in VehicleTypes.Where(Item => Item.Image?.StartsWith('/') == true))
+                Type.Image = BaseUrl + Type.Image;
+        }
+
         #endregion
 
         #region -- JSON shapes --

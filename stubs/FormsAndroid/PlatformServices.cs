@@ -4,7 +4,7 @@
  * work for it is posted there and timers are delayed posts. Animations are off, as when a phone's
  * animator duration scale is 0, so an animation ends at once. The app's assemblies are the
  * activity's and every assembly it references, loaded at Init, so that XAML and DependencyService
- * find the types they name.
+ * find the types they name. The application's user store (UriImageSource's cache) is the app's data folder.
  */
 using System;
 using System.Collections.Generic;
@@ -73,7 +73,7 @@ namespace Xamarin.Forms.Platform.Android
 
         public Task<Stream> GetStreamAsync(Uri Uri, CancellationToken CancellationToken) => _http.GetStreamAsync(Uri, CancellationToken);
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("Application.Properties are not kept on this phone.");
+        public IIsolatedStorageFile GetUserStoreForApplication() => new AppDataStore();
 
         public void OpenUriAction(Uri Uri) => _context.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(Uri.ToString())));
 
@@ -105,6 +105,24 @@ namespace Xamarin.Forms.Platform.Android
                 {
                 }
             }
+        }
+
+        /// <summary>Files and folders under the app's data folder, by paths relative to it.</summary>
+        sealed class AppDataStore : IIsolatedStorageFile
+        {
+            static string Full(string Path) => System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, Path);
+
+            public Task CreateDirectoryAsync(string Path) => Task.FromResult(Directory.CreateDirectory(Full(Path)));
+
+            public Task<bool> GetDirectoryExistsAsync(string Path) => Task.FromResult(Directory.Exists(Full(Path)));
+
+            public Task<bool> GetFileExistsAsync(string Path) => Task.FromResult(File.Exists(Full(Path)));
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string Path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(Path))));
+
+            public Task<Stream> OpenFileAsync(string Path, FileMode Mode, FileAccess Access) => Task.FromResult<Stream>(File.Open(Full(Path), Mode, Access));
+
+            public Task<Stream> OpenFileAsync(string Path, FileMode Mode, FileAccess Access, FileShare Share) => Task.FromResult<Stream>(File.Open(Full(Path), Mode, Access, Share));
         }
 
         sealed class AndroidTicker : Ticker
