@@ -1,6 +1,5 @@
 // Stand-in for Microsoft.AppCenter.Crashes.ErrorReport and the report event arguments (package Microsoft.AppCenter.Crashes).
 using System;
-using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Microsoft.AppCenter.Crashes
@@ -8,12 +7,12 @@ namespace Microsoft.AppCenter.Crashes
     [ExcludeFromCodeCoverage]
     public class ErrorReport
     {
-        /// <summary>The stand-in's own: the report of a crash by the given exception, made now, on the stand-in phone.</summary>
-        public ErrorReport(Exception Exception)
+        /// <summary>The report of a crash kept by the stand-in, made on the stand-in phone.</summary>
+        internal ErrorReport(DateTimeOffset AppStartTime, DateTimeOffset AppErrorTime, string StackTrace)
         {
-            AppStartTime = Process.GetCurrentProcess().StartTime;
-            AppErrorTime = DateTimeOffset.Now;
-            StackTrace = Exception.ToString();
+            this.AppStartTime = AppStartTime;
+            this.AppErrorTime = AppErrorTime;
+            this.StackTrace = StackTrace;
         }
 
         public DateTimeOffset AppStartTime { get; }

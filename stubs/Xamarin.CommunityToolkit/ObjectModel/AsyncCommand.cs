@@ -1,7 +1,9 @@
 /*
  * Stand-in for Xamarin.CommunityToolkit's asynchronous commands: ICommand.Execute starts the
- * delegate and lets it run on (fire and forget), ExecuteAsync hands back its task, CanExecute asks
- * the can-execute delegate (none means always), and ChangeCanExecute raises CanExecuteChanged.
+ * delegate and lets it run on (fire and forget; with no exception handler, an exception it ends with
+ * is thrown again on the caller's synchronization context, e.g. the main thread, and stops the app),
+ * ExecuteAsync hands back its task, CanExecute asks the can-execute delegate (none means always),
+ * and ChangeCanExecute raises CanExecuteChanged.
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -38,6 +40,8 @@ namespace Xamarin.CommunityToolkit.ObjectModel
         public bool CanExecute(object Parameter) => _CanExecute?.Invoke(Parameter) ?? true;
 
         public void ChangeCanExecute() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+
+        protected static async void FireAndForget(Task Task) => await Task;
     }
 
     [ExcludeFromCodeCoverage]
@@ -56,7 +60,7 @@ namespace Xamarin.CommunityToolkit.ObjectModel
 
         public Task ExecuteAsync() => _Execute();
 
-        public void Execute(object Parameter) => _ = ExecuteAsync();
+        public void Execute(object Parameter) => FireAndForget(ExecuteAsync());
     }
 
     [ExcludeFromCodeCoverage]
@@ -78,6 +82,6 @@ namespace Xamarin.CommunityToolkit.ObjectModel
         /// <summary>
         /// A parameter of another type, or none, reaches the delegate as the default of T.
         /// </summary>
-        public void Execute(object Parameter) => _ = ExecuteAsync(Parameter is T Value ? Value : default);
+        public void Execute(object Parameter) => FireAndForget(ExecuteAsync(Parameter is T Value ? Value : default));
     }
 }

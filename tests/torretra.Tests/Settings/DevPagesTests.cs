@@ -28,13 +28,10 @@ namespace torretra.Tests.Settings
             Session.WaitFor("== IndexPage ==");
         }
 
-        // With the operator's test tag, eight taps on My account's title open the dev index; from it the buttons,
-        // diagnostics, slider, slide button and implement lock pages work, and the debug page subscribes push tags and
-        // clears the provider and cookie.
-        [Fact]
-        public async Task TheDevPagesOpenFromMyAccountAndWork()
+        /// <summary>Logs in under the operator's test tag, with which eight taps on My account's title open the dev index.</summary>
+        internal static async Task<AppSession> StartAtDevIndexAsync()
         {
-            await using var Session = await AppSession.StartAsync();
+            var Session = await AppSession.StartAsync();
             Session.State.Provider.AzureProviderNameTag = "test";
             Session.WaitFor("== LoginPage ==");
             Session.Phone.Type("Email", AppSession.Email);
@@ -48,6 +45,16 @@ namespace torretra.Tests.Settings
             for (var I = 0; I < 8; I++)
                 TapIdle(Session, "My account");
             Session.WaitFor("== IndexPage ==");
+            return Session;
+        }
+
+        // With the operator's test tag, eight taps on My account's title open the dev index; from it the buttons,
+        // diagnostics, slider, slide button and implement lock pages work, and the debug page subscribes push tags and
+        // clears the provider and cookie.
+        [Fact]
+        public async Task TheDevPagesOpenFromMyAccountAndWork()
+        {
+            await using var Session = await StartAtDevIndexAsync();
 
             Open(Session, "Button Page", "ButtonsPage");
             TapIdle(Session, "Secondary Actggive: True");

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.AppCenter.Crashes;
 using torretra.Tests.Support;
 using Xamarin.Essentials;
 using Xunit;
@@ -21,10 +20,10 @@ namespace torretra.Tests.Settings
             Session.WaitFor("Monday to Friday");
         }
 
-        // The hotline is called, the help page shown, feedback mailed with the device's details, the technical infos shown
-        // with the phone's settings opened from them, and the last crash report sent after the consent is chosen.
+        // The hotline is called, the help page shown, feedback mailed with the device's details, and the technical infos
+        // shown with the phone's settings opened from them (the crash report: CrashReportTests).
         [Fact]
-        public async Task HelpAndFeedbackReachTheHotlineMailTechnicalInfosAndCrashReport()
+        public async Task HelpAndFeedbackReachTheHotlineMailAndTechnicalInfos()
         {
             await using var Session = await AppSession.StartLoggedInAsync();
             OpenHelp(Session);
@@ -45,23 +44,6 @@ namespace torretra.Tests.Settings
             Assert.Contains("Demo Bikes", Screen);
             TapIdle(Session, "Settings link");
             Assert.True(WasOpened("app-settings:"));
-            Session.Phone.Back();
-
-            Crashes.LastSessionCrashReport = new ErrorReport(new InvalidOperationException("the last session crashed"));
-            try
-            {
-                TapIdle(Session, "Crash reports");
-                Session.WaitFor("== CrashReportPage ==");
-                TapIdle(Session, "Never send");
-                Assert.Equal(2, Session.Phone.RunOnMain(() => Preferences.Get("DiagnosticsUserConfirmation", 0)));
-                TapIdle(Session, "Send reports");
-                Session.WaitFor("Send report success");
-                Assert.Contains("the last session crashed", Session.State.CrashLogs.Single()["logs"][0]["exception"]["stacktrace"].ToString());
-            }
-            finally
-            {
-                Crashes.LastSessionCrashReport = null;
-            }
         }
     }
 }

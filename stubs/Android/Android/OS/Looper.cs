@@ -2,11 +2,14 @@
  * Stand-in for Android.OS.Looper, Handler and MessageQueue of Mono.Android: a thread's queue of
  * work. The phone host makes its main thread call PrepareMainLooper and then Loop, which runs each
  * posted action in turn once it is due; whenever nothing is due it calls the queue's idle handlers
- * (a handler that answers false is removed), then waits for the next post. Quit ends Loop.
+ * (a handler that answers false is removed), then waits for the next post. Quit ends Loop. An
+ * exception that escapes an action ends Loop too, after AppDomain.UnhandledException has been
+ * raised for it, as the runtime does for an exception that ends the app.
  */
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace Android.OS
@@ -51,7 +54,17 @@ namespace Android.OS
         {
             var Self = _myLooper;
             while (Self.Next() is Action Action)
-                Action();
+            {
+                try
+                {
+                    Action();
+                }
+                catch (Exception Exception)
+                {
+                    ExceptionHandling.RaiseAppDomainUnhandledExceptionEvent(Exception);
+                    throw;
+                }
+            }
         }
 
         public void Quit()
