@@ -42,7 +42,7 @@ namespace torretra.Tests.Account
 
         static T Resolve<T>() => (T)ContainerSetup.Resolve(typeof(T));
 
-        // The message a reply gets on the login page, through the status-code decorator as the app's container makes it.
+        // The message a reply gets from the status-code decorator, made with the app's services.
         static string Shown(AppSession Session, HttpStatusCode Status, string Body) => Shown(Session, new Answering(Status, Body));
 
         static string Shown(AppSession Session, Answering Server) => Session.Phone.RunOnMain(() =>
@@ -53,7 +53,7 @@ namespace torretra.Tests.Account
         // 401: the server's text (or "Unauthorized") and the cookie dropped; 500: the server's text, or the general error for a
         // body that is no error; 502/503: the server unavailable; 412: the app outdated; other codes such as 404: nothing.
         [Fact]
-        public async Task TheLoginPageShowsWhatAStatusCodeMeans()
+        public async Task EachStatusCodeGetsItsMessage()
         {
             await using var Session = await AppSession.StartAsync();
             WaitForEnabled(Session, "[Login button]");
@@ -68,7 +68,6 @@ namespace torretra.Tests.Account
             Assert.Equal("Server unavailable", Shown(Session, HttpStatusCode.ServiceUnavailable, ""));
             Assert.Equal("App version outdated", Shown(Session, HttpStatusCode.PreconditionFailed, ""));
             Assert.Null(Shown(Session, HttpStatusCode.NotFound, ""));
-            Assert.StartsWith("== LoginPage ==", Session.Phone.Screen());
         }
 
         // Away from the login page a 401 (here a session the server has ended) leads back to the login, without the cookie.

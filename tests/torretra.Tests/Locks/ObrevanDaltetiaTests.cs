@@ -23,7 +23,7 @@ namespace torretra.Tests.Locks
         }
 
         // The Daltetia dev page: connecting waits for the lock kit, which never answers here; unlocking gets no answer
-        // either, and after ten seconds the kit reports the timeout and the state before (locked).
+        // either, and after ten seconds the kit reports the timeout and the state before (locked), while connecting waits on.
         [Fact]
         public async Task TheDaltetiaPageUnlocksAndTheKitTimesOut()
         {
@@ -33,10 +33,11 @@ namespace torretra.Tests.Locks
             Session.WaitFor("== DaltetiaPage ==");
 
             Session.Phone.Tap("Connect");
-            Assert.Contains("[Connect] (disabled)", Session.WaitFor("[Connect] (disabled)"));
+            Session.WaitFor("[Connect] (disabled)");
             Session.Phone.Tap("Unlock");
+            Assert.DoesNotContain("Locked", Session.Phone.Screen());
 
-            Session.WaitFor("Locked");
+            Assert.Contains("[Connect] (disabled)", Session.WaitFor("Locked"));
         }
     }
 }

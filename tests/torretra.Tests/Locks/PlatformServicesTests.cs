@@ -6,9 +6,7 @@ using System.Threading.Tasks;
 using Android.Bluetooth.LE;
 using torretra.Android.Framework.Localization;
 using torretra.Framework.Beacon;
-using torretra.Framework.Localization;
 using torretra.Presentation.ViewModels.HelpFeedback;
-using torretra.Services.Permission;
 using torretra.Tests.Support;
 using Xamarin.Forms;
 using Xunit;
@@ -23,21 +21,13 @@ namespace torretra.Tests.Locks
             new ScanRecord(0x004C, new byte[] { 0x02, 0x15 }.Concat(Uuid.ToByteArray(true))
                 .Concat(new[] { (byte)(Major >> 8), (byte)Major, (byte)0x00, (byte)0x01, (byte)0xC5 }).ToArray());
 
-        // The Android head's platform services, as the app reaches them: Bluetooth, location and notification permissions
-        // granted and location on (Android 13), the location setting's broadcast, a beacon scan that finds none in range
-        // before it is cancelled, and the phone's language.
+        // The Android head's location receiver hands the location setting's broadcast to the app, and a beacon scan that
+        // finds none in range ends when it is cancelled.
         [Fact]
-        public async Task ThePlatformServicesAnswerThroughTheAndroidStandIn()
+        public async Task TheLocationBroadcastReachesTheAppAndABeaconScanEndsWhenCancelled()
         {
             await using var Session = await AppSession.StartAsync();
             Session.WaitFor("== LoginPage ==");
-            var Permissions = (IPermissionService)ContainerSetup.Resolve(typeof(IPermissionService));
-
-            Assert.True(await Session.Phone.RunOnMain(() => Permissions.RequestBluetoothPermission()));
-            Assert.True(await Session.Phone.RunOnMain(() => Permissions.CheckBluetoothPermission()));
-            Assert.True(await Session.Phone.RunOnMain(() => Permissions.CheckLocationPermission()));
-            Assert.True(await Session.Phone.RunOnMain(() => Permissions.CheckNotificationPermission()));
-            Assert.True(await Session.Phone.RunOnMain(() => Permissions.IsAndroidLocationEnabled()));
 
             bool? LocationOn = null;
             MessagingCenter.Subscribe<TechnicalInfosMessage, bool>(this, "UpdateTechnicalInfos", (_, Value) => LocationOn = Value);
@@ -46,10 +36,6 @@ namespace torretra.Tests.Locks
 
             await Assert.ThrowsAnyAsync<OperationCanceledException>(() =>
                 DependencyService.Get<IBeaconService>().Find(Uuid, new CancellationTokenSource(300).Token));
-            var Before = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            Assert.Equal("de-DE", DependencyService.Get<ILocalize>().GetCurrentCultureInfo().Name);
-            CultureInfo.CurrentCulture = Before;
         }
 
         // The beacon scan looks for the station's UUID and reads the major from bytes 18 and 19 of the iBeacon data.

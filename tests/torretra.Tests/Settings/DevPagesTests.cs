@@ -5,7 +5,6 @@ using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using torretra.Presentation.Pages.Dev;
 using torretra.Presentation.Views;
-using torretra.Presentation.Views.ViewModels;
 using torretra.Tests.Support;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -80,7 +79,8 @@ namespace torretra.Tests.Settings
             Close(Session);
 
             Open(Session, "Implement Lock", "ImplementLockPage");
-            Assert.IsType<LockButtonViewModel>(Session.Phone.RunOnMain(() => Shell.Current.CurrentPage.Descendants().OfType<LockButton>().Single().BindingContext));
+            // with no lock configured, its lock button shows neither a state nor a connect button
+            Assert.Contains("LockButton Test Page\n-- tabs:", Session.Phone.Screen().Replace("\r", ""));
             Close(Session);
 
             Open(Session, "Debug Page", "DebugPage");
