@@ -95,12 +95,12 @@ namespace Microsoft.AppCenter.Crashes
 
         private static void Send(ErrorReport Report)
         {
-            SendingErrorReport?.Invoke(null, new SendingErrorReportEventArgs { Report = Report });
+            SendingErrorReport?.Invoke(null, new SendingErrorReportEventArgs());
             lock (SentErrorReports)
             {
                 SentErrorReports.Add(Report);
             }
-            SentErrorReport?.Invoke(null, new SentErrorReportEventArgs { Report = Report });
+            SentErrorReport?.Invoke(null, new SentErrorReportEventArgs());
         }
 
         /// <summary>Keeps the crash for the next start: its start and error times, then its stack trace.</summary>

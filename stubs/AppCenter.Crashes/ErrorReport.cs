@@ -33,18 +33,15 @@ namespace Microsoft.AppCenter.Crashes
     [ExcludeFromCodeCoverage]
     public class SendingErrorReportEventArgs : EventArgs
     {
-        public ErrorReport Report { get; set; }
     }
 
     [ExcludeFromCodeCoverage]
     public class SentErrorReportEventArgs : EventArgs
     {
-        public ErrorReport Report { get; set; }
     }
 
     [ExcludeFromCodeCoverage]
     public class FailedToSendErrorReportEventArgs : EventArgs
     {
-        public ErrorReport Report { get; set; }
     }
 }

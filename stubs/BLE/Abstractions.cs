@@ -9,13 +9,7 @@ namespace Plugin.BLE.Abstractions
     {
         public ConnectParameters(bool autoconnect = false, bool forceBleTransport = false)
         {
-            AutoConnect = autoconnect;
-            ForceBleTransport = forceBleTransport;
         }
-
-        public bool AutoConnect { get; }
-
-        public bool ForceBleTransport { get; }
     }
 
     /// <summary>The advertising data types, numbered as in the Bluetooth assigned numbers.</summary>
@@ -81,15 +75,9 @@ namespace Plugin.BLE.Abstractions.Exceptions
     [ExcludeFromCodeCoverage]
     public class DeviceConnectionException : Exception
     {
-        public DeviceConnectionException(Guid DeviceId, string DeviceName, string Message) : base(Message)
+        public DeviceConnectionException(string Message) : base(Message)
         {
-            this.DeviceId = DeviceId;
-            this.DeviceName = DeviceName;
         }
-
-        public Guid DeviceId { get; }
-
-        public string DeviceName { get; }
     }
 }
 

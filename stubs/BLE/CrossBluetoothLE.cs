@@ -67,7 +67,8 @@ namespace Plugin.BLE
 
         public event EventHandler<DeviceEventArgs> DeviceDiscovered;
 
-        public event EventHandler<DeviceErrorEventArgs> DeviceConnectionLost;
+        /// <summary>A simulated device keeps its connection until the app disconnects it.</summary>
+        public event EventHandler<DeviceErrorEventArgs> DeviceConnectionLost { add { } remove { } }
 
         public ScanMode ScanMode { get; set; }
 
@@ -131,7 +132,7 @@ namespace Plugin.BLE
             SimulatedDevice InReach = CrossBluetoothLE.FindDevice(Device.Id);
             if (InReach == null)
             {
-                throw new DeviceConnectionException(Device.Id, Device.Name, $"Device {Device.Name} is out of reach.");
+                throw new DeviceConnectionException($"Device {Device.Name} is out of reach.");
             }
 
             InReach.IsConnected = true;
@@ -143,7 +144,7 @@ namespace Plugin.BLE
             IDevice Device = CrossBluetoothLE.FindDevice(DeviceId);
             if (Device == null)
             {
-                throw new DeviceConnectionException(DeviceId, null, $"Device {DeviceId} is out of reach.");
+                throw new DeviceConnectionException($"Device {DeviceId} is out of reach.");
             }
 
             await ConnectToDeviceAsync(Device, ConnectParameters, CancellationToken);
@@ -154,11 +155,6 @@ namespace Plugin.BLE
         {
             ((SimulatedDevice)Device).IsConnected = false;
             return Task.CompletedTask;
-        }
-
-        internal void OnConnectionLost(SimulatedDevice Device)
-        {
-            DeviceConnectionLost?.Invoke(this, new DeviceErrorEventArgs { Device = Device });
         }
     }
 }

@@ -37,16 +37,9 @@ namespace Plugin.BLE
         {
             if (!_Services.TryGetValue(Id, out SimulatedService Service))
             {
-                _Services[Id] = Service = new SimulatedService(this, Id);
+                _Services[Id] = Service = new SimulatedService(this);
             }
             return Service;
-        }
-
-        /// <summary>The device drops the connection, e.g. when it goes out of reach; the adapter reports it.</summary>
-        public void LoseConnection()
-        {
-            IsConnected = false;
-            CrossBluetoothLE.BluetoothLE.SimulatedAdapter.OnConnectionLost(this);
         }
 
         public Task<IService> GetServiceAsync(Guid Id, CancellationToken CancellationToken = default)
@@ -70,22 +63,19 @@ namespace Plugin.BLE
     {
         private readonly Dictionary<Guid, SimulatedCharacteristic> _Characteristics = new Dictionary<Guid, SimulatedCharacteristic>();
 
-        internal SimulatedService(SimulatedDevice Device, Guid Id)
+        internal SimulatedService(SimulatedDevice Device)
         {
             this.Device = Device;
-            this.Id = Id;
         }
 
         public SimulatedDevice Device { get; }
-
-        public Guid Id { get; }
 
         /// <summary>Adds a characteristic (or returns the one with this id).</summary>
         public SimulatedCharacteristic AddCharacteristic(Guid Id)
         {
             if (!_Characteristics.TryGetValue(Id, out SimulatedCharacteristic Characteristic))
             {
-                _Characteristics[Id] = Characteristic = new SimulatedCharacteristic(Device, Id);
+                _Characteristics[Id] = Characteristic = new SimulatedCharacteristic(Device);
             }
             return Characteristic;
         }
@@ -104,18 +94,15 @@ namespace Plugin.BLE
         private readonly SimulatedDevice _Device;
         private bool _Updating;
 
-        internal SimulatedCharacteristic(SimulatedDevice Device, Guid Id)
+        internal SimulatedCharacteristic(SimulatedDevice Device)
         {
             _Device = Device;
-            this.Id = Id;
         }
 
         public event EventHandler<CharacteristicUpdatedEventArgs> ValueUpdated;
 
         /// <summary>Called with each value the app writes; the device's side of the protocol.</summary>
         public Action<SimulatedCharacteristic, byte[]> Written { get; set; }
-
-        public Guid Id { get; }
 
         public byte[] Value { get; set; } = new byte[0];
 

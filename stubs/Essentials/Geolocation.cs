@@ -67,10 +67,7 @@ namespace Xamarin.Essentials
     {
         public GeolocationRequest(GeolocationAccuracy Accuracy)
         {
-            DesiredAccuracy = Accuracy;
         }
-
-        public GeolocationAccuracy DesiredAccuracy { get; }
     }
 
     /// <summary>Only the member the app uses, with the package's value.</summary>

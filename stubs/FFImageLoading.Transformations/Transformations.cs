@@ -1,6 +1,6 @@
 /*
  * Stand-in for FFImageLoading.Transformations: the transformations the app adds to its cached
- * images (a circle crop, a tint, rounded corners), kept as their settings; without a renderer no
+ * images (a tint, rounded corners), kept as their settings; without a renderer no
  * image is drawn through them.
  */
 using System.Diagnostics.CodeAnalysis;
@@ -11,11 +11,6 @@ namespace FFImageLoading.Transformations
     public enum CornerTransformType
     {
         AllRounded
-    }
-
-    [ExcludeFromCodeCoverage]
-    public class CircleTransformation : ITransformation
-    {
     }
 
     [ExcludeFromCodeCoverage]

@@ -18,8 +18,6 @@ namespace Xamarin.Forms
     {
         static readonly object _dialogOwner = new object();
 
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(Context Activity, Bundle Bundle)
         {
             Device.PlatformServices = new PlatformServices(Activity);
@@ -36,8 +34,6 @@ namespace Xamarin.Forms
             MessagingCenter.Subscribe<Page, AlertArguments>(_dialogOwner, Page.AlertSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(_dialogOwner, Page.ActionSheetSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
             MessagingCenter.Subscribe<Page, PromptArguments>(_dialogOwner, Page.PromptSignalName, (Sender, Arguments) => Platform.Android.Platform.Open(new PlatformDialog(Arguments)));
-
-            IsInitialized = true;
         }
     }
 

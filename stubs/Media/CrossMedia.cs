@@ -25,10 +25,6 @@ namespace Plugin.Media
         private const int WIDTH = 1280;
         private const int HEIGHT = 960;
 
-        public bool IsCameraAvailable => true;
-
-        public bool IsTakePhotoSupported => true;
-
         public bool IsPickPhotoSupported => true;
 
         public Task<bool> Initialize()

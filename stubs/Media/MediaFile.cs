@@ -22,11 +22,6 @@ namespace Plugin.Media.Abstractions
 
         public string Path { get; }
 
-        public Stream GetStream()
-        {
-            return File.OpenRead(Path);
-        }
-
         public Stream GetStreamWithImageRotatedForExternalStorage()
         {
             return File.OpenRead(Path);

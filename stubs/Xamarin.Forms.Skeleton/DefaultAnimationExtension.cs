@@ -1,6 +1,6 @@
 /*
  * Stand-in for Xamarin.Forms.Skeleton's {skeleton:DefaultAnimation} markup extension: gives the
- * skeleton animation of the chosen type, interval and parameter.
+ * skeleton animation (the chosen type, interval and parameter change nothing without a renderer).
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -16,7 +16,7 @@ namespace Xamarin.Forms.Skeleton
         public int Interval { get; set; }
         public double? Parameter { get; set; }
 
-        public BaseAnimation ProvideValue(IServiceProvider ServiceProvider) => new BaseAnimation(Source, Interval, Parameter);
+        public BaseAnimation ProvideValue(IServiceProvider ServiceProvider) => new BaseAnimation();
 
         object IMarkupExtension.ProvideValue(IServiceProvider ServiceProvider) => ProvideValue(ServiceProvider);
     }

@@ -1,11 +1,10 @@
 /*
  * Stand-in for Rg.Plugins.Popup's popup animations and their options: parameter holders that a
- * PopupPage keeps in its Animation property (MoveAnimation slides in and out, ScaleAnimation
- * scales as well). Without a renderer nothing is animated.
+ * PopupPage keeps in its Animation property (MoveAnimation slides in and out). Without a renderer
+ * nothing is animated.
  */
 using System.Diagnostics.CodeAnalysis;
 using Rg.Plugins.Popup.Enums;
-using Xamarin.Forms;
 
 namespace Rg.Plugins.Popup.Enums
 {
@@ -23,8 +22,6 @@ namespace Rg.Plugins.Popup.Animations
     {
         public int DurationIn { get; set; }
         public int DurationOut { get; set; }
-        public Easing EasingIn { get; set; }
-        public Easing EasingOut { get; set; }
         public bool HasBackgroundAnimation { get; set; }
     }
 
@@ -33,13 +30,6 @@ namespace Rg.Plugins.Popup.Animations
     {
         public MoveAnimationOptions PositionIn { get; set; }
         public MoveAnimationOptions PositionOut { get; set; }
-    }
-
-    [ExcludeFromCodeCoverage]
-    public class ScaleAnimation : MoveAnimation
-    {
-        public double ScaleIn { get; set; }
-        public double ScaleOut { get; set; }
     }
 }
 

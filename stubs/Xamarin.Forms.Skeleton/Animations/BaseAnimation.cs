@@ -1,6 +1,6 @@
 /*
  * Stand-in for Xamarin.Forms.Skeleton's animations: the animation types the app picks and the
- * animation a skeleton view keeps (type, interval in milliseconds, type-specific parameter).
+ * animation a skeleton view keeps; nothing animates without a renderer.
  */
 using System.Diagnostics.CodeAnalysis;
 
@@ -14,15 +14,5 @@ namespace Xamarin.Forms.Skeleton.Animations
     [ExcludeFromCodeCoverage]
     public class BaseAnimation
     {
-        public BaseAnimation(AnimationTypes Type, int Interval, double? Parameter)
-        {
-            this.Type = Type;
-            this.Interval = Interval;
-            this.Parameter = Parameter;
-        }
-
-        public AnimationTypes Type { get; }
-        public int Interval { get; }
-        public double? Parameter { get; }
     }
 }

@@ -1,8 +1,8 @@
 /*
  * Stand-in for Android.App.Notification, NotificationChannel, NotificationManager and PendingIntent
  * of Mono.Android. NotificationManager.Notify hands the notification to the OS (SystemServer) to
- * show; a notification keeps its title and text in Extras under ExtraTitle and ExtraText, and
- * ContentIntent.Send() does what a tap on it does. Channels are kept by id.
+ * show; a notification keeps its title and text in Extras under ExtraTitle and ExtraText. Channels
+ * are kept by id.
  */
 using System;
 using System.Collections.Concurrent;
@@ -17,12 +17,6 @@ namespace Android.App
         public const string ExtraText = "android.text";
 
         public Bundle Extras { get; } = new Bundle();
-
-        public PendingIntent ContentIntent { get; set; }
-
-        public string ChannelId { get; set; }
-
-        public int Icon { get; set; }
     }
 
     public enum NotificationImportance
@@ -39,15 +33,9 @@ namespace Android.App
         public NotificationChannel(string Id, string Name, NotificationImportance Importance)
         {
             this.Id = Id;
-            this.Name = Name;
-            this.Importance = Importance;
         }
 
         public string Id { get; }
-
-        public string Name { get; }
-
-        public NotificationImportance Importance { get; }
 
         public string Description { get; set; }
     }
@@ -78,21 +66,6 @@ namespace Android.App
 
     public sealed class PendingIntent : Java.Lang.Object
     {
-        readonly Context _context;
-        readonly Intent _intent;
-
-        PendingIntent(Context Context, Intent Intent)
-        {
-            _context = Context;
-            _intent = Intent;
-        }
-
-        public static PendingIntent GetActivity(Context Context, int RequestCode, Intent Intent, PendingIntentFlags Flags) => new PendingIntent(Context, Intent);
-
-        /// <summary>Starts the activity with the intent, as a tap on the notification does.</summary>
-        public void Send()
-        {
-            _context.StartActivity(_intent);
-        }
+        public static PendingIntent GetActivity(Context Context, int RequestCode, Intent Intent, PendingIntentFlags Flags) => new PendingIntent();
     }
 }

@@ -17,16 +17,6 @@ namespace Android.Graphics
 
         public static Color Transparent => new Color(0);
 
-        public byte A => (byte)(_argb >> 24);
-
-        public byte R => (byte)(_argb >> 16);
-
-        public byte G => (byte)(_argb >> 8);
-
-        public byte B => (byte)_argb;
-
-        public static Color Argb(int Alpha, int Red, int Green, int Blue) => new Color((Alpha << 24) | (Red << 16) | (Green << 8) | Blue);
-
         /// <summary>#RRGGBB or #AARRGGBB.</summary>
         public static Color ParseColor(string ColorString)
         {
@@ -43,14 +33,8 @@ namespace Android.Graphics
     {
         public int Left { get; set; }
 
-        public int Top { get; set; }
-
         public int Right { get; set; }
 
-        public int Bottom { get; set; }
-
         public int Width() => Right - Left;
-
-        public int Height() => Bottom - Top;
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Stand-in for Android.Locations.LocationManager and Location of Mono.Android: the phone's location
+ * Stand-in for Android.Locations.LocationManager of Mono.Android: the phone's location
  * settings, with GPS and network location on.
  */
 namespace Android.Locations
@@ -11,9 +11,5 @@ namespace Android.Locations
         public const string ProvidersChangedAction = "android.location.PROVIDERS_CHANGED";
 
         public bool IsProviderEnabled(string Provider) => Provider == GpsProvider || Provider == NetworkProvider;
-    }
-
-    public sealed class Location : Java.Lang.Object
-    {
     }
 }

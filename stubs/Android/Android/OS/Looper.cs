@@ -37,8 +37,6 @@ namespace Android.OS
 
         public bool IsCurrentThread => Thread == Thread.CurrentThread;
 
-        public static Looper MyLooper() => _myLooper;
-
         public static void Prepare()
         {
             _myLooper = new Looper();

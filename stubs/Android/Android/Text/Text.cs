@@ -26,13 +26,10 @@ namespace Android.Text
         {
         }
 
-        public List<(Java.Lang.Object What, int Start, int End, SpanTypes Flags)> Spans { get; } = new List<(Java.Lang.Object, int, int, SpanTypes)>();
-
         public int Length() => _text.Length;
 
         public void SetSpan(Java.Lang.Object What, int Start, int End, SpanTypes Flags)
         {
-            Spans.Add((What, Start, End, Flags));
         }
 
         public override string ToString() => _text;
@@ -45,10 +42,7 @@ namespace Android.Text.Style
     {
         public AbsoluteSizeSpan(int Size, bool Dip)
         {
-            this.Size = Size;
         }
-
-        public int Size { get; }
     }
 }
 

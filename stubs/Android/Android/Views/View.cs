@@ -1,7 +1,7 @@
 /*
  * Stand-in for Android.Views.View, ViewGroup, MotionEvent, GravityFlags, IMenu and IMenuItem of
  * Mono.Android: the native views that renderers and platform effects work on. No screen stands
- * behind them: they keep what is set (background, padding, gravity, the touch listener).
+ * behind them: they keep their background and gravity.
  */
 using System;
 using Android.Content.Res;
@@ -21,19 +21,7 @@ namespace Android.Views
 
         public Drawable Background { get; set; }
 
-        public int Left { get; set; }
-
         public int Right { get; set; }
-
-        public int PaddingLeft { get; private set; }
-
-        public int PaddingTop { get; private set; }
-
-        public int PaddingRight { get; private set; }
-
-        public int PaddingBottom { get; private set; }
-
-        public IOnTouchListener TouchListener { get; private set; }
 
         public void SetBackgroundColor(Graphics.Color Color)
         {
@@ -42,15 +30,10 @@ namespace Android.Views
 
         public void SetPadding(int Left, int Top, int Right, int Bottom)
         {
-            PaddingLeft = Left;
-            PaddingTop = Top;
-            PaddingRight = Right;
-            PaddingBottom = Bottom;
         }
 
         public void SetOnTouchListener(IOnTouchListener Listener)
         {
-            TouchListener = Listener;
         }
 
         public interface IOnTouchListener

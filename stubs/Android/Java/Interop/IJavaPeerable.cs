@@ -15,9 +15,6 @@ namespace Java.Interop
     {
         public JavaTypeParametersAttribute(string[] typeParameters)
         {
-            TypeParameters = typeParameters;
         }
-
-        public string[] TypeParameters { get; }
     }
 }

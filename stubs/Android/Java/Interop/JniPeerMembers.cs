@@ -15,12 +15,10 @@ namespace Java.Interop
     {
         public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
         {
-            JniPeerTypeName = jniPeerTypeName;
             ManagedPeerType = managedPeerType;
             JniPeerType = new JniType(jniPeerTypeName);
         }
 
-        public string JniPeerTypeName { get; }
         public Type ManagedPeerType { get; }
         public JniType JniPeerType { get; }
         public JniInstanceMethods InstanceMethods { get; } = new JniInstanceMethods();

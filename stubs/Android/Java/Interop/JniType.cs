@@ -11,11 +11,9 @@ namespace Java.Interop
     {
         public JniType(string classname)
         {
-            Name = classname;
             PeerReference = new JniObjectReference(JNIEnv.NewHandle());
         }
 
-        public string Name { get; }
         public JniObjectReference PeerReference { get; }
     }
 

@@ -21,12 +21,6 @@ namespace Android.Content.Res
     {
         public ColorStateList(int[][] States, int[] Colors)
         {
-            this.States = States;
-            this.Colors = Colors;
         }
-
-        public int[][] States { get; }
-
-        public int[] Colors { get; }
     }
 }

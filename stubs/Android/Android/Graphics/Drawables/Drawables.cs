@@ -1,7 +1,6 @@
 /*
  * Stand-in for Android.Graphics.Drawables (Drawable, ColorDrawable, GradientDrawable) of
- * Mono.Android: what a view is painted with. Nothing is drawn without a screen; they keep their
- * colours.
+ * Mono.Android: what a view is painted with. Nothing is drawn without a screen.
  */
 namespace Android.Graphics.Drawables
 {
@@ -14,19 +13,13 @@ namespace Android.Graphics.Drawables
     {
         public ColorDrawable(Color Color)
         {
-            this.Color = Color;
         }
-
-        public Color Color { get; }
     }
 
     public class GradientDrawable : Drawable
     {
-        public int Color { get; private set; }
-
         public void SetColor(int Argb)
         {
-            Color = Argb;
         }
     }
 }

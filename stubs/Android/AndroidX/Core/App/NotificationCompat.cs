@@ -16,7 +16,6 @@ namespace AndroidX.Core.App
 
             public Builder(Context Context, string ChannelId)
             {
-                _notification.ChannelId = ChannelId;
             }
 
             public Builder SetContentTitle(string Title)
@@ -31,21 +30,13 @@ namespace AndroidX.Core.App
                 return this;
             }
 
-            public Builder SetSmallIcon(int Icon)
-            {
-                _notification.Icon = Icon;
-                return this;
-            }
+            public Builder SetSmallIcon(int Icon) => this;
 
             public Builder SetAutoCancel(bool AutoCancel) => this;
 
             public Builder SetShowWhen(bool Show) => this;
 
-            public Builder SetContentIntent(PendingIntent Intent)
-            {
-                _notification.ContentIntent = Intent;
-                return this;
-            }
+            public Builder SetContentIntent(PendingIntent Intent) => this;
 
             public Notification Build() => _notification;
         }
