@@ -95,6 +95,7 @@ namespace Phone
                 catch (Exception Exception)
                 {
                     Crash = Exception;
+                    Record();
                 }
             }) { Name = "main", IsBackground = true };
             _thread.Start();

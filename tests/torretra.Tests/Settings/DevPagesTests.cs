@@ -3,11 +3,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
-using torretra.Presentation.Pages.Dev;
-using torretra.Presentation.Views;
 using torretra.Tests.Support;
 using Xamarin.Essentials;
-using Xamarin.Forms;
 using Xunit;
 using static torretra.Tests.Settings.SettingsTests;
 
@@ -72,10 +69,12 @@ namespace torretra.Tests.Settings
             Session.WaitFor("20 %");
             Close(Session);
 
-            // The slide is a pan gesture: the slide button reports the completed slide as it does at its end.
+            // The thumb starts at the open end: slid back to the start it closes, slid to the end again it opens.
             Open(Session, "Slide Button Page", "SlideButtonPage");
-            Session.Phone.RunOnMain(() => ((SlideButtonPage)Shell.Current.CurrentPage).Handle_SlideCompleted(null, new MyEventArgs("open")));
-            Assert.Contains("Lock Status\nopen", Session.Phone.Screen().Replace("\r", ""));
+            Session.Phone.Swipe();
+            Session.WaitFor("Zum Schloss öffnen schieben");
+            Session.Phone.Swipe();
+            Assert.Contains("Zum Schloss schließen schieben\n<U+F053>\nLock Status\nopen", Session.Phone.Screen().Replace("\r", ""));
             Close(Session);
 
             Open(Session, "Implement Lock", "ImplementLockPage");
