@@ -67,9 +67,6 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>Pages shown over the app's pages, such as popups; set by who shows them.</summary>
         public Func<IEnumerable<Page>> Overlays { get; set; }
 
-        /// <summary>The main page on screen.</summary>
-        public Page Root => _root;
-
         /// <summary>The page on screen under the overlays: the top modal page or the main page, and of a page container (a shell too) its current page.</summary>
         public Page CurrentPage
         {
@@ -370,19 +367,13 @@ namespace Xamarin.Forms.Platform.Android
 
             public ICharSequence TitleFormatted { get; private set; }
 
-            public int Icon { get; private set; }
-
             public IMenuItem SetTitle(ICharSequence Title)
             {
                 TitleFormatted = Title;
                 return this;
             }
 
-            public IMenuItem SetIcon(int IconRes)
-            {
-                Icon = IconRes;
-                return this;
-            }
+            public IMenuItem SetIcon(int IconRes) => this;
 
             public IMenuItem SetIconTintList(ColorStateList Tint) => this;
 

@@ -7,7 +7,7 @@
  *    finished one is destroyed. Notifications are kept and shown. Firebase is played too: the app's
  *    messaging service (the Service with the MESSAGING_EVENT intent filter) gets a new token at
  *    launch and each push message, off the main thread. What the app asks the phone to open (a
- *    number, a map, a web page, an e-mail, a file) is kept (Opened) and announced (Opening). Quit closes the popups, pauses, stops and
+ *    number, a map, a web page, an e-mail, a file) is announced (Opening). Quit closes the popups, pauses, stops and
  *    destroys the activities and ends the main thread, as the app's process ends. An exception that escapes main-thread work stops the app,
  *    as on a phone (Crash).
  *  - Screen and touches: see ScreenReader, which reads what the headless Xamarin.Forms platform
@@ -41,7 +41,6 @@ namespace Phone
         readonly List<Activity> _activities = new List<Activity>();
         readonly HashSet<Activity> _resumed = new HashSet<Activity>();
         readonly Dictionary<int, Notification> _notifications = new Dictionary<int, Notification>();
-        readonly List<string> _opened = new List<string>();
         readonly List<string> _screens = new List<string>();
         XPlatform _platform;
         Thread _thread;
@@ -64,10 +63,7 @@ namespace Phone
         /// <summary>The activity on screen, or null when none of the app's is.</summary>
         public Activity Foreground => _activities.LastOrDefault(Activity => !Activity.IsFinishing);
 
-        /// <summary>What the app asked the phone to open that no activity of it handles (links of the OS's other apps: tel:, mailto:, map and web pages, files).</summary>
-        public IReadOnlyList<string> Opened { get { lock (_opened) return _opened.ToList(); } }
-
-        /// <summary>Raised with each address of Opened as the app asks the phone to open it, on the asking thread.</summary>
+        /// <summary>Raised, on the asking thread, with each address the app asks the phone to open that no activity of it handles (links of the OS's other apps: tel:, mailto:, map and web pages, files).</summary>
         public event Action<string> Opening;
 
         public IReadOnlyList<Notification> Notifications { get { lock (_notifications) return _notifications.Values.ToList(); } }
@@ -257,12 +253,7 @@ namespace Phone
             }
         }
 
-        void Open(string Uri)
-        {
-            lock (_opened)
-                _opened.Add(Uri);
-            Opening?.Invoke(Uri);
-        }
+        void Open(string Uri) => Opening?.Invoke(Uri);
 
         void Finish(Activity Activity)
         {

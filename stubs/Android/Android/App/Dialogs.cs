@@ -16,10 +16,7 @@ namespace Android.App
 
         public Dialog(Context Context)
         {
-            this.Context = Context;
         }
-
-        public Context Context { get; }
 
         public Dictionary<int, string> Buttons { get; } = new Dictionary<int, string>();
 
@@ -37,7 +34,7 @@ namespace Android.App
         public virtual void Click(int WhichButton)
         {
             if (_handlers.TryGetValue(WhichButton, out var Handler))
-                Handler?.Invoke(this, new DialogClickEventArgs(WhichButton));
+                Handler?.Invoke(this, new DialogClickEventArgs());
         }
     }
 

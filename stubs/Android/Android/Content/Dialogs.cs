@@ -14,11 +14,5 @@ namespace Android.Content
 
     public class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int Which)
-        {
-            this.Which = (DialogButtonType)Which;
-        }
-
-        public DialogButtonType Which { get; }
     }
 }
