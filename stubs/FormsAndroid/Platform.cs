@@ -200,18 +200,10 @@ namespace Xamarin.Forms.Platform.Android
             var Picker = (View)Sender;
             Arguments.Result = true;
             _dialogs.RemoveAll(Dialog => Dialog.Picker == Picker);
-            if (Arguments.Focus && Picker is TimePicker Time)
-            {
-                var Renderer = CreateRenderer<TimePickerRenderer>(Time);
-                Renderer.SetElement(Time);
-                Open(new PlatformDialog(Picker, Renderer.CreateDialog()));
-            }
-            else if (Arguments.Focus && Picker is DatePicker Date)
-            {
-                var Renderer = CreateRenderer<DatePickerRenderer>(Date);
-                Renderer.SetElement(Date);
-                Open(new PlatformDialog(Picker, Renderer.CreateDialog()));
-            }
+            if (Arguments.Focus)
+                Open(new PlatformDialog(Picker, Picker is TimePicker Time
+                    ? CreateRenderer<TimePickerRenderer>(Time).CreateDialog(Time)
+                    : CreateRenderer<DatePickerRenderer>(Picker).CreateDialog((DatePicker)Picker)));
             ((IElementController)Picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, Arguments.Focus);
         }
 

@@ -41,7 +41,7 @@ namespace Xamarin.Forms.Platform.Android
         public TNativeView Control { get; }
 
         /// <summary>The stand-in's own: the platform hands the renderer it has made its element.</summary>
-        internal void SetElement(TView Element)
+        private protected void SetElement(TView Element)
         {
             var Old = this.Element;
             this.Element = Element;
@@ -87,7 +87,12 @@ namespace Xamarin.Forms.Platform.Android
 
         protected virtual DatePickerDialog CreateDatePickerDialog(int Year, int Month, int Day) => new DatePickerDialog(Context, null, Year, Month, Day);
 
-        internal Dialog CreateDialog() => CreateDatePickerDialog(Element.Date.Year, Element.Date.Month - 1, Element.Date.Day);
+        /// <summary>The stand-in's own: the dialog a tap on the picker opens, its element handed to the renderer first.</summary>
+        internal Dialog CreateDialog(DatePicker Picker)
+        {
+            SetElement(Picker);
+            return CreateDatePickerDialog(Picker.Date.Year, Picker.Date.Month - 1, Picker.Date.Day);
+        }
     }
 
     public class TimePickerRenderer : ViewRenderer<TimePicker, EditText>
@@ -98,7 +103,12 @@ namespace Xamarin.Forms.Platform.Android
 
         protected virtual TimePickerDialog CreateTimePickerDialog(int Hours, int Minutes) => new TimePickerDialog(Context, null, Hours, Minutes, true);
 
-        internal Dialog CreateDialog() => CreateTimePickerDialog(Element.Time.Hours, Element.Time.Minutes);
+        /// <summary>The stand-in's own: the dialog a tap on the picker opens, its element handed to the renderer first.</summary>
+        internal Dialog CreateDialog(TimePicker Picker)
+        {
+            SetElement(Picker);
+            return CreateTimePickerDialog(Picker.Time.Hours, Picker.Time.Minutes);
+        }
     }
 
     /// <summary>The look of a shell item's tab bar (a BottomNavigationView), set when the shell's appearance is known.</summary>
