@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Daltetia.Linkaapikittest
 {
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.daltetia.linkaapikittest']/interface[@name='Callbacks']"
-    [Register("com/daltetia/linkaapikittest/ICallbacks", "", "Com.Daltetia.Linkaapikittest.ICallbacksInvoker")]
+    [Register("com/daltetia/linkaapikittest/Callbacks", "", "Com.Daltetia.Linkaapikittest.ICallbacksInvoker")]
     public interface ICallbacks : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable
     {
         

@@ -365,8 +365,8 @@ namespace Com.Daltetia.Linkaapikittest
 }
 namespace Com.Daltetia.Linkaapikittest
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.daltetia.linkaapikittest']/interface[@name='ICallbacks']"
-	[global::Android.Runtime.Register ("com/daltetia/linkaapikittest/ICallbacks", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.daltetia.linkaapikittest']/interface[@name='Callbacks']"
+	[global::Android.Runtime.Register ("com/daltetia/linkaapikittest/Callbacks", DoNotGenerateAcw=true)]
 	internal class ICallbacksInvoker : global::Java.Lang.Object, global::Com.Daltetia.Linkaapikittest.ICallbacks {
 		/// <summary>
 		/// Each cb_ delegate is static and built on first request, then shared by every instance.
@@ -378,7 +378,7 @@ namespace Com.Daltetia.Linkaapikittest
 		/// This binding table is keyed by the Java interface name, not by the class of the wrapped
 		/// object.
 		/// </summary>
-		static readonly global::Java.Interop.JniPeerMembers _members =  new global::Android.Runtime.XAPeerMembers ("com/daltetia/linkaapikittest/ICallbacks", typeof (ICallbacksInvoker));
+		static readonly global::Java.Interop.JniPeerMembers _members =  new global::Android.Runtime.XAPeerMembers ("com/daltetia/linkaapikittest/Callbacks", typeof (ICallbacksInvoker));
 
 		/// <summary>
 		/// Holds a global reference to the wrapped object's own Java class. It is set in the
@@ -434,7 +434,7 @@ namespace Com.Daltetia.Linkaapikittest
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
 				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-						JNIEnv.GetClassNameFromInstance (handle), "com.daltetia.linkaapikittest.ICallbacks"));
+						JNIEnv.GetClassNameFromInstance (handle), "com.daltetia.linkaapikittest.Callbacks"));
 			return handle;
 		}
 
