@@ -78,7 +78,7 @@ namespace Com.Daltetia.Linkaapikittest
         }
         
         // Metadata.xml XPath constructor reference: path="/api/package[@name='com.daltetia.linkaapikittest']/class[@name='DaltetiaAdapter']/constructor[@name='DaltetiaAdapter' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='com.daltetia.linkaapikittest.Callbacks']]"
-        [Register(".ctor", "(Landroid/content/Context;Lcom/daltetia/linkaapikittest/ICallbacks;)V", "")]
+        [Register(".ctor", "(Landroid/content/Context;Lcom/daltetia/linkaapikittest/Callbacks;)V", "")]
         public unsafe DaltetiaAdapter (global::Android.Content.Context? context, global::Com.Daltetia.Linkaapikittest.ICallbacks? callbacks)
             : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
@@ -100,9 +100,9 @@ namespace Com.Daltetia.Linkaapikittest
         				// then runs the Java constructor with the same arguments. Binding before
         				// the constructor lets Java callbacks fired during construction find this
         				// managed object.
-        				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/daltetia/linkaapikittest/ICallbacks;)V", ((object) this).GetType (), __args);
+        				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/daltetia/linkaapikittest/Callbacks;)V", ((object) this).GetType (), __args);
         				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-        				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/daltetia/linkaapikittest/ICallbacks;)V", this, __args);
+        				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/daltetia/linkaapikittest/Callbacks;)V", this, __args);
             } finally {
                 // Keeps context and callbacks reachable until the Java constructor has run,
                 // because only their raw handles were passed and collecting a wrapper could
