@@ -65,6 +65,7 @@ namespace Daltetia.Droid
         /// </summary>
         private void DoLockAction(Action action, LockState previousState)
         {
+            CancelLockActionTimeOut();
             _cancellationToken = new CancellationTokenSource();
             // The token is also passed to ContinueWith, so a cancel before the delay ends skips
             // the continuation, and the status check limits the report to a delay that finished.
