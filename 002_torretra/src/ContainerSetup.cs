@@ -178,9 +178,10 @@ namespace torretra
             Cb.Register(C => C.Resolve<BleContext>())
                 .As<IBleContext>()
                 .OnActivating(
-                    async E =>
+                    E =>
                     {
-                        if (E.Instance is BleContext item) await item.InitializeAsync();
+                        if (E.Instance is BleContext item)
+                            System.Threading.Tasks.Task.Run(() => item.InitializeAsync()).GetAwaiter().GetResult();
                     })
                 .SingleInstance();
 
