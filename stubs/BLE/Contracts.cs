@@ -80,5 +80,7 @@ namespace Plugin.BLE.Abstractions.Contracts
         Task<bool> WriteAsync(byte[] Data, CancellationToken CancellationToken = default);
 
         Task StartUpdatesAsync();
+
+        Task StopUpdatesAsync();
     }
 }

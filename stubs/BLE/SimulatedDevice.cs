@@ -127,6 +127,12 @@ namespace Plugin.BLE
             return Task.CompletedTask;
         }
 
+        public Task StopUpdatesAsync()
+        {
+            _Updating = false;
+            return Task.CompletedTask;
+        }
+
         /// <summary>The device sends a new value; the app hears it once it has started updates.</summary>
         public void Notify(byte[] Data)
         {

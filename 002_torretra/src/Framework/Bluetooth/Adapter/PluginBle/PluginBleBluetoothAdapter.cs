@@ -164,7 +164,11 @@ namespace torretra.Framework.Bluetooth.Adapter.PluginBle
                 throw;
             }
 
-            return () => characteristic.ValueUpdated -= PluginHandler;
+            return () =>
+            {
+                characteristic.ValueUpdated -= PluginHandler;
+                characteristic.StopUpdatesAsync().ContinueWith(T => { _ = T.Exception; }, TaskContinuationOptions.OnlyOnFaulted);
+            };
         }
 
         private static async Task<ICharacteristic> GetCharacteristic(IDevice Device, Guid ServiceId, Guid CharacteristicId)
