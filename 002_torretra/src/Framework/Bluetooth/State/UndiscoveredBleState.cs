@@ -29,7 +29,15 @@ namespace torretra.Framework.Bluetooth.State
                 throw;
             }
 
-            await _BleContext.GetTargetDevice().OnFound(device);
+            try
+            {
+                await _BleContext.GetTargetDevice().OnFound(device);
+            }
+            catch
+            {
+                await _BleContext.Transition(this);
+                throw;
+            }
             await _BleContext.Transition(this);
         }
 
@@ -48,7 +56,15 @@ namespace torretra.Framework.Bluetooth.State
                 throw;
             }
 
-            await _BleContext.GetTargetDevice().OnFound(device);
+            try
+            {
+                await _BleContext.GetTargetDevice().OnFound(device);
+            }
+            catch
+            {
+                await _BleContext.Transition(this);
+                throw;
+            }
             await _BleContext.Transition(new TransitionBleState(BleTransitionType.Connect));
 
             try
