@@ -57,15 +57,14 @@ namespace torretra.Framework.Http
                 return MakeResponse(new InfoMessage(_LocalizationService.GlobalAttention,
                     _LocalizationService.ExceptionNoInternet, InfoType.Warning));
 
+            IResponseMessage newResponse;
             try
             {
                 // CheckStatusCode changes this same response object in place before it is
                 // returned.
-                var newResponse = await _InnerHttp.SendAsync(Request, CancellationToken);
-                await CheckStatusCode(newResponse);
-                return newResponse;
+                newResponse = await _InnerHttp.SendAsync(Request, CancellationToken);
             }
-            catch (Exception)
+            catch (Exception) when (!CancellationToken.IsCancellationRequested)
             {
                 // An empty ProviderUrl also resets the outer shell before the failure response is
                 // returned.
@@ -75,6 +74,9 @@ namespace torretra.Framework.Http
                 return MakeResponse(new InfoMessage(_LocalizationService.GlobalAttention,
                     _LocalizationService.ExceptionGeneralNetworkFailure, InfoType.Danger));
             }
+
+            await CheckStatusCode(newResponse);
+            return newResponse;
         }
 
         public void DeleteCurrentCookie()
