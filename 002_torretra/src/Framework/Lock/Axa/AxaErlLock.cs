@@ -155,7 +155,7 @@ namespace torretra.Framework.Lock.Axa
 
         bool CheckOneTimePwIndexRange()
         {
-            return _SettingsService.AxaOtPwIndex >= _PwListCount;
+            return _SettingsService.AxaOtPwIndex >= _KeyList.Count;
         }
 
         public async void UpdateAxaErlLockKeys()
