@@ -122,11 +122,18 @@ namespace torretra.Framework.Lock.Daltetia
 
         public async void DaltetiaOnErrorMessageReceived(object Sender, string E)
         {
-            if(E == "INVALID_ACCESS_TOKEN"){
-               await UpdateAccessToken();
-            }
+            try
+            {
+                if(E == "INVALID_ACCESS_TOKEN"){
+                   await UpdateAccessToken();
+                }
 
-            TrackError("Daltetia Lock Error", E);
+                TrackError("Daltetia Lock Error", E);
+            }
+            catch(Exception e)
+            {
+                TrackError("DaltetiaOnErrorMessageReceived", e.Message);
+            }
         }
 
         async Task UpdateAccessToken()
