@@ -23,7 +23,9 @@ namespace torretra.Lock.IShareIt
                 Mode = CipherMode.ECB,
                 Padding = PaddingMode.None
             };
-            return managedAes.CreateEncryptor().TransformFinalBlock(Data, 0, Data.Length);
+            using (managedAes)
+            using (ICryptoTransform Transform = managedAes.CreateEncryptor())
+                return Transform.TransformFinalBlock(Data, 0, Data.Length);
         }
 
         /// <summary>
@@ -40,7 +42,9 @@ namespace torretra.Lock.IShareIt
                 Mode = CipherMode.ECB,
                 Padding = PaddingMode.None
             };
-            return managedAes.CreateDecryptor().TransformFinalBlock(Data, 0, Data.Length);
+            using (managedAes)
+            using (ICryptoTransform Transform = managedAes.CreateDecryptor())
+                return Transform.TransformFinalBlock(Data, 0, Data.Length);
         }
     }
 }

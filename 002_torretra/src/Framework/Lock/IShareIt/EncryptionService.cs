@@ -15,7 +15,9 @@ namespace torretra.Framework.Lock.IShareIt
                 Padding = PaddingMode.None
             };
 
-            return Rijndael.CreateEncryptor().TransformFinalBlock(Data, 0, Data.Length);
+            using (Rijndael)
+            using (ICryptoTransform Transform = Rijndael.CreateEncryptor())
+                return Transform.TransformFinalBlock(Data, 0, Data.Length);
         }
             
         public byte[] Decrypt(byte[] Data, byte[] Key)
@@ -27,7 +29,9 @@ namespace torretra.Framework.Lock.IShareIt
                 Padding = PaddingMode.None
             };  
                 
-            return Rijndael.CreateDecryptor().TransformFinalBlock(Data, 0, Data.Length);
+            using (Rijndael)
+            using (ICryptoTransform Transform = Rijndael.CreateDecryptor())
+                return Transform.TransformFinalBlock(Data, 0, Data.Length);
         }
     }
 }
