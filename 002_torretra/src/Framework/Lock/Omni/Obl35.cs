@@ -98,6 +98,8 @@ namespace torretra.Framework.Lock.Omni
             }
             catch
             {
+                CurrentLockState = LockState.Unknown;
+                LockStateChanged?.Invoke(this, new LockStateChangedEventArgs(LockState.Unknown));
             }
         }
 
