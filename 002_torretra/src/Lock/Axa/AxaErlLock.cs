@@ -113,7 +113,7 @@ namespace torretra.Lock.Axa {
         }
 
         private bool CheckOneTimePwIndexRange() {
-            return _SettingsService.AxaOtPwIndex >= _PwListCount;
+            return _SettingsService.AxaOtPwIndex >= _KeyList.Count;
         }
         
         private async Task UpdateAxaErlLockKeys() {
