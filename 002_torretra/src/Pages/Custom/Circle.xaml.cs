@@ -67,6 +67,9 @@ namespace torretra.Pages.Custom {
 			if(IsEnabled == false) {
 				_CirclePaint.Color = ((Color)Application.Current.Resources["BgInactiveButton"]).ToSKColor();
 				_TextPaint.Color = ((Color)Application.Current.Resources["TextInactiveButtonAndLabel"]).ToSKColor();
+			} else {
+				_CirclePaint.Color = ((Color)Application.Current.Resources["BgHighLight"]).ToSKColor();
+				_TextPaint.Color = ((Color)Application.Current.Resources["TextHighlightsOnBg"]).ToSKColor();
 			}
 			// Uses the smaller side as the diameter so the circle fits. For example, a 300x200
 			// surface gives a radius of 100 centred at (150,100).
