@@ -11,7 +11,7 @@ namespace torretra.Pages.Custom.CountDownTimer
         public CdTimer(Timer Timer)
         {
             _Timer = Timer;
-            _Timer.Enabled = true;
+            _Timer.Enabled = false;
             _Timer.Elapsed += new ElapsedEventHandler(TimerOnElapsed);
         }
 
