@@ -118,7 +118,7 @@ namespace torretra.Pages.Custom
                 // rather than grow: a glyph 20 wide on a 100-pixel side gives 3.5, taking size 20
                 // to 70; on the next pass the glyph is about 70 wide and the scale is 1.
                 float ScaleTextSize = MinSize / CircleTextPath.Bounds.Width * 0.7f;
-                _TextPaint.TextSize *= ScaleTextSize;
+                if (ScaleTextSize > 0 && !float.IsInfinity(ScaleTextSize)) _TextPaint.TextSize *= ScaleTextSize;
                 // The path is measured again at the new size so that centring uses the scaled
                 // bounds.
                 CircleTextPath = _TextPaint.GetTextPath(CircleIcon, 0, 0);
@@ -159,6 +159,11 @@ namespace torretra.Pages.Custom
                 case SKTouchAction.Released:
                     SetDefaultState();
                     Execute(Command);
+                    break;
+
+                case SKTouchAction.Cancelled:
+                case SKTouchAction.Exited:
+                    SetDefaultState();
                     break;
             }
 
