@@ -113,7 +113,22 @@ namespace torretra.Pages.Custom
 					{
 						SkDataSource = null;
 						IsLoadingImage = true;
-						SkDataSource = await TakeImage();
+						try
+						{
+							SkDataSource = await TakeImage();
+						}
+						catch (MediaPermissionException)
+						{
+							IsLoadingImage = false;
+							IconLabel.IsVisible = true;
+							await Application.Current.MainPage.DisplayAlert(_LocalizationService.DisplayAlertAttention, _LocalizationService.DamageReportCameraPermissionStatusDenied, 
+								_LocalizationService.DisplayAlertOk);
+						}
+						catch (Exception)
+						{
+							IsLoadingImage = false;
+							IconLabel.IsVisible = true;
+						}
 					}
 				}
 				else
@@ -134,6 +149,8 @@ namespace torretra.Pages.Custom
 					}
 					catch (Exception)
 					{
+						IsLoadingImage = false;
+						IconLabel.IsVisible = true;
 					}
 				}
 			});
@@ -147,6 +164,8 @@ namespace torretra.Pages.Custom
 			{
 				await Application.Current.MainPage.DisplayAlert(_LocalizationService.DisplayAlertAttention, _LocalizationService.DamageReportNoCameraDialog, 
 					_LocalizationService.DisplayAlertOk);
+				IconLabel.IsVisible = true;
+				IsLoadingImage = false;
 				return null;
 			}
 
@@ -164,13 +183,20 @@ namespace torretra.Pages.Custom
 				return SkDataSource;
 			}
 
-			SKBitmap Bitmap = SKBitmap.Decode(new SKManagedStream(File.GetStreamWithImageRotatedForExternalStorage()));
-
-			// Resize
-			const int SIZE = 1000;
-			double Ratio = Math.Min(SIZE / (double)Bitmap.Width, SIZE / (double)Bitmap.Height);
-			Bitmap = Bitmap.Resize(new SKImageInfo((int)(Ratio * Bitmap.Width), (int)(Ratio * Bitmap.Height)), SKFilterQuality.Low);
-			SKData data = SKImage.FromBitmap(Bitmap).Encode(SKEncodedImageFormat.Jpeg, 60);
+			SKData data;
+			using (Stream LvStream = File.GetStreamWithImageRotatedForExternalStorage())
+			using (SKManagedStream LvManagedStream = new SKManagedStream(LvStream))
+			using (SKBitmap LvOriginal = SKBitmap.Decode(LvManagedStream))
+			{
+				// Resize
+				const int SIZE = 1000;
+				double Ratio = Math.Min(SIZE / (double)LvOriginal.Width, SIZE / (double)LvOriginal.Height);
+				using (SKBitmap Bitmap = LvOriginal.Resize(new SKImageInfo((int)(Ratio * LvOriginal.Width), (int)(Ratio * LvOriginal.Height)), SKFilterQuality.Low))
+				using (SKImage LvImage = SKImage.FromBitmap(Bitmap))
+				{
+					data = LvImage.Encode(SKEncodedImageFormat.Jpeg, 60);
+				}
+			}
 
 			// Remove file
 			try

@@ -45,13 +45,18 @@ namespace torretra.Services.Media
 
         public ImageSource CompressingMediaFileAndGetImageSource(MediaFile MediaFile, int Quality)
         {
-            var Bitmap = SKBitmap.Decode(SKData.Create(new SKManagedStream(MediaFile.GetStreamWithImageRotatedForExternalStorage())));
+            SKData SkJpgImage;
+            using (var ImageStream = MediaFile.GetStreamWithImageRotatedForExternalStorage())
+            using (var ManagedStream = new SKManagedStream(ImageStream))
+            using (var Data = SKData.Create(ManagedStream))
+            using (var Bitmap = SKBitmap.Decode(Data))
+            {
+                var Scale = Math.Min(BOUNDING / Bitmap.Width, BOUNDING / Bitmap.Height);
 
-            var Scale = Math.Min(BOUNDING / Bitmap.Width, BOUNDING / Bitmap.Height);
-
-            var ResizeImage = Bitmap.Resize(new SKImageInfo((int)(Scale * Bitmap.Width), (int)(Scale * Bitmap.Height)), SKFilterQuality.Low);
-
-            var SkJpgImage = SKImage.FromBitmap(ResizeImage).Encode(SKEncodedImageFormat.Jpeg, Quality);
+                using (var ResizeImage = Bitmap.Resize(new SKImageInfo((int)(Scale * Bitmap.Width), (int)(Scale * Bitmap.Height)), SKFilterQuality.Low))
+                using (var SkImage = SKImage.FromBitmap(ResizeImage))
+                    SkJpgImage = SkImage.Encode(SKEncodedImageFormat.Jpeg, Quality);
+            }
 
             return ImageSource.FromStream(() => SkJpgImage.AsStream());
         }
