@@ -153,6 +153,8 @@ namespace torretra.Pages.Custom
 
             // Hide the TorretraLabel
             instance.TorretraLabel.IsVisible = false;
+            instance.TorretraLabel.Margin = instance._torretraLabelMargin;
+            instance.TariffLabel.Margin = instance._tariffLabelMargin;
 
 
             // The badge is hidden first and shown again only when all three conditions hold: the
@@ -185,6 +187,9 @@ namespace torretra.Pages.Custom
             set => SetValue(ItemTappedCommandProperty, value);
         }
 
+        private Thickness _torretraLabelMargin;
+        private Thickness _tariffLabelMargin;
+
         /// <summary>
         /// InitializeComponent creates RootLayout, Icon, TorretraLabel and TariffLabel, which the
         /// static change handlers reach through the instance.
@@ -192,6 +197,8 @@ namespace torretra.Pages.Custom
         public RentSelectionBar()
         {
             InitializeComponent();
+            _torretraLabelMargin = TorretraLabel.Margin;
+            _tariffLabelMargin = TariffLabel.Margin;
 
             
         }
