@@ -189,11 +189,16 @@ namespace torretra.Pages.Custom
         CanvasView.InvalidateSurface();
       }
 
-      // Only turning the warning on is handled here; turning it off keeps the current colours
-      // until the next layout call, such as a touch or an IsEnabled change.
-      if (PropertyName.Contains("ShowWarningColor") && ShowWarningColor)
+      // Turning the warning on applies warning colours; turning it off restores the default or
+      // disabled colours.
+      if (PropertyName.Contains("ShowWarningColor"))
       {
-        SetWarningColorLayout();
+        if (ShowWarningColor)
+          SetWarningColorLayout();
+        else if (IsEnabled)
+          SetDefaultLayout();
+        else
+          SetDisabledLayout();
         CanvasView.InvalidateSurface();
       }
     }
@@ -213,11 +218,12 @@ namespace torretra.Pages.Custom
 
     public SKSvg LoadSvg(string FileName)
     {
-      Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("torretra.Resources.Svg." + FileName);
-
-      SKSvg Svg = new SKSvg();
-      Svg.Load(stream);
-      return Svg;
+      using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("torretra.Resources.Svg." + FileName))
+      {
+        SKSvg Svg = new SKSvg();
+        Svg.Load(stream);
+        return Svg;
+      }
     }
 
     void OnPaintSurface(object Sender, SKPaintSurfaceEventArgs E)
@@ -245,6 +251,8 @@ namespace torretra.Pages.Custom
       // Both paths hold the same outline, so the filled shape and the blurred halo line up.
       _Canvas.DrawPath(ShadowPath, _BackgroundPaint);
       _Canvas.DrawPath(Path, _ShadowPaint);
+      Path.Dispose();
+      ShadowPath.Dispose();
 
       // Text is drawn only inside this branch, so a button without an icon shows just its shape on
       // the canvas.
@@ -271,6 +279,7 @@ namespace torretra.Pages.Custom
         // subtracting their middle centres the text, e.g. bounds from -40 to 0 give y = 50 + 20 =
         // 70 on a 100-pixel surface.
         var y = E.Info.Height / 2f - textPath.Bounds.MidY;
+        textPath.Dispose();
 
         // Starts 40 pixels right of the scaled icon width, 91.6 + 40 = 131.6 in the example above.
         _Canvas.DrawText(Text, rectSvg.Width * scaleSvg + 40, y, _TextPaint);
@@ -353,7 +362,8 @@ namespace torretra.Pages.Custom
       _BackgroundPaint.Color = ((Color)Application.Current.Resources["BgButtons"]).ToSKColor();
       // SrcIn keeps the icon's alpha and replaces its colours with the theme colour, so any SVG is
       // tinted one flat colour.
-      _IconPaint.ColorFilter = SKColorFilter.CreateBlendMode(((Color)Application.Current.Resources["TextIcons"]).ToSKColor(), SKBlendMode.SrcIn);
+      using (SKColorFilter filter = SKColorFilter.CreateBlendMode(((Color)Application.Current.Resources["TextIcons"]).ToSKColor(), SKBlendMode.SrcIn))
+        _IconPaint.ColorFilter = filter;
       _TextPaint.Color = ((Color)Application.Current.Resources["TextButtons"]).ToSKColor();
     }
 
