@@ -29,6 +29,7 @@ namespace torretra.Pages.HelpFeedback.CrashReport {
 		private void RadioButton_OnCheckedChanged(Object Sender, CheckedChangedEventArgs E) {
 			// Each button's Value is set in markup as the string "0", "1" or "2", so it is cast
 			// and parsed before being stored.
+			if (!E.Value) return;
 			Int32 Value = Int32.Parse((String) ((RadioButton) Sender).Value);
 
 			_SettingsService.DiagnosticsConfirmation = Value;
