@@ -83,7 +83,7 @@ namespace torretra.Pages.HelpFeedback
             CheckForActiveRent();
         }
 
-        private async void CheckForActiveRent()
+        private async Task CheckForActiveRent()
         {
             try
             {
@@ -92,6 +92,10 @@ namespace torretra.Pages.HelpFeedback
                 if (ActiveRent != null)
                 {
                     ShowDamageReportNavItem = true;
+                }
+                else
+                {
+                    ShowDamageReportNavItem = false;
                 }
             }
             catch (NoInternetException)
@@ -122,7 +126,7 @@ namespace torretra.Pages.HelpFeedback
             NavigateToDamageReportPage = new Command(
                 execute: async () =>
                 {
-                    CheckForActiveRent();
+                    await CheckForActiveRent();
 
                     if (ActiveRent != null)
                     {
