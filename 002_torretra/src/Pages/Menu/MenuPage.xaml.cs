@@ -42,6 +42,12 @@ namespace torretra.Pages.Menu
             _ViewModel.InitViewModel();
         }
 
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            MessagingCenter.Unsubscribe<EssentialsService>(this, "RefreshMenuPage");
+        }
+
         private void MenuItem_Click(object Sender, EventArgs E)
         {
             foreach (View c in RootLayout.Children)
