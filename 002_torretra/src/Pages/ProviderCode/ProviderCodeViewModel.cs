@@ -316,6 +316,7 @@ namespace torretra.Pages.ProviderCode
 
             ClearValidateMessage();
 
+            _ProviderList = null;
             await ExecuteWithTryCatch(async () =>
             {
                 List<ProviderConfig> providerList = await _ProviderService.GetListAsync(new Dictionary<string, string>()
@@ -351,13 +352,16 @@ namespace torretra.Pages.ProviderCode
 
                         // navigate
                         ProviderConfig tenantConfigDetail = _ProviderList.FirstOrDefault();
+                        bool registered = false;
                         if (tenantConfigDetail != null)
                             await ExecuteWithTryCatch(async () =>
                             {
                                 await _ProviderService.RegisterUrlsAndUpdateProvider(tenantConfigDetail.Url, tenantConfigDetail.CreateAccountUrl);
+                                registered = true;
                             });
 
-                        await _NavigationService.NavigateToAsync<LoginPage>();
+                        if (registered)
+                            await _NavigationService.NavigateToAsync<LoginPage>();
                         await _PopUpService.PopAsync();
                     }
                     break;
