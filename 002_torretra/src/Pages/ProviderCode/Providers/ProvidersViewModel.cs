@@ -173,11 +173,13 @@ namespace torretra.Pages.ProviderCode.Providers
                     parameter.Add("lng", _Location.Longitude.ToString(CultureInfo.InvariantCulture));
                 }
 
-                await _PopUpService.PushLoadingScreenAsync(_LocalizationService.TenantPagePopUpRequestTenants, _HelperService.CreateCancellationTokenSource());
+                var LoadingTokenSource = _HelperService.CreateCancellationTokenSource();
+                await _PopUpService.PushLoadingScreenAsync(_LocalizationService.TenantPagePopUpRequestTenants, LoadingTokenSource);
                 
                 try
                 {
-                    _ProviderList = await _ProviderService.GetListAsync(parameter, CancelToken);
+                    using (var LinkedTokenSource = CancellationTokenSource.CreateLinkedTokenSource(LoadingTokenSource.Token, CancelToken ?? CancellationToken.None))
+                        _ProviderList = await _ProviderService.GetListAsync(parameter, LinkedTokenSource.Token);
                 }
                 catch (ShowDialogException ex)
                 {
@@ -191,9 +193,10 @@ namespace torretra.Pages.ProviderCode.Providers
                 }
                 catch (Exception ex)
                 {
-                    _AlertService.ShowInfo(new InfoMessage(_LocalizationService.DisplayAlertAttention,
-                                                 _LocalizationService.ExceptionGeneralFailure,
-                                                 InfoType.Danger));
+                    if (!ex.Message.Contains("canceled"))
+                        _AlertService.ShowInfo(new InfoMessage(_LocalizationService.DisplayAlertAttention,
+                                                     _LocalizationService.ExceptionGeneralFailure,
+                                                     InfoType.Danger));
                 }
                 finally
                 {
@@ -208,6 +211,7 @@ namespace torretra.Pages.ProviderCode.Providers
         {
             if (_ProviderList == null || _ProviderList.Count == 0)
             {
+                TenantList.Clear();
                 IsListEmpty = true;
                 return;
             }
