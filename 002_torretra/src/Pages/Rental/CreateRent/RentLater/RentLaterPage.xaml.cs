@@ -17,6 +17,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
     public partial class RentLaterPage : ContentPage
     {
         RentLaterViewModel _ViewModel;
+        int _Appearance;
 
         public RentLaterPage(RentLaterViewModel ViewModel)
         {
@@ -32,7 +33,12 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
             base.OnAppearing();
             // Picker handover, listeners and subscriptions wait until this preselection has
             // finished.
+            int appearance = ++_Appearance;
             await _ViewModel.PreselectedStations();
+            if (appearance != _Appearance)
+            {
+                return;
+            }
             _ViewModel.SetPickerReferences(StartDatePicker, StartTimePicker);
             SetPickerListener();
             _ViewModel.SubscribeMessagingCenterDateSelectedEvents();
@@ -41,6 +47,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
+            _Appearance++;
             // Removing the handlers keeps repeated appearances from adding duplicate Unfocused
             // handlers.
             UnsetPickerListener();
