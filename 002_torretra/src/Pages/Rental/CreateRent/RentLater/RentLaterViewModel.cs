@@ -337,7 +337,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
                 CurrentStep = RentSelectionStep.ChooseStartTime;
             }
 
-            if (CurrentStep >= RentSelectionStep.ChooseTariff)
+            if (CurrentStep > RentSelectionStep.ChooseTariff)
             {
                 ClearResourceSelection();
                 CurrentStep = RentSelectionStep.ChooseBike;
@@ -446,6 +446,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
         #region Commands
         private readonly JmRequestPlaceReservation _JmRequestPlaceReservation;
+        private CancellationTokenSource _StationRequestCancellationSource;
         private void InitCommands()
         {
             PullToRefreshCommand = new Command(async () =>
@@ -460,6 +461,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupDepartureStation, cancellationSource);
 
+                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     GpsLocation location = await RequestPosition();
@@ -467,6 +469,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
                     await _PopUpService.PushSelectDepartureStationAsync(SelectDepartureStationCallback, DepartureStations);
                 });
+                _StationRequestCancellationSource = null;
             });
 
             SelectArrivalStationCommand = new Command(async () =>
@@ -475,6 +478,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupArrivalStation, cancellationSource);
 
+                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     GpsLocation location = await RequestPosition();
@@ -482,6 +486,7 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
                     await _PopUpService.PushSelectArrivalStationAsync(SelectArrivalStationCallback, ArrivalStations);
                 });
+                _StationRequestCancellationSource = null;
             });
 
             SelectStartTimeCommand = new Command(() =>
@@ -576,13 +581,13 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
         private async Task GetDepartureStations(GpsLocation Location = null)
         {
-            CancellationTokenSource cancellationSource = _HelperService.CreateCancellationTokenSource();
+            CancellationTokenSource cancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
             DepartureStations = await _RentalService.RequestDepartureStations(Location, cancellationSource.Token);
         }
 
         private async Task GetArrivalStations(GpsLocation Location = null)
         {
-            CancellationTokenSource cancellationSource = _HelperService.CreateCancellationTokenSource();
+            CancellationTokenSource cancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
             ArrivalStations = await _RentalService.RequestArrivalStations(Location, _SelectedDepartureStation.Id, cancellationSource.Token);
         }
 
@@ -665,9 +670,10 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
                 Connected = false;
                 await _PopUpService.PopAsync();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                _AlertService.ShowInfo(new InfoMessage(_LocalizationService.DisplayAlertAttention, _LocalizationService.ExceptionGeneralFailure, InfoType.Danger));
+                if (!ex.Message.Contains("canceled"))
+                    _AlertService.ShowInfo(new InfoMessage(_LocalizationService.DisplayAlertAttention, _LocalizationService.ExceptionGeneralFailure, InfoType.Danger));
                 await _PopUpService.PopAsync();
             }
         }
