@@ -42,6 +42,7 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
         #region Properties and Commands
 
         private JmRequestPlaceReservation _JmRequestPlaceReservation;
+        private System.Threading.CancellationTokenSource _StationRequestCancellationSource;
 
         private RentSelectionStep _CurrentStep;
 
@@ -217,6 +218,7 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
             {
                 // Tariff is already selected, so reset selected resource
                 ClearResourceSelection();
+                CurrentStep = RentSelectionStep.ChooseBike;
             }
 
             _PopUpService.PopAsync();
@@ -336,6 +338,7 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupDepartureStation,
                     cancellationSource);
 
+                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     var position = await RequestPosition();
@@ -344,6 +347,7 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
                     await _PopUpService.PushSelectDepartureStationAsync(SelectDepartureStationCallback,
                         DepartureStations);
                 });
+                _StationRequestCancellationSource = null;
             });
             
             SelectArrivalStationCommand = new Command(async () =>
@@ -351,6 +355,7 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
                 var cancellationSource = _HelperService.CreateCancellationTokenSource();
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupArrivalStation, cancellationSource);
 
+                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     var position = await RequestPosition();
@@ -358,6 +363,7 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
                     
                     await _PopUpService.PushSelectArrivalStationAsync(SelectArrivalStationCallback, ArrivalStations);
                 });
+                _StationRequestCancellationSource = null;
             });
             
             SelectTariffCommand = new Command(async () =>
@@ -414,14 +420,14 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
 
         private async Task GetDepartureStations(GpsLocation Location = null)
         {
-            var departmentStationCancellationSource = _HelperService.CreateCancellationTokenSource();
+            var departmentStationCancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
 
             DepartureStations = await _RentalService.RequestDepartureStations(Location, departmentStationCancellationSource.Token);
         }
 
         private async Task GetArrivalStations(GpsLocation Location = null)
         {
-            var arrivalStationCancellationSource = _HelperService.CreateCancellationTokenSource();
+            var arrivalStationCancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
 
             ArrivalStations = await _RentalService.RequestArrivalStations(Location, _SelectedDepartureStation.Id, arrivalStationCancellationSource.Token);
         }
@@ -474,10 +480,11 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
             }
             catch (ServerValidationException ServerValidationException)
             {
+                ErrorText = string.Empty;
                 foreach (var validationError in _JsonParser.DeserializeValidationErrorToList(ServerValidationException
                     .Message))
                 {
-                    ErrorText += validationError.Message;
+                    ErrorText += (string.IsNullOrEmpty(ErrorText) ? string.Empty : Environment.NewLine) + validationError.Message;
                 }
 
                 await _PopUpService.PopAsync();
@@ -501,12 +508,13 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
                 Connected = false;
                 await _PopUpService.PopAsync();
             }
-            catch (Exception)
+            catch (Exception Exception)
             {
-                _AlertService.ShowInfo(new InfoMessage(
-                    _LocalizationService.DisplayAlertAttention,
-                    _LocalizationService.ExceptionGeneralFailure,
-                    InfoType.Danger));
+                if (!Exception.Message.Contains("canceled"))
+                    _AlertService.ShowInfo(new InfoMessage(
+                        _LocalizationService.DisplayAlertAttention,
+                        _LocalizationService.ExceptionGeneralFailure,
+                        InfoType.Danger));
                 
                 await _PopUpService.PopAsync();
             }
