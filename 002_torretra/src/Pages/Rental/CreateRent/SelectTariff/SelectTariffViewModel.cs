@@ -116,6 +116,7 @@ namespace torretra.Pages.Rental.CreateRent.SelectTariff
         public async Task InitViewModel()
         {
             AllTariffsList.Clear();
+            ShowPaymentButton = false;
 
             //Create cancellation token source
             var TokenSource = _HelperService.CreateCancellationTokenSource();
