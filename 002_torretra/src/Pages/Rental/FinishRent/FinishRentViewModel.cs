@@ -211,7 +211,7 @@ namespace torretra.Pages.Rental.FinishRent
         {
             if (E.PropertyName.Contains("Connected"))
             {
-                AllConditionsCorrect = Connected;
+                CheckIfRentCanBeFinished();
             }
         }
 
@@ -318,7 +318,7 @@ namespace torretra.Pages.Rental.FinishRent
 
         public async Task InitViewModel()
         {
-            RequestRentAsync();
+            await ExecuteWithTryCatch(async () => RentToFinish = await _RentalService.ReadRentAsync());
 
             if (RentToFinish == null)
             {
@@ -359,10 +359,11 @@ namespace torretra.Pages.Rental.FinishRent
             await _PopUpService.PushLoadingScreenAsync(_LocalizationService.FinishRentToastPositionScan, null);
             if (RentToFinish?.Reservation?.ArrivalStation == null)
             {
-                RequestRentAsync();
+                await ExecuteWithTryCatch(async () => RentToFinish = await _RentalService.ReadRentAsync());
             }
 
             await ExecuteWithTryCatch(async () => IsPositionOk = await _ProximityService.IsPositionLocatedAtStationAsync(RentToFinish.Reservation.ArrivalStation, cts.Token));
+            await _PopUpService.PopAsync();
 
             SetPositionText();
         }
@@ -442,10 +443,6 @@ namespace torretra.Pages.Rental.FinishRent
                 {
                     _AlertService.ShowInfo(new InfoMessage(_LocalizationService.DisplayAlertAttention, _LocalizationService.ExceptionGeneralFailure, InfoType.Danger));
                 }
-            }
-            finally
-            {
-                await _PopUpService.PopAsync();
             }
         }
         #endregion Methods
