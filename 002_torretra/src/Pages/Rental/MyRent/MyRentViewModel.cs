@@ -228,8 +228,9 @@ namespace torretra.Pages.Rental.MyRent
 
             if (_MyRentModel.IsObrevan)
             {
-                if (MyRentCollectionItems[0].ShowInfo ||
-                    MyRentCollectionItems[2].ShowInfo)
+                if (MyRentCollectionItems.Count > 2 &&
+                    (MyRentCollectionItems[0].ShowInfo ||
+                    MyRentCollectionItems[2].ShowInfo))
                 {
                     IsRefreshing = false;
                     return;
@@ -251,6 +252,7 @@ namespace torretra.Pages.Rental.MyRent
             {
                 if (ex.Message.Contains("canceled"))
                 {
+                    IsRefreshing = false;
                     return;
                 }
                 _AlertService.ShowInfo(new InfoMessage(_LocalizationService.DisplayAlertAttention, _LocalizationService.ExceptionGeneralFailure, InfoType.Danger));
