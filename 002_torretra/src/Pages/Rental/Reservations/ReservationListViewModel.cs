@@ -103,7 +103,7 @@ namespace torretra.Pages.Rental.Reservations
 
             if (_Reservation?.Specification?.BikeSeries?.Name != null)
             {
-                Type = _Reservation.Specification.BikeSeries.Name + " - Gr. " + _Reservation.Specification.Size[..1];
+                Type = _Reservation.Specification.BikeSeries.Name + " - Gr. " + (string.IsNullOrEmpty(_Reservation.Specification.Size) ? string.Empty : _Reservation.Specification.Size[..1]);
                 Type = Type.ToUpper();
             }
         }
