@@ -2,8 +2,8 @@
  * Builds the booking screen entirely in code and sets it as the page content. Every control binds
  * by property name to StartRentViewModel members, so values come from the page's BindingContext,
  * which BuildLayout itself never sets. Connected gates the start button, the reverse button and
- * pull-to-refresh together, and IsStartBtnVisible shows or hides the countdown and start button as
- * a pair.
+ * pull-to-refresh together, and IsStartBtnVisible shows the start button and hides the countdown,
+ * and the reverse.
  */
 using torretra.Pages.Deposit;
 using torretra.Pages.RentHistory;
@@ -40,9 +40,15 @@ namespace torretra.Pages.Rental.StartRent
             countDownLabel.SetBinding(Label.TextProperty, nameof(StartRentViewModel.CountDownText));
 
             var countDownLayout = new StackLayout { Children = { countDownLabel } };
-            // Shares IsStartBtnVisible with the start button, so the countdown is only on screen
-            // while starting is possible.
-            countDownLayout.SetBinding(IsVisibleProperty, nameof(StartRentViewModel.IsStartBtnVisible));
+            // Hidden while IsStartBtnVisible is true, so the countdown is only on screen
+            // until starting is possible.
+            var countDownTrigger = new DataTrigger(typeof(StackLayout))
+            {
+                Binding = new Binding(nameof(StartRentViewModel.IsStartBtnVisible)),
+                Value = true
+            };
+            countDownTrigger.Setters.Add(new Setter { Property = IsVisibleProperty, Value = false });
+            countDownLayout.Triggers.Add(countDownTrigger);
 
             var startButtonLayout = new StackLayout();
             startButtonLayout.SetBinding(IsVisibleProperty, nameof(StartRentViewModel.IsStartBtnVisible));
