@@ -187,6 +187,7 @@ namespace torretra.Pages.Settings.AppInfos
             Model = _EssentialsService.GetDeviceInfoModel();
             Copyright = $"© {DateTime.Today:yyyy} torretra GmbH";
 
+            PropertyChanged -= OnPropertyChanged;
             PropertyChanged += OnPropertyChanged;
         }
 
