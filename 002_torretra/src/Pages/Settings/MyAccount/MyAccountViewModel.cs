@@ -207,6 +207,15 @@ namespace torretra.Pages.Settings.MyAccount
             try
             {
                 await _DatabaseService.ClearDb();
+            }
+
+            catch (Exception)
+            {
+                _AlertService.ShowInfo(new InfoMessage(_LocalizationService.DisplayAlertAttention, _LocalizationService.ExceptionGeneralFailure, InfoType.Danger));
+            }
+
+            try
+            {
                 await _BleContext.DisconnectAsync();
             }
 
