@@ -9,9 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace torretra.Presentation.Pages
 {
-    [ExcludeFromCodeCoverage]
     [QueryProperty("DomainNameFromAppLink", "DomainNameFromAppLink")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LoginPage : ContentPage
     {
         private void InitializeComponent()
