@@ -43,9 +43,12 @@ namespace torretra.Presentation.Pages.Provider
         {
             try
             {
-                HttpClient httpClient = new HttpClient(new NativeMessageHandler());
                 string appConfigUrl = string.Format(URLs.AppConfig, value);
-                string appConfigJson = await httpClient.GetStringAsync(appConfigUrl);
+                string appConfigJson;
+                using (HttpClient httpClient = new HttpClient(new NativeMessageHandler()))
+                {
+                    appConfigJson = await httpClient.GetStringAsync(appConfigUrl);
+                }
 
                 var success = AppConfigService.ParseAppConfig(appConfigJson);
                 if (!success)
