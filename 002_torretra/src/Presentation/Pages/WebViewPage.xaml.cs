@@ -1,6 +1,7 @@
 using Autofac;
 using torretra.Presentation.ViewModels;
 using System.Diagnostics.CodeAnalysis;
+using System.Text.RegularExpressions;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -34,7 +35,7 @@ namespace torretra.Presentation.Pages
 			if (E.Url.ToLower().Contains("mailto:"))
 			{
 				E.Cancel = true;
-				await _WebViewViewModel.SendEmail(E.Url.Replace("mailto:", ""));
+				await _WebViewViewModel.SendEmail(Regex.Replace(E.Url, "mailto:", "", RegexOptions.IgnoreCase));
 			}
 			else
 			{
