@@ -160,7 +160,7 @@ namespace torretra.Pages.Settings.AppInfos
 
         ~AppInfosViewModel()
         {
-            MessagingCenter.Unsubscribe<AppInfoMessage>(this, nameof(MessagingCenterKeys.UpdateAppInfos));
+            MessagingCenter.Unsubscribe<AppInfoMessage, bool>(this, nameof(MessagingCenterKeys.UpdateAppInfos));
         }
 
         public async Task InitViewModel()

@@ -324,7 +324,7 @@ namespace torretra.Presentation.ViewModels.HelpFeedback {
         }
 
         ~TechnicalInfosViewModel() {
-            MessagingCenter.Unsubscribe<TechnicalInfosMessage>(this, "UpdateTechnicalInfos");
+            MessagingCenter.Unsubscribe<TechnicalInfosMessage, bool>(this, "UpdateTechnicalInfos");
             IsSubscribedToMessagingCenter = false;
         }
         #endregion
