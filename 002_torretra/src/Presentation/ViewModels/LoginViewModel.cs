@@ -138,6 +138,8 @@ namespace torretra.Presentation.ViewModels
 
             Login = CommandFactory.Create(async () =>
             {
+                if (IsLoggingIn)
+                    return;
                 IsLoggingIn = true;                
                 await SignIn();
                 await _HelperService.WaitFor(200);
@@ -145,7 +147,7 @@ namespace torretra.Presentation.ViewModels
             },
             () =>
             {
-                return !IsBusy || !IsLoggingIn;
+                return !IsBusy && !IsLoggingIn;
             });
 
             PullToRefreshCommand = CommandFactory.Create(async () =>
