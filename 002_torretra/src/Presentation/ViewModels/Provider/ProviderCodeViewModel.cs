@@ -137,7 +137,7 @@ namespace torretra.Presentation.ViewModels.Provider
                 await _NavigationService.GoTo(nameof(Pages.Provider.ProviderCodeHelpPage));
                 await _HelperService.WaitFor(200);
                 IsBusy = false;
-            }, _ => !IsBusy || !IsRequesting());
+            }, _ => !IsBusy && !IsRequesting());
 
             OpenScanPage = CommandFactory.Create(async () =>
             {
@@ -160,7 +160,7 @@ namespace torretra.Presentation.ViewModels.Provider
                 {
                     IsBusy = false;
                 }
-            }, _ => !IsBusy || !IsRequesting());
+            }, _ => !IsBusy && !IsRequesting());
 
             ListViewPullToRefreshCommand = CommandFactory.Create(async ()
                 =>
@@ -185,7 +185,7 @@ namespace torretra.Presentation.ViewModels.Provider
         private void InitCommandsExcludeFromCodeCoverage()
         {
             ProviderSelected = CommandFactory.Create<SelectionChangedEventArgs>(async Item
-                => await OnProviderSelected(Item.CurrentSelection), _ => !IsBusy || !IsRequesting());
+                => await OnProviderSelected(Item.CurrentSelection), _ => !IsBusy && !IsRequesting());
         }
 
         #endregion
@@ -250,6 +250,7 @@ namespace torretra.Presentation.ViewModels.Provider
 
                 await _NavigationService.GoTo($"//login?HistoryBack={false}");
                 await _HelperService.WaitFor(200);
+                IsRequestingProviders = false;
                 return;
             }
 
