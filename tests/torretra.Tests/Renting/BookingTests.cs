@@ -67,6 +67,23 @@ namespace torretra.Tests.Renting
             Assert.DoesNotContain(Session.Phone.Screens, Screen => Screen.StartsWith("== VehicleTypePage =="));
         }
 
+        // Station names reach the summary whole, an ampersand or an equals sign in them too.
+        [Fact]
+        public async Task StationNamesWithAnAmpersandReachTheSummaryWhole()
+        {
+            await using var Session = await AppSession.StartLoggedInAsync();
+            Session.State.Stations[0].Name = "Central & Main";
+            Session.State.Stations[1].Name = "Park = Ride";
+
+            Session.Touch("Rents", "[Rent now]");
+            Session.Touch("Rent now", "[Harbour Station]");
+            Session.Touch("Park = Ride", "== TariffsPage ==");
+            var Summary = Session.Touch("1 hour", "== SummaryPage ==");
+
+            Assert.Contains("Park = Ride", Summary);
+            Assert.Contains("Central & Main", Summary);
+        }
+
         // A tariff the balance does not cover leads nowhere, and one that no longer fits the balance when the
         // reservation is placed is refused with the operator's message.
         [Fact]

@@ -201,7 +201,7 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
                     await _NavigationService.GoTo("StartAndReturnPage" +
                         $"?Rent={RentalStart}" +
                         $"&StartStationId={selectedStation.Id}" +
-                        $"&StartStationName={selectedStation.Name}");
+                        $"&StartStationName={Uri.EscapeDataString(selectedStation.Name ?? string.Empty)}");
                 }
                 else
                 {
@@ -241,9 +241,9 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
             return "TariffsPage" +
                    $"?Rent={RentalStart}" +
                    $"&StartStationId={StartId}" +
-                   $"&StartStationName={StartName}" +
+                   $"&StartStationName={Uri.EscapeDataString(StartName ?? string.Empty)}" +
                    $"&ReturnStationId={ReturnStationId}" +
-                   $"&ReturnStationName={ReturnStationName}" +
+                   $"&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}" +
                    $"&ConnectionId={ConnectionId}" +
                    $"&StartDateTime={_HelperService.Now().DateTime}";
         }
@@ -257,9 +257,9 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
             return "StartTimePage" +
                    $"?Rent={RentalStart}" +
                    $"&StartStationId={StartId}" +
-                   $"&StartStationName={StartName}" +
+                   $"&StartStationName={Uri.EscapeDataString(StartName ?? string.Empty)}" +
                    $"&ReturnStationId={ReturnStationId}" +
-                   $"&ReturnStationName={ReturnStationName}" +
+                   $"&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}" +
                    $"&ConnectionId={ConnectionId}";
         }
 

@@ -191,21 +191,21 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
 							await _NavigationService.GoTo("VehicleTypePage" +
 							                              $"?Rent={RentalStart}" +
 							                              $"&StartStationId={StartStationId}" +
-							                              $"&StartStationName={StartStationName}" +
+							                              $"&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}" +
 							                              $"&ReturnStationId={ReturnStationId}" +
-							                              $"&ReturnStationName={ReturnStationName}" +
+							                              $"&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}" +
 							                              $"&ConnectionId={ConnectionId}" +
 							                              $"&StartDateTime={StartDateTime}" +
 							                              $"&TariffId={TariffId}" +
-							                              $"&TariffName={TariffName}");
+							                              $"&TariffName={Uri.EscapeDataString(TariffName ?? string.Empty)}");
 							break;
 						case CreateRentStep.Tariff:
 							await _NavigationService.GoTo("TariffsPage" +
 							                              $"?Rent={RentalStart}" +
 							                              $"&StartStationId={StartStationId}" +
-							                              $"&StartStationName={StartStationName}" +
+							                              $"&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}" +
 							                              $"&ReturnStationId={ReturnStationId}" +
-							                              $"&ReturnStationName={ReturnStationName}" +
+							                              $"&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}" +
 							                              $"&ConnectionId={ConnectionId}" +
 							                              $"&StartDateTime={StartDateTime}");
 							break;
@@ -213,9 +213,9 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
 							await _NavigationService.GoTo("StartTimePage" +
 							                              $"?Rent={RentalStart}" +
 							                              $"&StartStationId={StartStationId}" +
-							                              $"&StartStationName={StartStationName}" +
+							                              $"&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}" +
 							                              $"&ReturnStationId={ReturnStationId}" +
-							                              $"&ReturnStationName={ReturnStationName}" +
+							                              $"&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}" +
 							                              $"&ConnectionId={ConnectionId}");
 
 							break;
@@ -223,7 +223,7 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
 							await _NavigationService.GoTo("StartAndReturnPage" +
 							                              $"?Rent={RentalStart}" +
 							                              $"&StartStationId={StartStationId}" +
-							                              $"&StartStationName={StartStationName}");
+							                              $"&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}");
 							break;
 						case CreateRentStep.StartStation:
 							await _NavigationService.GoTo("StartAndReturnPage" +

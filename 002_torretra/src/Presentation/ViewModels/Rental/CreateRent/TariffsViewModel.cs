@@ -177,11 +177,11 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
                     var PreselectedVehicle = await _RentalService.TryToPreselectVehicleTypes(ConnectionId, Tariff.Id, StartDateTime);
                     if(PreselectedVehicle.Id == Guid.Empty )
                     {
-                        await _NavigationService.GoTo(@$"VehicleTypePage?Rent={RentalStart}&StartStationId={StartStationId}&StartStationName={StartStationName}&ReturnStationId={ReturnStationId}&ReturnStationName={ReturnStationName}&ConnectionId={ConnectionId}&StartDateTime={StartDateTime}&TariffId={Tariff.Id}&TariffName={Tariff.Name}");
+                        await _NavigationService.GoTo(@$"VehicleTypePage?Rent={RentalStart}&StartStationId={StartStationId}&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}&ReturnStationId={ReturnStationId}&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}&ConnectionId={ConnectionId}&StartDateTime={StartDateTime}&TariffId={Tariff.Id}&TariffName={Uri.EscapeDataString(Tariff.Name ?? string.Empty)}");
                     }
                     else
                     {
-                        await _NavigationService.GoTo(@$"SummaryPage?Rent={RentalStart}&StartStationId={StartStationId}&StartStationName={StartStationName}&ReturnStationId={ReturnStationId}&ReturnStationName={ReturnStationName}&ConnectionId={ConnectionId}&StartDateTime={StartDateTime}&TariffId={Tariff.Id}&TariffName={Tariff.Name}&VehicleTypeId={PreselectedVehicle.Id}&VehicleTypeName={PreselectedVehicle.Name}");
+                        await _NavigationService.GoTo(@$"SummaryPage?Rent={RentalStart}&StartStationId={StartStationId}&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}&ReturnStationId={ReturnStationId}&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}&ConnectionId={ConnectionId}&StartDateTime={StartDateTime}&TariffId={Tariff.Id}&TariffName={Uri.EscapeDataString(Tariff.Name ?? string.Empty)}&VehicleTypeId={PreselectedVehicle.Id}&VehicleTypeName={Uri.EscapeDataString(PreselectedVehicle.Name ?? string.Empty)}");
                     }
                     
                     await _HelperService.WaitFor();

@@ -197,7 +197,7 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
                 if (SelectedVehicle is (AvailableResource Vehicle) && Vehicle.Affordable)
                 {
                     IsBusy = true;
-                    await _NavigationService.GoTo(@$"SummaryPage?Rent={_RentalStart}&StartStationId={StartStationId}&StartStationName={StartStationName}&ReturnStationId={ReturnStationId}&ReturnStationName={ReturnStationName}&TariffId={TariffId}&TariffName={TariffName}&ConnectionId={ConnectionId}&StartDateTime={StartDateTime}&VehicleTypeId={Vehicle.VehicleType.Id.ToString()}&VehicleTypeName={Vehicle.VehicleType.Name}");
+                    await _NavigationService.GoTo(@$"SummaryPage?Rent={_RentalStart}&StartStationId={StartStationId}&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}&ReturnStationId={ReturnStationId}&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}&TariffId={TariffId}&TariffName={Uri.EscapeDataString(TariffName ?? string.Empty)}&ConnectionId={ConnectionId}&StartDateTime={StartDateTime}&VehicleTypeId={Vehicle.VehicleType.Id.ToString()}&VehicleTypeName={Uri.EscapeDataString(Vehicle.VehicleType.Name ?? string.Empty)}");
                     await _HelperService.WaitFor();
                     SelectedVehicle = null;
                     IsBusy = false;
