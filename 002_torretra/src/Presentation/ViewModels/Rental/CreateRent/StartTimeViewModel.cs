@@ -130,9 +130,9 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
                 await _NavigationService.GoTo("TariffsPage" +
                     $"?Rent={RentalStart}" +
                     $"&StartStationId={StartStationId}" +
-                    $"&StartStationName={StartStationName}" +
+                    $"&StartStationName={Uri.EscapeDataString(StartStationName ?? string.Empty)}" +
                     $"&ReturnStationId={ReturnStationId}" +
-                    $"&ReturnStationName={ReturnStationName}" +
+                    $"&ReturnStationName={Uri.EscapeDataString(ReturnStationName ?? string.Empty)}" +
                     $"&ConnectionId={ConnectionId}" +
                     $"&StartDateTime={selectedDateTime}");
 
