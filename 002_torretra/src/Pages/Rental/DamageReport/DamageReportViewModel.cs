@@ -96,6 +96,7 @@ namespace torretra.Pages.Rental.DamageReport
         }
 
         private bool _OnlySendDamageReport = false;
+        private bool _IsReportSent;
         public bool OnlySendDamageReport
         {
             get { return _OnlySendDamageReport; }
@@ -286,7 +287,9 @@ namespace torretra.Pages.Rental.DamageReport
                 // after the report has been sent without an exception.
                 try
                 {
-                    await _RentalService.SendDamageReportAsync(_DataContentHelper.GetContent());
+                    if (!_IsReportSent)
+                        await _RentalService.SendDamageReportAsync(_DataContentHelper.GetContent());
+                    _IsReportSent = true;
                 }
                 catch (ShowDialogException e) {
                     await _PopUpService.PopAsync();

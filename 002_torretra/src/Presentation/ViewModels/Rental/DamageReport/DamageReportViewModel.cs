@@ -44,6 +44,7 @@ namespace torretra.Presentation.ViewModels.Rental.DamageReport
         private bool _ShowUploadButton = true;
         private bool _ShowLoading;
         private bool _IsSendReportCommandExecuting;
+        private bool _IsReportSent;
         private ViewState _CurrentViewState;
         public ICommand SendReportCommand { get; set; }
         public ICommand TakePhotoCommand { get; set; }
@@ -186,6 +187,8 @@ namespace torretra.Presentation.ViewModels.Rental.DamageReport
 
         public void ApplyQueryAttributes(IDictionary<string, string> Query)
         {
+            _IsReportSent = false;
+
             if (Query.TryGetValue(nameof(BikeId), out string BikeIdString))
             {
                 this.BikeId = HttpUtility.UrlDecode(BikeIdString);
@@ -270,13 +273,17 @@ namespace torretra.Presentation.ViewModels.Rental.DamageReport
 
         private async Task SendReport()
         {
-            CreateMultiPartContent();
-
-            var response = await _RentalService.SendDamageReportAsync(_DataContentHelper.GetContent());
-            if (response.ErrorMessage != null)
+            if (!_IsReportSent)
             {
-                _AlertService.ShowInfo(response.ErrorMessage);
-                return;
+                CreateMultiPartContent();
+
+                var response = await _RentalService.SendDamageReportAsync(_DataContentHelper.GetContent());
+                if (response.ErrorMessage != null)
+                {
+                    _AlertService.ShowInfo(response.ErrorMessage);
+                    return;
+                }
+                _IsReportSent = true;
             }
 
             switch (CurrentViewState)
@@ -350,6 +357,7 @@ namespace torretra.Presentation.ViewModels.Rental.DamageReport
             ImageCollection.Clear();
             ShowUploadButton = true;
             CurrentViewState = ViewState.FinishRentAndSendReport;
+            _IsReportSent = false;
         }
 
         private void CheckForShowCollection()
