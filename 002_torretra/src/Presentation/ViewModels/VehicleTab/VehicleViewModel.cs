@@ -443,6 +443,7 @@ namespace torretra.Presentation.ViewModels.VehicleTab
         {
             OnAppearingCommand = new AsyncCommand(async () =>
             {
+                _BleContext.StateChanged -= BleContextOnStateChanged;
                 _BleContext.StateChanged += BleContextOnStateChanged;
                 IsBleActive = _BleContext.GetCurrentState().GetType() != typeof(DisabledBleState);
                 IsBusy = true;
@@ -583,7 +584,7 @@ namespace torretra.Presentation.ViewModels.VehicleTab
                     .Replace("{time}", Until.DateTime.ToShortTimeString());
 
                 await _NavigationService.GoTo(string.Format("{0}?RentalId={1}&CurrentRentalString={2}",
-                                                            "SwitchTariffPage", RentalId, currentRental), false);
+                                                            "SwitchTariffPage", RentalId, Uri.EscapeDataString(currentRental)), false);
 
                 await _HelperService.WaitFor(200);
 
@@ -1032,8 +1033,9 @@ namespace torretra.Presentation.ViewModels.VehicleTab
                     AccessToken = Result.Model.LockConfig.AccessToken
                 }, BikeId);
             }
-            catch (Exception)
+            catch (Exception E)
             {
+                _AppCenterService.TrackError(E);
             }
 
             _ProgressBarViewModel.InitProgressBar(Result.Model.From.DateTime, Result.Model.Until.DateTime);
