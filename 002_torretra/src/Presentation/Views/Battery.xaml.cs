@@ -49,6 +49,7 @@ namespace torretra.Presentation.Views
         {
             if (Step < 0) {
 
+                _chargingState = new int[5];
                 return;
 
             }
