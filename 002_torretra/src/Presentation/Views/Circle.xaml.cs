@@ -36,6 +36,7 @@ namespace torretra.Presentation.Views
 			var C = ( Circle ) Bindable;
 
 			C.TextBig.IsVisible = true;
+			C.TextSmall.Margin = new Thickness ( 0, 35 * C.ScaleFactor, 0, 0 );
 
 			if ( ( string ) NewValue == "0" &&  C.HideTitleWhenValueIsEmpty )
 			{
@@ -132,7 +133,7 @@ namespace torretra.Presentation.Views
 		}
 
 		public static readonly BindableProperty HideTitleWhenValueIsEmptyProperty = BindableProperty.Create (
-			nameof(HideTitleWhenValueIsEmptyProperty),
+			nameof(HideTitleWhenValueIsEmpty),
 			typeof(bool),
 			typeof(Circle),
 			false,
