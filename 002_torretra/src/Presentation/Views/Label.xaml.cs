@@ -15,7 +15,7 @@ namespace torretra.Presentation.Views
     );
 
     public static readonly BindableProperty SetBackgroundColorProperty = BindableProperty.Create(
-      "Text", typeof(string), typeof(Label), string.Empty, BindingMode.TwoWay, null,
+      "SetBackgroundColor", typeof(string), typeof(Label), string.Empty, BindingMode.TwoWay, null,
       (Bindable, OldValue, NewValue) => SetBackgroundColorChanged(Bindable, OldValue, NewValue)
     );
 
