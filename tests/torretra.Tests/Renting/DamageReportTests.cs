@@ -44,11 +44,13 @@ namespace torretra.Tests.Renting
             Assert.Empty(Session.State.Reservations);
         }
 
-        // Replace vehicle: after the report the rent goes on with another bike of its type from the departure station.
+        // Replace vehicle, which the menu offers for a rent to a secure hub (Park Station's): after the report the rent goes
+        // on with another bike of its type from the departure station.
         [Fact]
         public async Task ReplaceVehicleGivesTheRentAnotherBike()
         {
             await using var Session = await AppSession.StartLoggedInAsync();
+            Session.State.Stations[1].ObrevanLockId = Convert.ToBase64String(new byte[] { 1, 2, 3, 4 });
             await Session.BookAsync(Booking.CentralToPark, Booking.CityBike, Start: true);
 
             Session.Touch("More", "[Replace vehicle]");

@@ -12,7 +12,8 @@ namespace torretra.Tests.Renting
     public class VehicleTabTests
     {
         // Start rent turns the reservation into the active rent; its bike's lock has no manufacturer, so no lock
-        // button shows; the options menu routes to the start and the destination and opens the help.
+        // button shows; the options menu routes to the start and the destination and opens the help, and offers no
+        // replacement vehicle, which is for a rent to a secure hub.
         [Fact]
         public async Task StartRentShowsTheActiveRentWithItsGhostLockAndOptionsMenu()
         {
@@ -29,7 +30,7 @@ namespace torretra.Tests.Renting
                 Session.Phone.Tap(Item);
                 Assert.True(Session.Phone.WaitUntil(() => OpenRecord.Uris.Contains("https://maps.google.com?daddr=loc:" + Station), TimeSpan.FromSeconds(10)));
             }
-            Session.Touch("More", "[Help]");
+            Assert.DoesNotContain("Replace vehicle", Session.Touch("More", "[Help]"));
             Session.Touch("Help", "== HelpFeedbackPage ==");
         }
 

@@ -184,6 +184,7 @@ namespace torretra.Presentation.Views
             Flex.Children.Add(RouteDestinationIcon);
 
             SecureHubIcon = CreateMenuIcon("ArrowRightArrowLeft", "Global_Replace_Vehicle", MenuAction.ReplaceVehicle);
+            SecureHubIcon.IsVisible = false;
             Flex.Children.Add(SecureHubIcon);
 
             var actionsGrid = new Grid();
