@@ -20,7 +20,7 @@ namespace torretra.Presentation.Views
 		{
             if (NewValue != OldValue)
             {
-                SetButtonState(NewValue.ToString());
+                ((SlideButton)Bindable).SetButtonState(NewValue?.ToString());
             }
 		}
 		
@@ -62,7 +62,7 @@ namespace torretra.Presentation.Views
 
 		private readonly PanGestureRecognizer _PanGesture;
 
-		private static void SetButtonState(string LockState)
+		private void SetButtonState(string LockState)
         {
             switch (LockState)
             {
@@ -199,7 +199,7 @@ namespace torretra.Presentation.Views
 		private const double FADE_EFFECT = 0.5;
 		private const uint ANIM_LENGTH = 50;
 		
-		private static string _lockState;
+		private string _lockState;
 
 		private void SetButtonOnStartPosition()
 		{
