@@ -62,7 +62,7 @@ namespace torretra.Presentation.Views
             try
             {
                 var converted = (string)NewValue;
-                ((TariffItemCreditsCircle)Bindable).ForFree = int.Parse(converted) > 0;
+                ((TariffItemCreditsCircle)Bindable).ForFree = int.TryParse(converted, out var credits) && credits > 0;
             }
             catch (Exception ) { }
         }
