@@ -85,8 +85,7 @@ namespace torretra.Presentation.Views.ViewModels
                             await _LockContext.OpenAsync();
                             SetLockToAlreadyOpened();
                         }
-
-                        if (LockState == LockButtonState.Open)
+                        else if (LockState == LockButtonState.Open)
                         {
                             await _HintService.ShowHint(HintType.LockWithoutApp, _LockContext.GetLockName());
                             await _LockContext.CloseAsync();
