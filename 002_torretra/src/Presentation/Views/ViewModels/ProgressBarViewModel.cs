@@ -122,10 +122,10 @@ namespace torretra.Presentation.Views.ViewModels
             var progress = cosmicVelocityOfLightInOneSecond * (totalRentalTimeInSeconds - E.CountdownTick.TotalSeconds);
 
             ProgressBarFilled = progress / 100;
-            var progressbarOverOneHundredPercent = Convert.ToInt32(progress);
+            var progressbarOverOneHundredPercent = (int)Math.Floor(progress);
             switch (progressbarOverOneHundredPercent)
             {
-                case < 90 and > 75:
+                case < 90 and >= 75:
                     ProgressBarFillColor = _ColorWarning;
                     break;
 
@@ -133,12 +133,12 @@ namespace torretra.Presentation.Views.ViewModels
                     ProgressBarFillColor = _ColorSuccess;
                     break;
 
-                case > 90 and < 100:
+                case >= 90 and < 100:
                     ProgressBarFillColor = _ColorDanger;
                     StartFlashTimer();
                     break;
 
-                case > 100:
+                case >= 100:
                     ProgressBarFillColor = _ColorDanger;
                     StartFlashTimer();
                     _Countdown.Stop();
@@ -170,6 +170,9 @@ namespace torretra.Presentation.Views.ViewModels
         {
             _Countdown.Stop();
             _Countdown.Tick -= CountdownOnTick;
+            _FlashTimer.Stop();
+            _FlashTimer.Elapsed -= FlashOnTick;
+            FlashStarted = false;
         }
     }
 }
