@@ -29,7 +29,7 @@ namespace torretra.Services.Alerts
         [ExcludeFromCodeCoverage]
         public async Task<string> ShowActionSheet(string Title, string Cancel, string Destruction, params string[] Buttons)
         {
-            return await Application.Current.MainPage.DisplayActionSheet(Title, null, null, Buttons);
+            return await Application.Current.MainPage.DisplayActionSheet(Title, Cancel, Destruction, Buttons);
         }
 
         public void ShowInfo(InfoMessage InfoMessage)
