@@ -12,6 +12,8 @@ namespace Microsoft.AppCenter
 
         public string OemName { get; set; } = "Google";
 
+        public string OsName { get; set; } = "Android";
+
         public string OsVersion { get; set; } = "13";
 
         public string Locale { get; set; } = CultureInfo.CurrentCulture.Name;

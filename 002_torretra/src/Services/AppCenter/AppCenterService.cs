@@ -90,7 +90,7 @@ namespace torretra.Services.AppCenter
                             Locale = LastReport.Device.Locale,
                             AppNamespace = LastReport.Device.AppNamespace,
                             AppVersion = LastReport.Device.AppVersion,
-                            OsName = LastReport.Device.OemName,
+                            OsName = LastReport.Device.OsName,
                             OsVersion = LastReport.Device.OsVersion,
                             SdkName = "appcenter.custom",
                             SdkVersion = LastReport.Device.SdkVersion
