@@ -82,7 +82,7 @@ namespace torretra.Services.Diagnostics
                         Locale = lastReport.Device.Locale,
                         AppNamespace = lastReport.Device.AppNamespace,
                         AppVersion = lastReport.Device.AppVersion,
-                        OsName = lastReport.Device.OemName,
+                        OsName = lastReport.Device.OsName,
                         OsVersion = lastReport.Device.OsVersion,
                         SdkName = "appcenter.custom",
                         SdkVersion = lastReport.Device.SdkVersion
