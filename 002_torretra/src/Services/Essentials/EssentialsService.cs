@@ -35,9 +35,9 @@ namespace torretra.Services.Essentials
             {"iPhone9,4", "IPhone 7 Plus"},
             {"iPhone10,1", "IPhone 8"},
             {"iPhone10,4", "IPhone 8"},
-            {"iPhone10,2", "IPhone 8"},
+            {"iPhone10,2", "IPhone 8 Plus"},
             {"iPhone10,5", "IPhone 8 Plus"},
-            {"iPhone10,3", "IPhone 8 Plus"},
+            {"iPhone10,3", "IPhone X"},
             {"iPhone10,6", "IPhone X"},
             {"iPhone11,8", "IPhone XR"},
             {"iPhone11,2", "IPhone XS"},
@@ -158,7 +158,11 @@ namespace torretra.Services.Essentials
         public bool HasThisIphoneNotch()
         {
             var Model = _EssentialsWrapper.GetDeviceInfoModel();
-            if (Model.ToLower().Contains("iphone11") || Model.ToLower() == "iphone10,3")
+            var Lower = Model.ToLower();
+            if (Lower == "iphone10,3" || Lower == "iphone10,6" ||
+                ((Lower.Contains("iphone11") || Lower.Contains("iphone12") || Lower.Contains("iphone13") ||
+                  Lower.Contains("iphone14") || Lower.Contains("iphone15")) &&
+                 Lower != "iphone12,8" && Lower != "iphone14,6"))
             {
                 return true;
             }
