@@ -10,6 +10,8 @@ namespace torretra.Services.Filesystem
     [ExcludeFromCodeCoverage]
     public class FilesystemWrapper : IFilesystemWrapper
     {
+        private static readonly HttpClient SharedClient = new HttpClient();
+
         public async Task<string> WriteFileAndGetFilePath(string Uri)
         {
             string Extension = System.IO.Path.GetExtension(Uri);
@@ -17,7 +19,7 @@ namespace torretra.Services.Filesystem
             {
                 throw new System.Exception($"Mimetype {Extension} not allowed!");
             }
-            HttpClient Client = new HttpClient();
+            HttpClient Client = SharedClient;
             string FilePath = System.IO.Path.Combine(FileSystem.AppDataDirectory, System.IO.Path.GetFileName(Uri));
             await File.WriteAllBytesAsync(FilePath, await Client.GetByteArrayAsync(Uri), CancellationToken.None);
             return FilePath;
