@@ -103,7 +103,7 @@ namespace torretra.Lock {
         }
 
         private static int GetHexVal(char Hex) {
-            return Hex - (Hex < ':' ? 48 : 55);
+            return Hex - (Hex < ':' ? 48 : Hex < 'a' ? 55 : 87);
         }
 
         private readonly IBleContext _BleContext;

@@ -55,6 +55,18 @@ namespace torretra.Tests.Locks
             Assert.IsType<ReadyToLockLockState>(Lock.GetCurrentState());
         }
 
+        // A key written in lower-case hex opens the lock as in upper case.
+        [Fact]
+        public async Task AxaTakesItsKeyInLowerCaseHex()
+        {
+            using var Peer = new AxaPeer("AXA", new byte[] { 0x0A, 0x0B, 0x0C, 0x0D }, new byte[] { 0xAA, 0xBB, 0xCC });
+            await using var Session = await AppSession.StartAsync();
+            var Lock = await ConnectAsync(new LockConfiguration { Manufacturer = "axa", Identifier = "AXA:0a0b0c0d", Key = "aa:bb:cc" });
+
+            await Lock.OpenAsync();
+            WaitFor<OpenLockState>(Session, Lock);
+        }
+
         // AXA ERL: the e-key goes to the lock on connecting, each command spends the next one-time password; when they
         // are spent the app fetches new keys for the rental from the backend and drops the link, and the new e-key
         // goes to the lock on the next connect.

@@ -154,7 +154,7 @@ namespace torretra.Services.HelperService
 
         private static int GetHexVal(char Hex)
         {
-            return Hex - (Hex < ':' ? '0' : '7');
+            return Hex - (Hex < ':' ? '0' : Hex < 'a' ? '7' : 'W');
         }
 
         ~HelperService()
@@ -197,6 +197,13 @@ namespace torretra.Services.HelperService
             {
                 _CurrentModalMenu.OnItemPressed -= _CurrentEventHandlerMenuTapped!;
                 _CurrentModalMenu = new ModalMenu(Menu, _LocalizationService);
+                _CurrentEventHandlerMenuTapped = OnItemPressed;
+                _CurrentModalMenu.OnItemPressed += OnItemPressed;
+            }
+
+            if (_CurrentEventHandlerMenuTapped != OnItemPressed)
+            {
+                _CurrentModalMenu.OnItemPressed -= _CurrentEventHandlerMenuTapped!;
                 _CurrentEventHandlerMenuTapped = OnItemPressed;
                 _CurrentModalMenu.OnItemPressed += OnItemPressed;
             }

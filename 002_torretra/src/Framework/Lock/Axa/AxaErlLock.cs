@@ -197,7 +197,7 @@ namespace torretra.Framework.Lock.Axa
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         static int GetHexVal(char Hex){
             int val = Hex;
-            return val - (val < 58 ? 48 : 55);
+            return val - (val < 58 ? 48 : val < 97 ? 55 : 87);
         }
     }
 }
