@@ -105,6 +105,8 @@ namespace torretra.Services.Hints
         public void EnableHintByName(HintType Type, string LockName)
         {
             _HiddenHintList.Remove(GenerateHintKey(Type, LockName));
+            var Json = _HelperService.SerializeObject(_HiddenHintList);
+            _SettingsService.AppInfosAlreadySeenHints = Json;
         }
 
         public void ClearHiddenHintList()
