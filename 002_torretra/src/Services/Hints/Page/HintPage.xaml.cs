@@ -83,7 +83,7 @@ namespace torretra.Services.Hints.Page
 
         private void OnAllHintsSwitch(object Sender, ToggledEventArgs E)
         {
-            _HintService.SetGlobalHintFlag(!E.Value);
+            _HintService.SetGlobalShowHintFlag(!E.Value);
         }
     }
 }
