@@ -107,18 +107,25 @@ namespace torretra.Services.Notifications
 
         private void Push()
         {
-            _EssentialsService.BeginInvokeOnMainThread(Action);
+            var Title = _PushTitle;
+            var Message = _PushMessage;
+            var PageName = _PushPageName;
+
+            _EssentialsService.BeginInvokeOnMainThread(() => Action(Title, Message, PageName));
         }
 
-        private async void Action()
+        private async void Action(string Title, string Message, string PageName)
         {
-            if (!string.IsNullOrEmpty(_PushMessage))
+            if (!string.IsNullOrEmpty(Message))
             {
+                _PushTitle = Title;
+                _PushMessage = Message;
                 await ShowMessage();
             }
 
-            if (!string.IsNullOrEmpty(_PushPageName))
+            if (!string.IsNullOrEmpty(PageName))
             {
+                _PushPageName = PageName;
                 await NavigateToPage();
             }
         }

@@ -125,15 +125,22 @@ namespace torretra.Services.PushNotifications
 
 		private void Push()
 		{
+			var Title = _PushTitle;
+			var Message = _PushMessage;
+			var PageName = _PushPageName;
+
 			_EssentialsService.BeginInvokeOnMainThread(async () =>
 			{
-				if (!string.IsNullOrEmpty(_PushMessage))
+				if (!string.IsNullOrEmpty(Message))
 				{
+					_PushTitle = Title;
+					_PushMessage = Message;
 					await ShowMessage();
 				}
 
-				if (!string.IsNullOrEmpty(_PushPageName))
+				if (!string.IsNullOrEmpty(PageName))
 				{
+					_PushPageName = PageName;
 					await NavigateToPage();
 				}
 			});
