@@ -316,7 +316,7 @@ namespace torretra.Services.Rental
                     Pin = Rent.Bike.Lock.Pin,
                     MacAddress = Rent.Bike.Lock.MacAddress,
                     HasChainLock = Rent.Bike.Lock.HasChainLock,
-                    RentId = Guid.NewGuid(),
+                    RentId = Rent.Id,
                     AccessToken = Rent.Bike.Lock.AccessToken
                 };
                 SetVehicleModelAttributes(Rent.Reservation, Rent.Bike.Name, Rent.ObrevanAccessToken);
