@@ -28,7 +28,7 @@ namespace torretra.Android.Beacon
                 var manufacturerData = (byte[])result.ScanRecord.ManufacturerSpecificData.ValueAt(0);
                 var fourCharacterMajor = new byte[] { manufacturerData[19], manufacturerData[18], 0x00, 0x00 };
                 var majorValue = BitConverter.ToInt32(fourCharacterMajor, 0);
-                tcs.SetResult(majorValue);
+                tcs.TrySetResult(majorValue);
             });
 
             scanner.StartScan(new[] { scanFilter }, scanSettings, myScanCallback);
@@ -36,7 +36,7 @@ namespace torretra.Android.Beacon
             cancelReg = CancellationToken.Register(() =>
             {
                 Cleanup();
-                tcs.SetCanceled();
+                tcs.TrySetCanceled();
             });
             return tcs.Task;
 
@@ -68,7 +68,7 @@ namespace torretra.Android.Beacon
             byte[] uuid = StringToByteArray(Uuid.ToString().Replace("-", ""));
 
             for (int i = 2; i <= 17; i++) { manufacturerData[i] = uuid[i - 2]; }
-            for (int i = 2; i <= 17; i++) { manufacturerDataMask[i] = 0x01; }
+            for (int i = 2; i <= 17; i++) { manufacturerDataMask[i] = 0xFF; }
 
             scanFilterBuilder.SetManufacturerData(76, manufacturerData, manufacturerDataMask);
             return scanFilterBuilder.Build();
