@@ -37,7 +37,7 @@ namespace torretra.Android.Custom.Effects
                 {
                     EditText editText = (EditText)V;
 
-                    if (E.RawX >= editText.Right - editText.GetCompoundDrawables()[2].Bounds.Width())
+                    if (E.GetX() >= editText.Width - editText.GetCompoundDrawables()[2].Bounds.Width())
                     {
                         if (editText.TransformationMethod == null)
                         {

@@ -21,7 +21,7 @@ namespace Android.Views
 
         public Drawable Background { get; set; }
 
-        public int Right { get; set; }
+        public int Width { get; set; }
 
         public void SetBackgroundColor(Graphics.Color Color)
         {
@@ -59,7 +59,9 @@ namespace Android.Views
     {
         public MotionEventActions Action { get; set; }
 
-        public float RawX { get; set; }
+        public float X { get; set; }
+
+        public float GetX() => X;
     }
 
     [Flags]
