@@ -19,6 +19,13 @@ namespace torretra.Android.Framework.Beacon
             BluetoothAdapter defaultAdapter = BluetoothAdapter.DefaultAdapter;
             BluetoothLeScanner scanner = defaultAdapter.BluetoothLeScanner;
 
+            if(scanner == null)
+            {
+                tcs.TrySetException(new InvalidOperationException("Bluetooth LE scanner is not available."));
+
+                return tcs.Task;
+            }
+
             ScanFilter filter = BuildScanFilter(Uuid);
             ScanSettings settings = BuildScanSettings();
 
@@ -86,7 +93,7 @@ namespace torretra.Android.Framework.Beacon
 
             for(int i = 2; i <= 17; i++)
             {
-                manufDataMask[i] = 0x01;
+                manufDataMask[i] = 0xFF;
             }
 
             builder.SetManufacturerData(0x004C, manufDataInput, manufDataMask);
