@@ -27,6 +27,7 @@ namespace torretra.Android
     public class MainActivity : FormsAppCompatActivity
     {
         private static IContainer _container;
+        private torretra.Android.Presentation.ViewModels.HelpFeedback.LocationReceiver _LocationReceiver;
 
         protected override void OnCreate(Bundle SavedInstanceState)
         {
@@ -39,7 +40,7 @@ namespace torretra.Android
             FormsAppCompatActivity.TabLayoutResource = Resource.Layout.Tabbar;
             FormsAppCompatActivity.ToolbarResource = Resource.Layout.Toolbar;
             //Register LocationReceiver
-            var _LocationReceiver = new torretra.Android.Presentation.ViewModels.HelpFeedback.LocationReceiver();
+            _LocationReceiver = new torretra.Android.Presentation.ViewModels.HelpFeedback.LocationReceiver();
             RegisterReceiver(_LocationReceiver, new IntentFilter("android.location.PROVIDERS_CHANGED"));
 
             //Register Popup
@@ -67,6 +68,16 @@ namespace torretra.Android
             DependencyService.RegisterSingleton<Daltetia.IDaltetia>(new Daltetia.Droid.Daltetia(Application));
 
             LoadApplication(_container.Resolve<App>());
+        }
+
+        protected override void OnDestroy()
+        {
+            if (_LocationReceiver != null)
+            {
+                UnregisterReceiver(_LocationReceiver);
+                _LocationReceiver = null;
+            }
+            base.OnDestroy();
         }
 
         public override void OnRequestPermissionsResult(int RequestCode, string[] Permissions, [GeneratedEnum] Permission[] GrantResults)
@@ -115,6 +126,7 @@ namespace torretra.Android
         {
             base.OnStart();
             this.OnNewIntent(this.Intent);
+            this.Intent?.ReplaceExtras((Bundle)null);
         }
 
         /// <summary>

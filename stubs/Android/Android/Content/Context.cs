@@ -2,7 +2,7 @@
  * Stand-in for Android.Content.Context of Mono.Android: the app context that the lock SDKs are
  * built with and that the Android head asks for system services. A Context made in .NET gets its
  * own stand-in handle. StartActivity goes to the OS (Android.App.SystemServer); a registered
- * receiver is kept for the process, and SendBroadcast hands an intent to each receiver whose filter
+ * receiver is kept for the process until it is unregistered, and SendBroadcast hands an intent to each receiver whose filter
  * has its action, on the main thread as on a phone.
  */
 using System;
@@ -50,6 +50,12 @@ namespace Android.Content
             lock (_receivers)
                 _receivers.Add((Receiver, Filter));
             return null;
+        }
+
+        public void UnregisterReceiver(BroadcastReceiver Receiver)
+        {
+            lock (_receivers)
+                _receivers.RemoveAll(Item => Item.Receiver == Receiver);
         }
 
         public void SendBroadcast(Intent Intent)

@@ -57,6 +57,12 @@ namespace Android.Content
             return this;
         }
 
+        public Intent ReplaceExtras(Bundle Extras)
+        {
+            this.Extras = Extras;
+            return this;
+        }
+
         public string GetStringExtra(string Name) => Extras?.GetString(Name);
     }
 
