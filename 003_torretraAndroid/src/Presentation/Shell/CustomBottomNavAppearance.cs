@@ -27,7 +27,7 @@ namespace torretra.Android.Presentation.Shell {
                     } catch (Exception e) {
                         var data = new Dictionary<string, string>();
                         data.Add("_BottomView", _BottomView?.ToString());
-                        data.Add("_BottomView.ItemIconTintList", _BottomView?.ItemIconTintList.ToString());
+                        data.Add("_BottomView.ItemIconTintList", _BottomView?.ItemIconTintList?.ToString());
                         data.Add("TitleItemThree", Arg);
 
                         Microsoft.AppCenter.Crashes.Crashes.TrackError(e, data);
@@ -101,6 +101,9 @@ namespace torretra.Android.Presentation.Shell {
 
         public void ResetAppearance(BottomNavigationView BottomView) { }
 
-        public void Dispose() { }
+        public void Dispose() {
+            MessagingCenter.Unsubscribe<string, string>(this, "ChangeTitleItem3");
+            _HasSubscribedMessagingCenter = false;
+        }
     }
 }
