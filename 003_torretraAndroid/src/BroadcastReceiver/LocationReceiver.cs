@@ -12,7 +12,7 @@ public delegate void OnAndroidProviderChanged(bool IsLocationEnabled);
 namespace torretra.Android.BroadcastReceiver
 {
     [global::Android.Content.BroadcastReceiver(Enabled = true, Exported = false)]
-    [IntentFilter(new[] { global::Android.Content.Intent.ActionProviderChanged })]
+    [IntentFilter(new[] { Locations.LocationManager.ProvidersChangedAction })]
     public class LocationReceiver : global::Android.Content.BroadcastReceiver
     {
         public OnAndroidProviderChanged OnAndroidProviderChanged;

@@ -15,7 +15,6 @@ namespace Android.Content
     {
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
-        public const string ActionProviderChanged = "android.intent.action.PROVIDER_CHANGED";
 
         public Intent(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {

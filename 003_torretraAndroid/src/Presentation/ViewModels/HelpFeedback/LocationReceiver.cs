@@ -6,7 +6,7 @@ using Xamarin.Forms;
 using Application = Android.App.Application;
 
 namespace torretra.Android.Presentation.ViewModels.HelpFeedback {
-    [BroadcastReceiver(Enabled = true, Exported = false), IntentFilter(new[] {"android.intent.action.PROVIDER_CHANGED"})]
+    [BroadcastReceiver(Enabled = true, Exported = false), IntentFilter(new[] {"android.location.PROVIDERS_CHANGED"})]
     public class LocationReceiver : BroadcastReceiver {
         public OnAndroidProviderChanged OnAndroidProviderChanged;
 
