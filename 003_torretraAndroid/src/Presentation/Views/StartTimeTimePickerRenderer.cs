@@ -45,6 +45,7 @@ namespace torretra.Android.Presentation.Views {
         }
 
         private void OnDone(object? Sender, DialogClickEventArgs E) {
+            _TimePickerDialog?.OnClick(_TimePickerDialog, (int) DialogButtonType.Positive);
             MessagingCenter.Send("iOS", "StartTimeSelected");
             _TimePicker.Unfocus();
         }

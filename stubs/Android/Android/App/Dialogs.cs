@@ -88,11 +88,18 @@ namespace Android.App
             _minute = MinuteOfHour;
         }
 
+        /// <summary>The positive button reports the time set.</summary>
+        public void OnClick(Dialog Dialog, int Which)
+        {
+            if (Which == (int)DialogButtonType.Positive)
+                _callBack?.Invoke(this, new TimeSetEventArgs(_hourOfDay, _minute));
+        }
+
         /// <summary>Once shown, the dialog takes the touches on its positive button itself and reports the time set, whatever listener that button was given.</summary>
         public override void Click(int WhichButton)
         {
             if (WhichButton == (int)DialogButtonType.Positive)
-                _callBack?.Invoke(this, new TimeSetEventArgs(_hourOfDay, _minute));
+                OnClick(this, WhichButton);
             else
                 base.Click(WhichButton);
         }
