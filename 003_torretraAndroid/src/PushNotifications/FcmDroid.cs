@@ -95,8 +95,8 @@ namespace torretra.Android.PushNotifications
             base.OnMessageReceived(RemoteMessage);
 
             var AllDataInMessage = RemoteMessage.Data.ToDictionary(Data => Data.Key, Data => Data.Value);
-            AllDataInMessage.Add("title", !string.IsNullOrEmpty(RemoteMessage.GetNotification().Title) ? RemoteMessage.GetNotification().Title : "");
-            AllDataInMessage.Add("body", !string.IsNullOrEmpty(RemoteMessage.GetNotification().Body) ? RemoteMessage.GetNotification().Body : "");
+            AllDataInMessage["title"] = !string.IsNullOrEmpty(RemoteMessage.GetNotification()?.Title) ? RemoteMessage.GetNotification().Title : AllDataInMessage.GetValueOrDefault("title", "");
+            AllDataInMessage["body"] = !string.IsNullOrEmpty(RemoteMessage.GetNotification()?.Body) ? RemoteMessage.GetNotification().Body : AllDataInMessage.GetValueOrDefault("body", "");
             SendLocalNotification(AllDataInMessage.GetValueOrDefault("title"), AllDataInMessage.GetValueOrDefault("body"));
 
             global::Xamarin.Forms.MessagingCenter.Send(Xamarin.Forms.Application.Current, "OnMessageReceived", AllDataInMessage);
