@@ -43,7 +43,7 @@ namespace torretra.Tests.Locks
         }
 
         // Before login a message is shown but leads nowhere; "alert" stands for the body; a message without text only
-        // navigates, here to the vehicle tab.
+        // navigates, here to the vehicle tab, and so does one with data alone, without a notification.
         [Fact]
         public async Task PushMessagesNavigateOnlyInsideTheAppAndShowTheirAlertText()
         {
@@ -70,6 +70,11 @@ namespace torretra.Tests.Locks
 
             Session.Phone.Push("", "", "VehiclePage");
             Assert.DoesNotContain("-- dialog", Session.WaitFor("== VehiclePage =="));
+
+            Session.Phone.Tap("Rents");
+            Session.WaitFor("== ReservationsPage ==");
+            Session.Phone.Push(null, null, "VehiclePage");
+            Session.WaitFor("== VehiclePage ==");
         }
 
         // The operator's registration carries the resource group alone, the debug page's a tag of its own; without a

@@ -94,8 +94,8 @@ namespace torretra.Android.Services.PushNotifications {
                 var data = RemoteMessage.Data.ToDictionary(Data => Data.Key, Data => Data.Value);
 
                 //Title and Body
-                data.Add("title", !string.IsNullOrEmpty(RemoteMessage.GetNotification().Title) ? RemoteMessage.GetNotification().Title : "");
-                data.Add("body", !string.IsNullOrEmpty(RemoteMessage.GetNotification().Body) ? RemoteMessage.GetNotification().Body : "");
+                data["title"] = !string.IsNullOrEmpty(RemoteMessage.GetNotification()?.Title) ? RemoteMessage.GetNotification().Title : data.GetValueOrDefault("title", "");
+                data["body"] = !string.IsNullOrEmpty(RemoteMessage.GetNotification()?.Body) ? RemoteMessage.GetNotification().Body : data.GetValueOrDefault("body", "");
 
                 SendLocalNotification(data.GetValueOrDefault("title"), data.GetValueOrDefault("body"));
 
