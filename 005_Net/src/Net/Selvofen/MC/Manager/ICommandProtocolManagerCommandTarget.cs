@@ -147,6 +147,7 @@ namespace Net.Selvofen.MC.Manager
 			// The provider list has no Java handle of its own, so it is first converted to a local
 			// Java list reference. This method owns that reference and deletes it after the call.
 			IntPtr native_p2 = global::Android.Runtime.JavaList<global::Net.Selvofen.MC.Manager.ICommandProtocolManagerCommandNdefMessageProvider>.ToLocalJniHandle (p2);
+			try {
 			JValue* __args = stackalloc JValue [4];
 			// A null session, user or token is passed as a zero handle, which Java receives as
 			// null. The slots in __args must follow the Java parameter order.
@@ -157,8 +158,10 @@ namespace Net.Selvofen.MC.Manager
 			// TransferLocalRef lets the promise wrapper take over the returned local reference.
 			// native_p2 is released separately once Java has finished reading it.
 			global::Com.Obrevan.Mobile.Concurrent.IPromise __ret = global::Java.Lang.Object.GetObject<global::Com.Obrevan.Mobile.Concurrent.IPromise> (JNIEnv.CallObjectMethod  (Handle, id_executeCommandAsync_Lnet_selvofen_mc_tlcp_manager_Session_Lnet_selvofen_mc_model_InternalUser_Ljava_util_List_Lcom_obrevan_mobile_concurrent_CancellationToken_, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p2);
 			return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
 		}
 
 	}
