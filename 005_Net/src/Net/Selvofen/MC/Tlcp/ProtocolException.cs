@@ -93,7 +93,7 @@ namespace Net.Selvofen.MC.Tlcp {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (protocolError);
 				// A null throwable is passed as Java null; otherwise its peer handle is passed.
-				__args [1] = new JniArgumentValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [1] = new JniArgumentValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(ILjava/lang/Throwable;)V", this.GetType (), __args);
 				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(ILjava/lang/Throwable;)V", this, __args);
