@@ -121,7 +121,7 @@ namespace Obrevan.Droid
                         }
                     }))
                     .CatchOnUi(new TkFunc1Null(_ => { tcs.TrySetException(new ConnectionFailedException()); }))
-                    .FinallyOnUi(new TkAction(() => { scanRegistration?.Close(); }));
+                    .FinallyOnUi(new TkAction(() => { observerRegistration?.Close(); scanRegistration?.Close(); }));
 
                 CancellationToken.Register(() =>
                 {
