@@ -121,7 +121,7 @@ namespace torretra.Framework.Http
                     {
                         Response.RawValidation = validationErrors;
                         Response.ValidateMessage = new InfoMessage(_LocalizationService.GlobalAttention,
-                            string.Join(" ", validationErrors.Select(JmValidationError => JmValidationError.Message)),
+                            string.Join(" ", validationErrors.Select(Error => Error.Message)),
                             InfoType.Danger);
                     }
                 }

@@ -155,10 +155,10 @@ namespace torretra.Presentation.ViewModels
             SetProperties(false);
         }
 
-        void SetProperties(bool Setter)
+        void SetProperties(bool IsLoading)
         {
-            IsBusy = Setter;
-            ShowSkeleton = Setter;
+            IsBusy = IsLoading;
+            ShowSkeleton = IsLoading;
         }
 
         string GetContentOtherPage()

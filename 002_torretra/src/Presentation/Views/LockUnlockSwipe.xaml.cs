@@ -122,15 +122,15 @@ namespace torretra.Presentation.Views
 					break;
 				case GestureStatus.Completed:
 					IsSwiping?.Invoke(this, new PanUpdatedEventArgs(GestureStatus.Completed, 0));
-					var add = Thumb.TranslationX;
+					var lastX = Thumb.TranslationX;
 					AbsoluteLayout.SetLayoutBounds(FillBar, new Rectangle(0, 0, 0, this.Height));
-					if (add >= (this.Width - Thumb.Width) - 10.0 && LockState != ViewModels.LockButtonState.Open)
+					if (lastX >= (this.Width - Thumb.Width) - 10.0 && LockState != ViewModels.LockButtonState.Open)
 					{
 						SlideCompleted?.Invoke(this, new SlideCompletedEventArgs(ViewModels.LockButtonState.Open));
 						Thumb.TranslationX = _XEnd;
 					}
 
-					if (add == 0 && LockState != ViewModels.LockButtonState.Closed)
+					if (lastX == 0 && LockState != ViewModels.LockButtonState.Closed)
 					{
 						SlideCompleted?.Invoke(this, new SlideCompletedEventArgs(ViewModels.LockButtonState.Closed));
 						Thumb.TranslationX = _XStart;

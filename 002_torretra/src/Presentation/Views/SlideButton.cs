@@ -125,7 +125,7 @@ namespace torretra.Presentation.Views
 					{
 						_lockState = "open";
 						
-						SlideCompleted?.Invoke(this, new MyEventArgs(_lockState));
+						SlideCompleted?.Invoke(this, new SlideButtonEventArgs(_lockState));
 						
 						Thumb.TranslationX = _XEnd;
 					}
@@ -134,7 +134,7 @@ namespace torretra.Presentation.Views
 					{
 						_lockState = "closed";
 
-						SlideCompleted?.Invoke(this, new MyEventArgs(_lockState));
+						SlideCompleted?.Invoke(this, new SlideButtonEventArgs(_lockState));
 						
 						Thumb.TranslationX = _XStart;
 					}
@@ -210,7 +210,7 @@ namespace torretra.Presentation.Views
 				_ => Thumb.TranslationX
 			};
 
-			SlideCompleted?.Invoke(this, new MyEventArgs(_lockState));
+			SlideCompleted?.Invoke(this, new SlideButtonEventArgs(_lockState));
 		}
 		
 		public static readonly BindableProperty LockStateProperty =
@@ -230,13 +230,13 @@ namespace torretra.Presentation.Views
         private double _XEnd;
 	}
 
-	public class MyEventArgs : EventArgs
+	public class SlideButtonEventArgs : EventArgs
     {
         public string LockState { get; set; }
         
-        public MyEventArgs(string MyString)
+        public SlideButtonEventArgs(string LockState)
         {
-            LockState = MyString;
+            this.LockState = LockState;
         }
     }
 }

@@ -6,9 +6,9 @@ namespace torretra.Presentation.Views
 	{
 		public LockButtonState LockState { get; set; }
 
-		public SlideCompletedEventArgs(LockButtonState MyString)
+		public SlideCompletedEventArgs(LockButtonState LockState)
 		{
-			LockState = MyString;
+			this.LockState = LockState;
 		}
 	}
 }

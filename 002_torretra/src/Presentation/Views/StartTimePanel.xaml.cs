@@ -62,11 +62,11 @@ namespace torretra.Presentation.Views
         {
             try
             {
-                var Time = (Times) ((TappedEventArgs) E).Parameter;
-                var s = this.Time.ElementAt((Int32) Time);
+                var time = (Times) ((TappedEventArgs) E).Parameter;
+                var selectedSuggestedTime = this.Time.ElementAt((Int32) time);
 
-                SelectedTime = Time;
-                StartTime = s.Time;
+                SelectedTime = time;
+                StartTime = selectedSuggestedTime.Time;
             }
             catch (Exception)
             {

@@ -62,12 +62,12 @@ namespace torretra.Services.User
 
         public async Task<bool> LogoutAsync()
         {
-            var Request = await _HttpClient.SendAsync(new RequestMessage(HttpMethod.Delete, _UrlService.LogoutUrl(), ""));
+            var Response = await _HttpClient.SendAsync(new RequestMessage(HttpMethod.Delete, _UrlService.LogoutUrl(), ""));
             // The cookie is cleared only when the server confirms the DELETE; on failure the local
             // session stays and false is returned.
-            if (Request.IsSuccessStatusCode)
+            if (Response.IsSuccessStatusCode)
                 _HttpClient.DeleteCurrentCookie();
-            return Request.IsSuccessStatusCode;
+            return Response.IsSuccessStatusCode;
         }
 
         public async Task<ServiceResponse<MyAccountModel>> RequestMyAccountAsync()
@@ -75,10 +75,10 @@ namespace torretra.Services.User
             // Goes through RequestUserData, so this call also updates the stored user id on
             // success; error and validation messages are passed through unchanged.
             var UserData = await RequestUserData();
-            return MakeServiceResponse(UserData.ErrorMessage, UserData.ValidateMessage, MakeMyAccountMode(UserData.Model));
+            return MakeServiceResponse(UserData.ErrorMessage, UserData.ValidateMessage, MakeMyAccountModel(UserData.Model));
         }
 
-        MyAccountModel MakeMyAccountMode(Framework.Json.Models.User UserData)
+        MyAccountModel MakeMyAccountModel(Framework.Json.Models.User UserData)
         {
             // A user without an email gets an empty model with no name fields. When Email is set,
             // Firstname and Lastname must be non-empty, because Substring(0, 1) throws on an empty

@@ -137,9 +137,9 @@ namespace torretra.Framework.Lock.Omni
         {
             if (_ResponseCount % 3 == 0)
             {
-                byte byteTest = (byte)(_Random + 0x7);
+                byte checksum = (byte)(_Random + 0x7);
                 await _BleContext.WriteAsync(LockServiceId, WriteCharacteristicId,
-                    new byte[] { 0xAB, 0xDE, 0x04, _Random, 0x7, 0x0, byteTest }, true);
+                    new byte[] { 0xAB, 0xDE, 0x04, _Random, 0x7, 0x0, checksum }, true);
             }
         }
 

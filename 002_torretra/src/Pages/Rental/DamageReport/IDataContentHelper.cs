@@ -8,6 +8,6 @@ namespace torretra.Pages.Rental.DamageReport
         void CreateNewContent();
         MultipartFormDataContent GetContent();
         void AddStringContent(string Content, string Name);
-        void AddImageContent(Stream ImageAsStream, string Value, string Name);
+        void AddImageContent(Stream ImageAsStream, string Name, string FileName);
     }
 }

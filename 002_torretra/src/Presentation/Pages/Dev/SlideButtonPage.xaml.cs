@@ -17,7 +17,7 @@ namespace torretra.Presentation.Pages.Dev
 
         public void Handle_SlideCompleted(Object Sender, EventArgs e)
         {
-            MyEventArgs s = (MyEventArgs)e;
+            SlideButtonEventArgs s = (SlideButtonEventArgs)e;
             LockStatus.Text = s.LockState;
             switch (s.LockState)
             {

@@ -85,8 +85,8 @@ namespace torretra.Presentation.ViewModels.Dev
                     // The subscribed tag is the Id of the user returned by RequestUserData. Any
                     // failure along the way, including a response without a model, lands in the
                     // catch and shows the exception message.
-                    ServiceResponse<User> Repsonse = await _UserService.RequestUserData();
-                    Response = _NotificationsService.SubscribeTag(Repsonse.Model.Id);
+                    ServiceResponse<User> UserResponse = await _UserService.RequestUserData();
+                    Response = _NotificationsService.SubscribeTag(UserResponse.Model.Id);
                 }
                 catch (System.Exception E)
                 {

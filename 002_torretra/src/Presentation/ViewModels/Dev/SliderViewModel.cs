@@ -39,9 +39,9 @@ namespace torretra.Presentation.ViewModels.Dev
             // further step, and "-" at 0 does nothing. Any other parameter changes no value but
             // still rewrites the text; right after construction, for example, it sets the text to
             // "0 %".
-            ChargingStateBatteryCommand = CommandFactory.Create<string>((string O) =>
+            ChargingStateBatteryCommand = CommandFactory.Create<string>((string Direction) =>
             {
-                switch (O)
+                switch (Direction)
                 {
                     case "-":
                         if (ChargingStateBattery > 0)

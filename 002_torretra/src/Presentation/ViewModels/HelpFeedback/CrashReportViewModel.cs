@@ -69,7 +69,7 @@ namespace torretra.Presentation.ViewModels.HelpFeedback {
             ManuallySendReportCommand = CommandFactory.Create(
                 async () => {
                     IsBusy = true;
-                    await SendingErrorReportEventArgs();
+                    await ShowLastSessionCrashReport();
                     await _HelperService.WaitFor();
                     IsBusy = false;
                 },
@@ -128,7 +128,7 @@ namespace torretra.Presentation.ViewModels.HelpFeedback {
             }
         }
 
-        private async Task SendingErrorReportEventArgs() {
+        private async Task ShowLastSessionCrashReport() {
             Tuple<string, string, InfoType> infos = await _AppCenterService.GetLastSessionCrashReportAsync();
             _AlertService.ShowInfo(new InfoMessage(infos.Item1, infos.Item2, infos.Item3));
         }

@@ -256,14 +256,14 @@ namespace torretra.Presentation.ViewModels.HelpFeedback {
 
             //bluetooth android
             if (_EssentialsService.IsAndroidPlatform()) {
-                bool PermissionKZ = _EssentialsService.GetDeviceInfoVersion().Major >= 12;
+                bool IsAndroid12OrLater = _EssentialsService.GetDeviceInfoVersion().Major >= 12;
 
                 PermissionList.Add(new PermissionListViewModel(_HelperService) {
-                    Name = PermissionKZ ? _LocalizationService.TechnicalInfosLabelBluetoothDroidFromDroid12 : _LocalizationService.TechnicalInfosLabelBluetooth,
+                    Name = IsAndroid12OrLater ? _LocalizationService.TechnicalInfosLabelBluetoothDroidFromDroid12 : _LocalizationService.TechnicalInfosLabelBluetooth,
                     Description = _LocalizationService.TechnicalInfosLabelBluetoothDroidFromDroid12Description,
                     CheckPermissionStateFunc = () => _PermissionService.CheckBluetoothPermission(),
                     AskForPermissionFunc = () => _PermissionService.RequestBluetoothPermission(),
-                    ShowPermissionLabel = PermissionKZ,
+                    ShowPermissionLabel = IsAndroid12OrLater,
                     CheckStatusFunc = () => Task.FromResult(IsBleActive),
                     Icon = _SettingsService.GetAppResourceString("Bluetooth")
                 });

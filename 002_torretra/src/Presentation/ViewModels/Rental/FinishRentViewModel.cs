@@ -515,17 +515,17 @@ namespace torretra.Presentation.ViewModels.Rental
 
                 SearchLocation = true;
 
-                var FinishRendProximityResponse = await _ProximityService.IsPositionLocatedAtStationAsync(FinishRentModelResponse.Model.ArrivalStation, _HelperService.CreateCancellationToken());
+                var FinishRentProximityResponse = await _ProximityService.IsPositionLocatedAtStationAsync(FinishRentModelResponse.Model.ArrivalStation, _HelperService.CreateCancellationToken());
 
                 SearchLocation = false;
 
-                if (FinishRendProximityResponse.ErrorMessage != null)
+                if (FinishRentProximityResponse.ErrorMessage != null)
                 {
-                    _AlertService.ShowInfo(FinishRendProximityResponse.ErrorMessage);
+                    _AlertService.ShowInfo(FinishRentProximityResponse.ErrorMessage);
                     return;
                 }
 
-                if (!FinishRendProximityResponse.Model.IsPositionCorrect)
+                if (!FinishRentProximityResponse.Model.IsPositionCorrect)
                 {
                     _AlertService.ShowInfo(new(_LocalizationService.GlobalAttention, _LocalizationService.FinishRentInfoLocationDeterminationFailed, InfoType.Danger));
                     return;
@@ -571,17 +571,17 @@ namespace torretra.Presentation.ViewModels.Rental
         }
         private async Task FinishRent()
         {
-            var FinishRendResponse = await _RentalService.FinishRentAsync(FinishRentModelResponse.Model.Id);
+            var FinishRentResponse = await _RentalService.FinishRentAsync(FinishRentModelResponse.Model.Id);
 
-            if (FinishRendResponse.ErrorMessage != null)
+            if (FinishRentResponse.ErrorMessage != null)
             {
-                _AlertService.ShowInfo(FinishRendResponse.ErrorMessage);
+                _AlertService.ShowInfo(FinishRentResponse.ErrorMessage);
                 return;
             }
 
-            if (FinishRendResponse.ValidateMessage != null)
+            if (FinishRentResponse.ValidateMessage != null)
             {
-                _AlertService.ShowInfo(FinishRendResponse.ValidateMessage);
+                _AlertService.ShowInfo(FinishRentResponse.ValidateMessage);
                 return;
             }
 

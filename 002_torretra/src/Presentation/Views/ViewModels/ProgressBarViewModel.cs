@@ -117,13 +117,13 @@ namespace torretra.Presentation.Views.ViewModels
         [SuppressMessage("ReSharper", "StringLiteralTypo")]
         private Task SetProgressBar(CountDownEventArgs E)
         {
-            var cosmicVelocityOfLightInOneSecond = 100 / _RentalTime;
+            var percentPerSecond = 100 / _RentalTime;
             var totalRentalTimeInSeconds = _RentalTime;
-            var progress = cosmicVelocityOfLightInOneSecond * (totalRentalTimeInSeconds - E.CountdownTick.TotalSeconds);
+            var progress = percentPerSecond * (totalRentalTimeInSeconds - E.CountdownTick.TotalSeconds);
 
             ProgressBarFilled = progress / 100;
-            var progressbarOverOneHundredPercent = (int)Math.Floor(progress);
-            switch (progressbarOverOneHundredPercent)
+            var progressPercent = (int)Math.Floor(progress);
+            switch (progressPercent)
             {
                 case < 90 and >= 75:
                     ProgressBarFillColor = _ColorWarning;

@@ -10,19 +10,19 @@ namespace torretra.Services.Hints.Types
         {
             TermList = Content;
 
-            string _HtmlList = string.Empty;
-            _HtmlList += "<ul>";
+            string htmlList = string.Empty;
+            htmlList += "<ul>";
 
             foreach (var item in TermList)
             {
-                _HtmlList += "<li>"+item+"</li>";
+                htmlList += "<li>"+item+"</li>";
             }
 
-            _HtmlList += "</ul>";
+            htmlList += "</ul>";
 
-            string _Color_H = Application.Current.Resources["TextHeadLinesAndListings"].ToString();
-            string _Color_C = Application.Current.Resources["TextContinuousTextAndLabelContent"].ToString();
-            string _Color_L = Application.Current.Resources["TextLinks"].ToString();
+            string headlineColor = Application.Current.Resources["TextHeadLinesAndListings"].ToString();
+            string textColor = Application.Current.Resources["TextContinuousTextAndLabelContent"].ToString();
+            string linkColor = Application.Current.Resources["TextLinks"].ToString();
 
             _HtmlContent = new HtmlWebViewSource()
             {
@@ -38,7 +38,7 @@ namespace torretra.Services.Hints.Types
                                 padding: 12px 17px;
                                 font-size:13px;
                                 font-family: AzoSansLight;
-                                color: "+ _Color_C + @";
+                                color: "+ textColor + @";
                             }
                             ul{
                                 margin-left:0px;
@@ -48,29 +48,29 @@ namespace torretra.Services.Hints.Types
                                 font-size:23px;
                                 font-family: AzoSansBoldItalic;
                                 margin-top:1em;
-                                color: " + _Color_H + @";
+                                color: " + headlineColor + @";
                             }
                             h2{
                                 font-family: AzoSansLightItalic;
                                 font-size:18px;
                                 margin-bottom:0.4em;
                                 margin-top:1.5em;
-                                color: " + _Color_H + @";
+                                color: " + headlineColor + @";
                             }
                             h3{
                                 font-family: AzoSansLightItalic;
                                 font-size:15px;
                                 margin-bottom:0.4em;
-                                color: " + _Color_H + @";
+                                color: " + headlineColor + @";
                             }
                             a{
                                 font-size:17px;
-                                color: "+ _Color_L + @" ! important;
+                                color: "+ linkColor + @" ! important;
                             }
                     </style>
                 </head>
                 <body>
-                    "+ _HtmlList + @"
+                    "+ htmlList + @"
                 </body>
             </html>"
             };

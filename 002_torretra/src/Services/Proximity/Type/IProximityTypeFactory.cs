@@ -3,6 +3,6 @@ namespace torretra.Services.Proximity.Type
 {
     public interface IProximityTypeFactory
     {
-        IProximityType MakeProximityType(ProximityType ProximityType, string Uuid, string KontaktIo);
+        IProximityType MakeProximityType(ProximityType ProximityType, string Uuid, string KontaktIoIdentifier);
     }
 }

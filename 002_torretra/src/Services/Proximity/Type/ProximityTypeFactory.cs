@@ -21,7 +21,7 @@ namespace torretra.Services.Proximity.Type
             _HelperService = HelperService;
         }
 
-        public IProximityType MakeProximityType(ProximityType ProximityType, string Uuid, string KontaktIo)
+        public IProximityType MakeProximityType(ProximityType ProximityType, string Uuid, string KontaktIoIdentifier)
     {
         switch (ProximityType)
         {
@@ -30,7 +30,7 @@ namespace torretra.Services.Proximity.Type
             case ProximityType.beacon:
                 return new Beacon(Guid.Parse(Uuid), _BeaconService, _HelperService);
             case ProximityType.kontaktio_beacon:
-                return new KontaktIo(_BleContext, KontaktIo);
+                return new KontaktIo(_BleContext, KontaktIoIdentifier);
             default:
                 throw new System.ComponentModel.InvalidEnumArgumentException($"Unknown ProximityType: {ProximityType}");
         }

@@ -138,24 +138,24 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
             ShowSkeleton = true;
             AllStations = _SkeletonItems;
 
-            ServiceResponse<StartAndReturnModel> resitem;
+            ServiceResponse<StartAndReturnModel> response;
 
             if (StartStationId != Guid.Empty)
             {
                 var loc = await RequestLocation();
-                resitem = await _RentalService.RequestStartOrReturnStations(loc, StartStationId);
+                response = await _RentalService.RequestStartOrReturnStations(loc, StartStationId);
             }
             else
             {
                 var loc = await RequestLocation();
-                resitem = await _RentalService.RequestStartOrReturnStations(loc);
+                response = await _RentalService.RequestStartOrReturnStations(loc);
             }
 
-            AllStations = resitem.Model.AllStations;
+            AllStations = response.Model.AllStations;
 
-            if (resitem.ErrorMessage != null)
+            if (response.ErrorMessage != null)
             {
-                _AlertService.ShowInfo(resitem.ErrorMessage);
+                _AlertService.ShowInfo(response.ErrorMessage);
             }
 
             ShowSkeleton = false;

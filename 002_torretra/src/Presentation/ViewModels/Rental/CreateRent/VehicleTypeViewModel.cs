@@ -233,7 +233,7 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
             if(AllVehicleTypes.Count > 0)
             {
                 // is restricted
-                ShowRechargeButton = AllVehicleTypes.Any(Tariff=>Tariff.Affordable == false);
+                ShowRechargeButton = AllVehicleTypes.Any(Vehicle=>Vehicle.Affordable == false);
             }
             if (VehicleTypeResponse.ErrorMessage != null)
                 _AlertService.ShowInfo(VehicleTypeResponse.ErrorMessage);

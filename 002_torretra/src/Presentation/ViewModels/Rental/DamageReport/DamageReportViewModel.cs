@@ -199,12 +199,12 @@ namespace torretra.Presentation.ViewModels.Rental.DamageReport
                 RentalId = Guid.Parse(HttpUtility.UrlDecode(RentalIdString));
             }
 
-            if (Query.TryGetValue(nameof(ViewState.OnlySendReport), out string String))
+            if (Query.TryGetValue(nameof(ViewState.OnlySendReport), out _))
             {
                 CurrentViewState = ViewState.OnlySendReport;
             }
 
-            if (Query.TryGetValue("SecureHub", out string NotUsed))
+            if (Query.TryGetValue("SecureHub", out _))
             {
                 CurrentViewState = ViewState.IsSecureHub;
             }
@@ -214,7 +214,7 @@ namespace torretra.Presentation.ViewModels.Rental.DamageReport
                 CurrentViewState = ViewState.ReplaceVehicle;
             }
 
-            if (Query.TryGetValue(nameof(ViewState.FinishRentAndSendReport), out string _dontCare))
+            if (Query.TryGetValue(nameof(ViewState.FinishRentAndSendReport), out _))
             {
                 CurrentViewState = ViewState.FinishRentAndSendReport;
             }

@@ -28,8 +28,8 @@ namespace torretra.Presentation.ViewModels.Rental.DamageReport
         /// Adds an ByteArrayContent to the MultipartFormDataContent
         /// </summary>
         /// <param name="ImageAsStream">Stream (e.g. FileStream from a image)/Must not be null</param>
-        /// <param name="Value">Filename, Must not be null</param>
         /// <param name="Name">Name of the key, must be specific and fit the key of the WEBAPI</param>
-        void AddImageContent(Stream ImageAsStream, string Value, string Name);
+        /// <param name="FileName">Filename, Must not be null</param>
+        void AddImageContent(Stream ImageAsStream, string Name, string FileName);
     }
 }
