@@ -105,9 +105,9 @@ namespace Daltetia.Droid
             _daltetiaAdapter.Disconnect();
         }
 
-        public void OnBatteryPercent(int p0)
+        public void OnBatteryPercent(int percent)
         {
-            BatteryPercentReceived?.Invoke(this, p0);
+            BatteryPercentReceived?.Invoke(this, percent);
         }
 
         public void OnConnected()
@@ -115,19 +115,19 @@ namespace Daltetia.Droid
             _taskCompletionSource?.TrySetResult(null);
         }
 
-        public void OnError(ErrorType p0)
+        public void OnError(ErrorType error)
         {
-            if (p0 == ErrorType.UnexpectedDisconnect)
+            if (error == ErrorType.UnexpectedDisconnect)
             {
                 Disconnected?.Invoke(this, null);
             }
             // LockBlock, LockStall and LockingTimeout report Unlocked, while LockJam and
             // UnlockingTimeout report Locked.
-            if (p0 == ErrorType.LockBlock || p0 == ErrorType.LockStall || p0 == ErrorType.LockingTimeout)
+            if (error == ErrorType.LockBlock || error == ErrorType.LockStall || error == ErrorType.LockingTimeout)
             {
                 LockStateChanged?.Invoke(this, LockState.Unlocked);
             }
-            if (p0 == ErrorType.LockJam || p0 == ErrorType.UnlockingTimeout)
+            if (error == ErrorType.LockJam || error == ErrorType.UnlockingTimeout)
             {
                 LockStateChanged?.Invoke(this, LockState.Locked);
             }
@@ -136,13 +136,13 @@ namespace Daltetia.Droid
             // TrySetException leaves an already completed connect task untouched.
             CancelLockActionTimeOut();
 
-            _taskCompletionSource?.TrySetException(new Exception(p0.ToString()));
-            ErrorMessageReceived?.Invoke(this, p0.ToString());
+            _taskCompletionSource?.TrySetException(new Exception(error.ToString()));
+            ErrorMessageReceived?.Invoke(this, error.ToString());
         }
 
-        public void OnSuccess(SuccessType p0)
+        public void OnSuccess(SuccessType success)
         {
-            SuccessMessageReceived?.Invoke(this, p0.ToString());
+            SuccessMessageReceived?.Invoke(this, success.ToString());
         }
 
         public void OnLocked()

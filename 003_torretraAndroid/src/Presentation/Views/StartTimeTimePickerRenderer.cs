@@ -28,11 +28,11 @@ namespace torretra.Android.Presentation.Views {
             }
         }
 
-        protected override TimePickerDialog CreateTimePickerDialog(int Year, int Month) {
+        protected override TimePickerDialog CreateTimePickerDialog(int Hours, int Minutes) {
             _TimePickerDialog = new TimePickerDialog(Context, (O, Args) => {
                 _TimePicker.Time = new TimeSpan(Args.HourOfDay, Args.Minute, 0);
                 ((IElementController) _TimePicker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
-            }, Year, Month, true);
+            }, Hours, Minutes, true);
 
             _TimePickerDialog.SetButton((int) DialogButtonType.Positive, Context.Resources.GetString(global::Android.Resource.String.Ok), OnDone);
             _TimePickerDialog.SetButton((int) DialogButtonType.Negative, Context.Resources.GetString(global::Android.Resource.String.Cancel), OnCancel);

@@ -121,10 +121,10 @@ namespace torretra.Android.Services.PushNotifications {
                     var hub = new NotificationHub(_PnConfig["hub_name"],
                         _PnConfig["connection_string"],
                         Platform.AppContext);
-                    var registrationID = hub.Register(Token,
+                    var pnsHandle = hub.Register(Token,
                             _SubscriptionTags.ToArray())
                         .PNSHandle;
-                    hub.RegisterTemplate(registrationID,
+                    hub.RegisterTemplate(pnsHandle,
                         "defaultTemplate",
                         _PnConfig["fcm_template_body"],
                         _SubscriptionTags.ToArray());
@@ -144,8 +144,8 @@ namespace torretra.Android.Services.PushNotifications {
 
                 var pendingIntent = PendingIntent.GetActivity(Platform.AppContext, 0, intent, flags);
 
-                var title = GetValuePnConfig("channel_name") == "focus_testride" ? Resource.Drawable.notification_icon_focus : Resource.Drawable.notification_icon;
-                var notificationBuilder = new NotificationCompat.Builder(Platform.AppContext, GetValuePnConfig("channel_name")).SetContentTitle(Title).SetSmallIcon(title).SetContentText(Body).SetAutoCancel(true).SetShowWhen(false).SetContentIntent(pendingIntent);
+                var smallIcon = GetValuePnConfig("channel_name") == "focus_testride" ? Resource.Drawable.notification_icon_focus : Resource.Drawable.notification_icon;
+                var notificationBuilder = new NotificationCompat.Builder(Platform.AppContext, GetValuePnConfig("channel_name")).SetContentTitle(Title).SetSmallIcon(smallIcon).SetContentText(Body).SetAutoCancel(true).SetShowWhen(false).SetContentIntent(pendingIntent);
 
                 var notificationManager = NotificationManager.FromContext(Platform.AppContext);
                 notificationManager?.Notify(0, notificationBuilder.Build());

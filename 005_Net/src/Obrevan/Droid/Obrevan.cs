@@ -101,14 +101,14 @@ namespace Obrevan.Droid
 
             void ConnectAndTriggerLock(string BluetoothAddress)
             {
-                var cts1 = new CancellationTokenSource();
-                var cts2 = new CancellationTokenSource();
+                var commandCts = new CancellationTokenSource();
+                var triggerCts = new CancellationTokenSource();
 
                 _serviceFactory.BleLockCommunicator.ExecuteCommandAsync(BluetoothAddress,
                         Convert.ToBase64String(LockId),
-                        new TkFunc1(Con => _serviceFactory.CommandExecutionFacade.TriggerLockAsync(
-                            Con as TlcpConnection, cts2.Token) as Java.Lang.Object),
-                        cts1.Token)
+                        new TkFunc1(Connection => _serviceFactory.CommandExecutionFacade.TriggerLockAsync(
+                            Connection as TlcpConnection, triggerCts.Token) as Java.Lang.Object),
+                        commandCts.Token)
                     .ContinueOnUi(new TkFunc1Null(Result =>
                     {
                         if (((CommandResult) Result).GetCommandResultCode().Equals(CommandResult.CommandResultCode.Ok))
@@ -125,8 +125,8 @@ namespace Obrevan.Droid
 
                 CancellationToken.Register(() =>
                 {
-                    cts1.RequestCancellation();
-                    cts2.RequestCancellation();
+                    commandCts.RequestCancellation();
+                    triggerCts.RequestCancellation();
                 });
             }
         }

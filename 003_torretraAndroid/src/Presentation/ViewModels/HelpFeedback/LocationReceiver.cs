@@ -12,8 +12,8 @@ namespace torretra.Android.Presentation.ViewModels.HelpFeedback {
 
         public override void OnReceive(Context? Context, Intent? Intent) {
             bool gpsEnabled;
-            LocationManager? lm = (LocationManager?) Application.Context.GetSystemService(Context.LocationService);
-            if (lm != null && !lm.IsProviderEnabled(LocationManager.GpsProvider)) {
+            LocationManager? locationManager = (LocationManager?) Application.Context.GetSystemService(Context.LocationService);
+            if (locationManager != null && !locationManager.IsProviderEnabled(LocationManager.GpsProvider)) {
                 gpsEnabled = false;
             } else {
                 gpsEnabled = true;
