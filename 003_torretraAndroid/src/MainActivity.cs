@@ -23,7 +23,7 @@ using ZXing.Net.Mobile.Forms.Android;
 
 namespace torretra.Android
 {
-    [Activity(LaunchMode = LaunchMode.SingleTask, Name = "my.activity", Exported = true, ConfigurationChanges = (ConfigChanges)(ConfigChanges.ScreenSize | ConfigChanges.Orientation))]
+    [Activity(LaunchMode = LaunchMode.SingleTask, Name = "my.activity", Exported = true, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
     public class MainActivity : FormsAppCompatActivity
     {
         private static IContainer _container;

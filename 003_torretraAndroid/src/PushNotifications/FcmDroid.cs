@@ -81,10 +81,9 @@ namespace torretra.Android.PushNotifications
         {
             if ((int)Build.VERSION.SdkInt >= 26)
             {
-                string description = string.Empty;
                 var channel = new NotificationChannel(_PnConfig["channel_name"], _PnConfig["channel_name"], NotificationImportance.Default)
                 {
-                    Description = description
+                    Description = string.Empty
                 };
                 ((NotificationManager)Xamarin.Essentials.Platform.AppContext.GetSystemService(Context.NotificationService))?.CreateNotificationChannel(channel);
             }

@@ -24,8 +24,7 @@ namespace torretra.Framework.Beacon
             {
                 return false;
             }
-            var kontakt = Encoding.ASCII.GetString(BleDevice.ServiceData.Skip((BleDevice.ServiceData.Length - _Identifier.Length)).ToArray());
-            return kontakt == _Identifier;
+            return Encoding.ASCII.GetString(BleDevice.ServiceData.Skip((BleDevice.ServiceData.Length - _Identifier.Length)).ToArray()) == _Identifier;
         }
 
         public override Task OnFound(IBleDevice BleDevice)

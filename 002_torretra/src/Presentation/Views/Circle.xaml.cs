@@ -118,10 +118,10 @@ namespace torretra.Presentation.Views
 			C.Ellipse.HeightRequest = 100 * ScaleFactor;
 			C.Ellipse.WidthRequest = 100 * ScaleFactor;
 			
-			C.TextBig.FontSize = 35  * (double) ScaleFactor;
+			C.TextBig.FontSize = 35  * ScaleFactor;
 			C.TextBig.Margin = new Thickness ( 0, -20 * ScaleFactor, 0, 0 );
 			
-			C.TextSmall.FontSize = 12  * (double) ScaleFactor ;
+			C.TextSmall.FontSize = 12  * ScaleFactor ;
 			C.TextSmall.Margin = new Thickness ( 0, 35 * ScaleFactor, 0, 0 );
 		}
 		#endregion

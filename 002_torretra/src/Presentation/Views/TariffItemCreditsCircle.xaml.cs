@@ -61,8 +61,7 @@ namespace torretra.Presentation.Views
             if (NewValue == OldValue) return;
             try
             {
-                var converted = (string)NewValue;
-                ((TariffItemCreditsCircle)Bindable).ForFree = int.TryParse(converted, out var credits) && credits > 0;
+                ((TariffItemCreditsCircle)Bindable).ForFree = int.TryParse((string)NewValue, out var credits) && credits > 0;
             }
             catch (Exception ) { }
         }

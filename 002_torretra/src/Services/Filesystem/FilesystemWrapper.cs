@@ -19,9 +19,8 @@ namespace torretra.Services.Filesystem
             {
                 throw new System.Exception($"Mimetype {Extension} not allowed!");
             }
-            HttpClient Client = SharedClient;
             string FilePath = System.IO.Path.Combine(FileSystem.AppDataDirectory, System.IO.Path.GetFileName(Uri));
-            await File.WriteAllBytesAsync(FilePath, await Client.GetByteArrayAsync(Uri), CancellationToken.None);
+            await File.WriteAllBytesAsync(FilePath, await SharedClient.GetByteArrayAsync(Uri), CancellationToken.None);
             return FilePath;
         }
     }

@@ -98,22 +98,19 @@ namespace torretra.Services.Hints
         public void HideHintInFuture(HintType Type, string LockName)
         {
             _HiddenHintList.Add(GenerateHintKey(Type, LockName));
-            var Json = _HelperService.SerializeObject(_HiddenHintList);
-            _SettingsService.AppInfosAlreadySeenHints = Json;
+            _SettingsService.AppInfosAlreadySeenHints = _HelperService.SerializeObject(_HiddenHintList);
         }
 
         public void EnableHintByName(HintType Type, string LockName)
         {
             _HiddenHintList.Remove(GenerateHintKey(Type, LockName));
-            var Json = _HelperService.SerializeObject(_HiddenHintList);
-            _SettingsService.AppInfosAlreadySeenHints = Json;
+            _SettingsService.AppInfosAlreadySeenHints = _HelperService.SerializeObject(_HiddenHintList);
         }
 
         public void ClearHiddenHintList()
         {
             _HiddenHintList.Clear();
-            var Json = _HelperService.SerializeObject(_HiddenHintList);
-            _SettingsService.AppInfosAlreadySeenHints = Json;
+            _SettingsService.AppInfosAlreadySeenHints = _HelperService.SerializeObject(_HiddenHintList);
         }
     }
 }

@@ -43,9 +43,8 @@ namespace torretra.Android.Presentation.Shell {
         private void SetTabBar(string TitleItemThree = "") {
             _BottomView.SetBackgroundColor(global::Android.Graphics.Color.ParseColor("#F8F8F8"));
 
-            var screenSize = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo;
             var fontSize = 12;
-            if (screenSize.Width <= 1440) {
+            if (Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Width <= 1440) {
                 fontSize = 8;
             }
 

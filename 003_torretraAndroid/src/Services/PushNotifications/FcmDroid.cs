@@ -75,10 +75,8 @@ namespace torretra.Android.Services.PushNotifications {
 
         private void CreateNotificationChannel() {
             if ((int) Build.VERSION.SdkInt >= 26) {
-                var description = string.Empty;
-
                 var notificationChannel = new NotificationChannel(_PnConfig["channel_name"], _PnConfig["channel_name"], NotificationImportance.Default) {
-                    Description = description
+                    Description = string.Empty
                 };
 
                 var manager = (NotificationManager) Platform.AppContext.GetSystemService(NotificationService);

@@ -167,8 +167,7 @@ namespace Obrevan.Droid
 
         private static DateTime FromUnixTime(long UnixTimeMillis)
         {
-            var dateTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            return dateTime.AddMilliseconds(UnixTimeMillis);
+            return DateTime.UnixEpoch.AddMilliseconds(UnixTimeMillis);
         }
     }
 }

@@ -29,11 +29,7 @@ namespace Obrevan.Droid
             Token.Register(new TkAction(() => { cts.Cancel(); }));
 
             Func<string, CancellationToken, Task<string>> handler = async (UserId1, Token1) =>
-            {
-                var accessToken =
-                    await _handler.ObtainNewAccessTokenAsync(Guid.Parse(UserId1), Token1);
-                return accessToken;
-            };
+                await _handler.ObtainNewAccessTokenAsync(Guid.Parse(UserId1), Token1);
 
             handler.BeginInvoke(UserId,
                 cts.Token, async Ar =>

@@ -179,8 +179,7 @@ namespace torretra.Framework.Lock.Omni
 
                     int number1 = Cmd[cmdPos];
                     var number2 = (byte)(KeyMap[index++] & 0xff);
-                    byte num = (byte)(number1 ^ number2);
-                    resultBytes[cmdPos] = num;
+                    resultBytes[cmdPos] = (byte)(number1 ^ number2);
                 }
                 else
                 {

@@ -15,8 +15,7 @@ namespace torretra.Presentation.Pages.Dev
 
         private void OnSliderValueChanged(object Sender, ValueChangedEventArgs Args)
         {
-            double newValue = Args.NewValue;
-            DisplayLabel.Text = $"{(int)newValue} km";
+            DisplayLabel.Text = $"{(int)Args.NewValue} km";
         }
     }
 }

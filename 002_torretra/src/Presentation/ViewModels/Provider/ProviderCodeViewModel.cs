@@ -245,7 +245,7 @@ namespace torretra.Presentation.ViewModels.Provider
             // If there is only one provider we can skip the selection and directly go to the login
             if (response.Model.ProviderConfigList.Count == 1)
             {
-                var config = response.Model.ProviderConfigList.First() as ProviderConfig;
+                var config = response.Model.ProviderConfigList.First();
                 await _ProviderService.RegisterUrlsAndUpdateProvider(config.Url, config.CreateAccountUrl);
 
                 await _NavigationService.GoTo($"//login?HistoryBack={false}");
@@ -289,7 +289,7 @@ namespace torretra.Presentation.ViewModels.Provider
                 return;
             }
             
-            var result = response.Model.ProviderConfigList.FirstOrDefault() as ProviderConfig;
+            var result = response.Model.ProviderConfigList.FirstOrDefault();
 
             if (result is not null)
             {

@@ -109,9 +109,7 @@ namespace torretra.Presentation.ViewModels.Settings
 
             AllStations = _SkeletonItems;
 
-            var AllStationsService = _StationService.RequestAllStationsAsync(await RequestLocation());
-
-            ServiceResponse<StationModel> Response = await AllStationsService;
+            ServiceResponse<StationModel> Response = await _StationService.RequestAllStationsAsync(await RequestLocation());
             AllStations = Response.Model.AllStations;
 
             if (Response.ErrorMessage != null)

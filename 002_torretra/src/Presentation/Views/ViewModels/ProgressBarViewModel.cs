@@ -118,8 +118,7 @@ namespace torretra.Presentation.Views.ViewModels
         private Task SetProgressBar(CountDownEventArgs E)
         {
             var percentPerSecond = 100 / _RentalTime;
-            var totalRentalTimeInSeconds = _RentalTime;
-            var progress = percentPerSecond * (totalRentalTimeInSeconds - E.CountdownTick.TotalSeconds);
+            var progress = percentPerSecond * (_RentalTime - E.CountdownTick.TotalSeconds);
 
             ProgressBarFilled = progress / 100;
             var progressPercent = (int)Math.Floor(progress);

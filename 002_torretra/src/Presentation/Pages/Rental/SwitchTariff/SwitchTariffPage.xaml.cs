@@ -55,7 +55,7 @@ namespace torretra.Presentation.Pages.Rental.SwitchTariff
             // selected.
             if (Item is Framework.Json.Models.Tariff TariffItem && TariffItem.Affordable != null)
             {
-                if (!(bool)TariffItem.Affordable)
+                if (!TariffItem.Affordable)
                 {
                     TariffCollection.SelectedItems = null;
                     TariffCollection.SelectedItem = null;

@@ -142,13 +142,11 @@ namespace torretra.Presentation.ViewModels.Rental.CreateRent
 
             if (StartStationId != Guid.Empty)
             {
-                var loc = await RequestLocation();
-                response = await _RentalService.RequestStartOrReturnStations(loc, StartStationId);
+                response = await _RentalService.RequestStartOrReturnStations(await RequestLocation(), StartStationId);
             }
             else
             {
-                var loc = await RequestLocation();
-                response = await _RentalService.RequestStartOrReturnStations(loc);
+                response = await _RentalService.RequestStartOrReturnStations(await RequestLocation());
             }
 
             AllStations = response.Model.AllStations;
