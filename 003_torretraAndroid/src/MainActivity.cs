@@ -41,7 +41,7 @@ namespace torretra.Android
             FormsAppCompatActivity.ToolbarResource = Resource.Layout.Toolbar;
             //Register LocationReceiver
             _LocationReceiver = new torretra.Android.Presentation.ViewModels.HelpFeedback.LocationReceiver();
-            RegisterReceiver(_LocationReceiver, new IntentFilter("android.location.PROVIDERS_CHANGED"));
+            RegisterReceiver(_LocationReceiver, new IntentFilter(global::Android.Locations.LocationManager.ProvidersChangedAction));
 
             //Register Popup
             base.OnCreate(SavedInstanceState);

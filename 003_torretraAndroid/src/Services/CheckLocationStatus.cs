@@ -9,7 +9,7 @@ namespace torretra.Android.Services
         public bool IsLocationEnabledOnlyForAndroid()
         {
             bool isLocationEnabled = false;
-            if (!((LocationManager)Application.Context.GetSystemService("location")).IsProviderEnabled("gps"))
+            if (!((LocationManager)Application.Context.GetSystemService(global::Android.Content.Context.LocationService)).IsProviderEnabled(LocationManager.GpsProvider))
             {
                 isLocationEnabled = false;
             }

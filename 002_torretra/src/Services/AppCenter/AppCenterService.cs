@@ -189,12 +189,12 @@ namespace torretra.Services.AppCenter
 
             switch (_SettingsService.DiagnosticsConfirmation)
             {
-                case 1:
+                case (int)DiagnosticsUserConfirmation.AllowAlways:
                     _AppCenterWrapper.NotifyUserConfirmation(UserConfirmation.Send);
 
                     return true;
 
-                case 2:
+                case (int)DiagnosticsUserConfirmation.DenyAlways:
                     _AppCenterWrapper.NotifyUserConfirmation(UserConfirmation.DontSend);
 
                     return true;
@@ -225,22 +225,22 @@ namespace torretra.Services.AppCenter
             if (Result == _LocalizationService.DiagnosticsServiceDialogSendThisTime)
             {
                 Confirmation = UserConfirmation.Send;
-                _SettingsService.DiagnosticsConfirmation = 0;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.AskNextTime;
             }
             else if (Result == _LocalizationService.GlobalAlwaysSend)
             {
                 Confirmation = UserConfirmation.Send;
-                _SettingsService.DiagnosticsConfirmation = 1;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.AllowAlways;
             }
             else if (Result == _LocalizationService.DiagnosticsServiceDialogDoNotSendThisTime)
             {
                 Confirmation = UserConfirmation.DontSend;
-                _SettingsService.DiagnosticsConfirmation = 0;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.AskNextTime;
             }
             else if (Result == _LocalizationService.GlobalNeverSend)
             {
                 Confirmation = UserConfirmation.DontSend;
-                _SettingsService.DiagnosticsConfirmation = 2;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.DenyAlways;
             }
 
             _AppCenterWrapper.NotifyUserConfirmation(Confirmation);

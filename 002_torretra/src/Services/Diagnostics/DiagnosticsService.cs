@@ -138,12 +138,12 @@ namespace torretra.Services.Diagnostics
             switch (_SettingsService.DiagnosticsConfirmation)
             {
                 // always send
-                case 1:
+                case (int)DiagnosticsUserConfirmation.AllowAlways:
                     _CrashesWrapper.NotifyUserConfirmation(UserConfirmation.Send);
                     return true;
                 
                 // never send
-                case 2:
+                case (int)DiagnosticsUserConfirmation.DenyAlways:
                     _CrashesWrapper.NotifyUserConfirmation(UserConfirmation.DontSend);
                     return true;
 
@@ -173,22 +173,22 @@ namespace torretra.Services.Diagnostics
             if (result == _LocalizationService.DiagnosticsServiceDialogSendThisTime)
             {
                 userConfirmation = UserConfirmation.Send;
-                _SettingsService.DiagnosticsConfirmation = 0;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.AskNextTime;
             }
             else if (result == _LocalizationService.DiagnosticsServiceDialogAlwaysSend)
             {
                 userConfirmation = UserConfirmation.Send;
-                _SettingsService.DiagnosticsConfirmation = 1;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.AllowAlways;
             }
             else if (result == _LocalizationService.DiagnosticsServiceDialogDoNotSendThisTime)
             {
                 userConfirmation = UserConfirmation.DontSend;
-                _SettingsService.DiagnosticsConfirmation = 0;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.AskNextTime;
             }
             else if (result == _LocalizationService.DiagnosticsServiceDialogNeverSend)
             {
                 userConfirmation = UserConfirmation.DontSend;
-                _SettingsService.DiagnosticsConfirmation = 2;
+                _SettingsService.DiagnosticsConfirmation = (int)DiagnosticsUserConfirmation.DenyAlways;
             }
             _CrashesWrapper.NotifyUserConfirmation(userConfirmation);
         }

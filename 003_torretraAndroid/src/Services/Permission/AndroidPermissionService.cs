@@ -12,7 +12,7 @@ using Android.Locations;
 namespace torretra.Android.Services.Permission {
     public class AndroidPermissionService : IPlatformPermissionService {
         public async Task<PermissionStatus> RequestBluetoothPermission() {
-            if ((int) Build.VERSION.SdkInt >= 31) {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S) {
                 return await Permissions.RequestAsync<BlePermission>();
             } else {
                 return PermissionStatus.Denied;
@@ -20,7 +20,7 @@ namespace torretra.Android.Services.Permission {
         }
 
         public async Task<PermissionStatus> CheckStatusBluetoothPermission() {
-            if ((int) Build.VERSION.SdkInt >= 31) {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S) {
                 return await Permissions.CheckStatusAsync<BlePermission>();
             } else {
                 return PermissionStatus.Granted;

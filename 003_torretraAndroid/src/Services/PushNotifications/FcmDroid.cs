@@ -74,7 +74,7 @@ namespace torretra.Android.Services.PushNotifications {
         }
 
         private void CreateNotificationChannel() {
-            if ((int) Build.VERSION.SdkInt >= 26) {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O) {
                 var notificationChannel = new NotificationChannel(_PnConfig["channel_name"], _PnConfig["channel_name"], NotificationImportance.Default) {
                     Description = string.Empty
                 };
@@ -138,7 +138,7 @@ namespace torretra.Android.Services.PushNotifications {
                 intent.AddFlags(ActivityFlags.ClearTop);
                 intent.PutExtra("message", Body);
 
-                var flags = (int) Build.VERSION.SdkInt >= 31 ? PendingIntentFlags.Immutable : PendingIntentFlags.OneShot;
+                var flags = Build.VERSION.SdkInt >= BuildVersionCodes.S ? PendingIntentFlags.Immutable : PendingIntentFlags.OneShot;
 
                 var pendingIntent = PendingIntent.GetActivity(Platform.AppContext, 0, intent, flags);
 

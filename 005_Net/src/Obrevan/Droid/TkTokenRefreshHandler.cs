@@ -43,7 +43,7 @@ namespace Obrevan.Droid
                     catch (global::Obrevan.TokenRefreshFailedException)
                     {
                         innerPromiseSource.SetException(
-                            new Com.Obrevan.Mobile.Error.TkException("AuthenticationErrorCodes.TokenRefreshFailed"));
+                            new Com.Obrevan.Mobile.Error.TkException(AuthenticationHandlerErrorCodes.TokenRefreshFailed));
                     }
                     catch (Exception e)
                     {

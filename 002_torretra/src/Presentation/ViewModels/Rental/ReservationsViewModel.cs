@@ -276,8 +276,8 @@ namespace torretra.Presentation.ViewModels.Rental
 
             ActiveRentVehicleName = Rent.VehicleName;
             ActiveRentTariffType = Rent.ReservationTariffType;
-            ActiveRentDepartureStationName = Rent.DepartureStationName + " - " + Rent.ReservationFrom.ToString("g", _LocalizationService.GetCultureInfoForDateTime());
-            ActiveRentArrivalStationName = Rent.ArrivalStationName + " - " + Rent.ReservationUntil.ToString("g", _LocalizationService.GetCultureInfoForDateTime());
+            ActiveRentDepartureStationName = Rent.DepartureStationName + " - " + Rent.ReservationFrom.ToString(DATE_FORMAT, _LocalizationService.GetCultureInfoForDateTime());
+            ActiveRentArrivalStationName = Rent.ArrivalStationName + " - " + Rent.ReservationUntil.ToString(DATE_FORMAT, _LocalizationService.GetCultureInfoForDateTime());
         }
 
         private void CheckForReservations(ICollection Reservations)
@@ -315,10 +315,10 @@ namespace torretra.Presentation.ViewModels.Rental
             foreach (Reservation Reservation in Reservations)
             {
                 Reservation.DepartureStation.Name = Reservation.DepartureStation.Name +
-                    " - " + Reservation.From.ToString("g", _LocalizationService.GetCultureInfoForDateTime());
+                    " - " + Reservation.From.ToString(DATE_FORMAT, _LocalizationService.GetCultureInfoForDateTime());
 
                 Reservation.ArrivalStation.Name = Reservation.ArrivalStation.Name +
-                    " - " + Reservation.Until.ToString("g", _LocalizationService.GetCultureInfoForDateTime());
+                    " - " + Reservation.Until.ToString(DATE_FORMAT, _LocalizationService.GetCultureInfoForDateTime());
 
                 ReservationCollection.Add(Reservation);
             }

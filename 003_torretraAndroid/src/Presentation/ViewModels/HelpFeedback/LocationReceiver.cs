@@ -6,7 +6,7 @@ using Xamarin.Forms;
 using Application = Android.App.Application;
 
 namespace torretra.Android.Presentation.ViewModels.HelpFeedback {
-    [BroadcastReceiver(Enabled = true, Exported = false), IntentFilter(new[] {"android.location.PROVIDERS_CHANGED"})]
+    [BroadcastReceiver(Enabled = true, Exported = false), IntentFilter(new[] {LocationManager.ProvidersChangedAction})]
     public class LocationReceiver : BroadcastReceiver {
         public OnAndroidProviderChanged OnAndroidProviderChanged;
 
@@ -19,7 +19,7 @@ namespace torretra.Android.Presentation.ViewModels.HelpFeedback {
                 gpsEnabled = true;
             }
 
-            if (Intent.Action == "android.location.PROVIDERS_CHANGED") {
+            if (Intent.Action == LocationManager.ProvidersChangedAction) {
                 MessagingCenter.Send(new TechnicalInfosMessage(), "UpdateTechnicalInfos", gpsEnabled);
             }
         }
