@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Xamarin.CommunityToolkit.Behaviors.Internals;
 using Xamarin.Forms;
-// https://github.com/xamarin/Microsoft.Maui/issues/167#issuecomment-593718787
 
 namespace torretra.Presentation.Behaviors
 {
