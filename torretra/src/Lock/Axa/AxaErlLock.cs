@@ -23,7 +23,6 @@ namespace torretra.Lock.Axa {
             this._RentalService   = RentalService;
             _HelperService        = HelperService;
             _KeyList              = OtPws;
-            _PwListCount          = _KeyList.Count;
         }
 
         public event EventHandler<LockStateChangedEventArgs> LockStateChanged;
@@ -141,6 +140,5 @@ namespace torretra.Lock.Axa {
         private readonly IRentalService    _RentalService;
         private readonly IHelperService    _HelperService;
         private          List<byte[]>      _KeyList;
-        private readonly int               _PwListCount;
     }
 }

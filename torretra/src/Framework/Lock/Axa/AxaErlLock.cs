@@ -23,7 +23,6 @@ namespace torretra.Framework.Lock.Axa
         readonly IEssentialsService _EssentialsService;
         readonly IHelperService _HelperService;
         readonly string _Identifier;
-        readonly int _PwListCount;
         readonly IRentalService _RentalService;
         readonly Guid _RentId;
         readonly ISettingsService _SettingsService;
@@ -42,7 +41,6 @@ namespace torretra.Framework.Lock.Axa
             _EssentialsService = EssentialsService;
             _RentId = RentId;
             _KeyList = OtPws;
-            _PwListCount = _KeyList.Count;
         }
 
         public event EventHandler<LockStateChangedEventArgs> LockStateChanged;
