@@ -43,9 +43,9 @@ namespace torretra.Data.Entities
         public string TextContinuousTextAndLabelContent { get; set; }
         [JsonProperty("meta_header")]
         public string TextMetaHeader { get; set; }
-        [JsonProperty("meta")]
-        public string TextActiveMeta { get; set; }
         [JsonProperty("active_meta")]
+        public string TextActiveMeta { get; set; }
+        [JsonProperty("meta")]
         public string TextMeta { get; set; }
         [JsonProperty("headlines_and_listing")]
         public string TextHeadLinesAndListings { get; set; }
