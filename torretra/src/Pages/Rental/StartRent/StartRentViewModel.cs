@@ -147,8 +147,6 @@ namespace torretra.Pages.Rental.StartRent
                     await _RentalService.NavigateToInitialRentPage(true);
                     _SettingsService.AxaOtPwIndex = 0;
                 });
-
-                await _PopUpService.PopAsync();
             });
 
             ReverseRentCommand = new Command(async () =>
