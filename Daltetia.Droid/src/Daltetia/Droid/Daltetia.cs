@@ -80,13 +80,15 @@ namespace Daltetia.Droid
 
             try
             {
-                // If the adapter call throws, the timer is cancelled and the exception is
-                // swallowed, so the caller sees no error.
+                // If the adapter call throws, the timer is cancelled and the failure is reported
+                // at once, as a timeout would report it: the error, then the previous state.
                 action();
             }
-            catch (Exception)
+            catch (Exception e)
             {
                 CancelLockActionTimeOut();
+                ErrorMessageReceived?.Invoke(this, e.Message);
+                LockStateChanged?.Invoke(this, previousState);
             }
         }
 
