@@ -27,7 +27,7 @@ namespace torretra.Presentation.Views
                                                                                     returnType: typeof(bool),
                                                                                     declaringType: typeof(Info),
                                                                                     defaultValue: false,
-                                                                                    propertyChanged: ShowInfo);
+                                                                                    propertyChanged: ShowInfoChanged);
 
         public static BindableProperty TypeProperty = BindableProperty.Create(propertyName: nameof(ShowType),
                                                                              returnType: typeof(string),
