@@ -446,7 +446,6 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
         #region Commands
         private readonly JmRequestPlaceReservation _JmRequestPlaceReservation;
-        private CancellationTokenSource _StationRequestCancellationSource;
         private void InitCommands()
         {
             PullToRefreshCommand = new Command(async () =>
@@ -461,15 +460,13 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupDepartureStation, cancellationSource);
 
-                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     GpsLocation location = await RequestPosition();
-                    await GetDepartureStations(location);
+                    await GetDepartureStations(location, cancellationSource);
 
                     await _PopUpService.PushSelectDepartureStationAsync(SelectDepartureStationCallback, DepartureStations);
                 });
-                _StationRequestCancellationSource = null;
             });
 
             SelectArrivalStationCommand = new Command(async () =>
@@ -478,15 +475,13 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
 
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupArrivalStation, cancellationSource);
 
-                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     GpsLocation location = await RequestPosition();
-                    await GetArrivalStations(location);
+                    await GetArrivalStations(location, cancellationSource);
 
                     await _PopUpService.PushSelectArrivalStationAsync(SelectArrivalStationCallback, ArrivalStations);
                 });
-                _StationRequestCancellationSource = null;
             });
 
             SelectStartTimeCommand = new Command(() =>
@@ -579,15 +574,15 @@ namespace torretra.Pages.Rental.CreateRent.RentLater
             });
         }
 
-        private async Task GetDepartureStations(GpsLocation Location = null)
+        private async Task GetDepartureStations(GpsLocation Location = null, CancellationTokenSource CancellationSource = null)
         {
-            CancellationTokenSource cancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
+            CancellationTokenSource cancellationSource = CancellationSource ?? _HelperService.CreateCancellationTokenSource();
             DepartureStations = await _RentalService.RequestDepartureStations(Location, cancellationSource.Token);
         }
 
-        private async Task GetArrivalStations(GpsLocation Location = null)
+        private async Task GetArrivalStations(GpsLocation Location = null, CancellationTokenSource CancellationSource = null)
         {
-            CancellationTokenSource cancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
+            CancellationTokenSource cancellationSource = CancellationSource ?? _HelperService.CreateCancellationTokenSource();
             ArrivalStations = await _RentalService.RequestArrivalStations(Location, _SelectedDepartureStation.Id, cancellationSource.Token);
         }
 

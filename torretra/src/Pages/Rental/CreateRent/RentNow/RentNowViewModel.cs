@@ -42,7 +42,6 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
         #region Properties and Commands
 
         private JmRequestPlaceReservation _JmRequestPlaceReservation;
-        private System.Threading.CancellationTokenSource _StationRequestCancellationSource;
 
         private RentSelectionStep _CurrentStep;
 
@@ -338,16 +337,14 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupDepartureStation,
                     cancellationSource);
 
-                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     var position = await RequestPosition();
-                    await GetDepartureStations(position);
+                    await GetDepartureStations(position, cancellationSource);
 
                     await _PopUpService.PushSelectDepartureStationAsync(SelectDepartureStationCallback,
                         DepartureStations);
                 });
-                _StationRequestCancellationSource = null;
             });
             
             SelectArrivalStationCommand = new Command(async () =>
@@ -355,15 +352,13 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
                 var cancellationSource = _HelperService.CreateCancellationTokenSource();
                 await _PopUpService.PushLoadingScreenAsync(_LocalizationService.RentNowPopupArrivalStation, cancellationSource);
 
-                _StationRequestCancellationSource = cancellationSource;
                 await ExecuteWithTryCatch(async () =>
                 {
                     var position = await RequestPosition();
-                    await GetArrivalStations(position);
+                    await GetArrivalStations(position, cancellationSource);
                     
                     await _PopUpService.PushSelectArrivalStationAsync(SelectArrivalStationCallback, ArrivalStations);
                 });
-                _StationRequestCancellationSource = null;
             });
             
             SelectTariffCommand = new Command(async () =>
@@ -418,16 +413,16 @@ namespace torretra.Pages.Rental.CreateRent.RentNow
             });
         }
 
-        private async Task GetDepartureStations(GpsLocation Location = null)
+        private async Task GetDepartureStations(GpsLocation Location = null, System.Threading.CancellationTokenSource CancellationSource = null)
         {
-            var departmentStationCancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
+            var departmentStationCancellationSource = CancellationSource ?? _HelperService.CreateCancellationTokenSource();
 
             DepartureStations = await _RentalService.RequestDepartureStations(Location, departmentStationCancellationSource.Token);
         }
 
-        private async Task GetArrivalStations(GpsLocation Location = null)
+        private async Task GetArrivalStations(GpsLocation Location = null, System.Threading.CancellationTokenSource CancellationSource = null)
         {
-            var arrivalStationCancellationSource = _StationRequestCancellationSource ?? _HelperService.CreateCancellationTokenSource();
+            var arrivalStationCancellationSource = CancellationSource ?? _HelperService.CreateCancellationTokenSource();
 
             ArrivalStations = await _RentalService.RequestArrivalStations(Location, _SelectedDepartureStation.Id, arrivalStationCancellationSource.Token);
         }
